@@ -1,0 +1,148 @@
+using System;
+using System.IO;
+using System.Xml;
+using System.Xml.Schema;
+using System.Runtime.InteropServices;
+
+using com.minonex.dim.factory;
+using com.minonex.dim.impl;
+
+namespace com.minonex.dim.factory {
+	
+	/// <summary> Default implementation of the {@link AbstractDimFactory} class.
+	/// </summary>
+	/// <seealso cref="AbstractDimFactory">
+	/// </seealso>
+	[ClassInterface(ClassInterfaceType.None)]
+	public partial class DimFactory:AbstractDimFactory {
+		
+		[ComVisible(false)]
+		[com.ms.vjsharp.cor.JavaFlags(32)]
+		public class DimValidationEventHandler:AbstractDimFactory.DimValidationEventHandlerBase {
+			/// <summary>
+			/// Handles each validation error encountered while performing a 
+			/// validation run.
+			///
+			/// </summary>
+			/// <param name="sender">the callback invoc, specific to the parser</param>
+			/// <param name="args">specific metadata about each error encountered</param>
+			[com.ms.vjsharp.cor.JavaFlags(4)]
+			public override void  onValidationEvent(Object sender, ValidationEventArgs args) {
+				int level;
+				
+				if (args.Severity.Equals(XmlSeverityType.Error))
+					level = 0;
+				else
+					level = 1;
+				
+				System.String message = args.Message;
+				XmlSchemaException ex = args.Exception;
+				int line = - 1;
+				int column = - 1;
+				if (ex != null) {
+					line = ex.LineNumber;
+					column = ex.LinePosition;
+				}
+				
+				processValidationMessage(line, column, message, level);
+			}
+			
+			private DimFactory outerInstance;
+			
+			[com.ms.vjsharp.cor.JavaFlags(0)]
+			public DimValidationEventHandler(DimFactory enclosingInstance)
+				: base((AbstractDimFactory) enclosingInstance)
+			{
+				outerInstance = enclosingInstance;
+			}
+		}
+		
+		/// <summary>Creates a XmlReader instance to parse a named XML file.  If
+		/// <code>validate</code> is true, the reader will be a validating reader, which
+		/// conditions the underlying text reader to validate XML based on the DIM
+		/// schema.  Please note that the code makes no attempt to verify that
+		/// inputFile is valid.
+		/// </summary>
+		/// <param name="inputFile">the XML input file
+		/// </param>
+		/// <param name="validate">indicates whether or not schema validation
+		/// should be performed during the reading of the file
+		/// </param>
+		/// <param name="validationHandler">listens to validation messages
+		/// issued during a validating parse of <code>inputFile</code>.  This
+		/// argument may be null if no validation is performed 
+		/// (<code>validate</code> is false)
+		/// </param>
+		/// <returns> an XmlReader associated with the file</returns>
+		/// <throws>  DimParseException </throws>
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		private static XmlReader createDimXmlReader(FileInfo inputFile, bool validate, DimValidationEventHandler validationHandler) {
+			Stream in_Renamed = inputFile.OpenRead();
+			
+			// Create the underlying XmlReader
+			XmlReader xr = new XmlTextReader(in_Renamed) { XmlResolver = null };
+			
+			if (validate) {
+				XmlSchema schema = ResourceCache.getDimSchema();
+				
+				XmlSchemaCollection col = new XmlSchemaCollection();
+				col.Add(schema);
+				
+				// wrap the reader in a validating reader
+				XmlValidatingReader vr = new XmlValidatingReader(xr);
+				vr.XmlResolver = null;
+				
+				if (validationHandler != null) {
+					ValidationEventHandler handler = new ValidationEventHandler(validationHandler.onValidationEvent);
+					vr.ValidationEventHandler += handler;
+				}
+				
+				vr.Schemas.Add(col);
+				xr = vr;
+			}
+			
+			return xr;
+		}
+		
+		/// <param name="inputPath">
+		/// </param>
+		/// <throws>  DimParseException </throws>
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		[com.ms.vjsharp.cor.JavaFlags(4)]
+		public override void  validateDimInternal(System.String inputPath) {
+			loadDocument(inputPath, true, new DimValidationEventHandler(this));
+		}
+		
+		/// <param name="inputPath">
+		/// </param>
+		/// <param name="validate">
+		/// </param>
+		/// <returns>
+		/// </returns>
+		/// <throws>  DimParseException </throws>
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		[com.ms.vjsharp.cor.JavaFlags(4)]
+		public override DeveloperInstallationManifestImpl loadDimInternal(System.String inputPath, bool validate) {
+			DimValidationEventHandler handler = null;
+			
+			if (validate)
+				handler = new DimValidationEventHandler(this);
+			
+			XmlDocument document = loadDocument(inputPath, validate, handler);
+			
+			XmlNode root = document.DocumentElement;
+			System.String name = root.LocalName;
+			if (!System.String.Equals(name, ("DIM"))) {
+				System.String key = "parseError.unexpectedXmlRoot";
+				System.String bundle = "com.minonex.dim.i18n.DimResources";
+				System.String[] args = new System.String[]{name};
+				
+				throw new DimParseException(LocalizedStringResolver.resolve(bundle, key, args));
+			}
+			
+			DeveloperInstallationManifestImpl impl = DeveloperInstallationManifestImpl.parse(new DimXmlNodeImpl(root));
+			
+			return impl;
+		}
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace com.minonex.dim
+{
+	[ClassInterface(ClassInterfaceType.AutoDispatch)]
+	public class DependencyRelationshipType : com.minonex.dim.util.XmlLinkedStringConstant
+	{
+		public static com.minonex.dim.DependencyRelationshipType REQUIRES;
+
+		private DependencyRelationshipType(System.String type) :
+			base(((System.String) type))
+		{
+		}
+	}
+}

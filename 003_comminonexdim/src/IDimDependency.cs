@@ -1,0 +1,23 @@
+namespace com.minonex.dim
+{
+	using System.Runtime.InteropServices;
+
+	[com.ms.vjsharp.cor.JavaInterfaces("1;com/minonex/dim/IDimObject;")]
+	[com.ms.vjsharp.cor.JavaInterface]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	public interface IDimDependency : IDimObject
+	{
+		string getId();
+		
+		string getName();
+		
+		void  setName(string name);
+		
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+		void  setId(string id);
+		
+		DependencyRelationshipType getRelationshipType();
+		
+		void  setRelationshipType(DependencyRelationshipType type);
+	}
+}

@@ -1,0 +1,27 @@
+namespace com.minonex.dim
+{
+	using System.Runtime.InteropServices;
+	
+	[com.ms.vjsharp.cor.JavaInterfaces("1;com/minonex/dim/IDimObject;")]
+	[com.ms.vjsharp.cor.JavaInterface]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	public interface IDimEnvironmentVariable : IDimObject
+	{
+		string getName();
+		
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+		void  setName(string name);
+		
+		string getValue();
+		
+		void  setValue(string value);
+		
+		EnvironmentVariableType getType();
+		
+		void  setType(EnvironmentVariableType type);
+		
+		EnvironmentVariableOperationType getOperation();
+		
+		void  setOperation(EnvironmentVariableOperationType operation);
+	}
+}

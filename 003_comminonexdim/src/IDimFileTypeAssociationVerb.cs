@@ -1,0 +1,16 @@
+namespace com.minonex.dim {
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    [com.ms.vjsharp.cor.JavaInterfaces("1;com/minonex/dim/IDimObject;")]
+    [com.ms.vjsharp.cor.JavaInterface]
+    public interface IDimFileTypeAssociationVerb : IDimObject {
+        string getName();
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        void setName(string name);
+        string getCommandSequence();
+        void setCommandSequence(string commandSequence);
+        string getDisplayName();
+        void setDisplayName(string displayName);
+        string getArgument();
+        void setArgument(string argument);
+    }
+}

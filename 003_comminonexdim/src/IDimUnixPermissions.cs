@@ -1,0 +1,93 @@
+using System.Runtime.InteropServices;
+
+namespace com.minonex.dim
+{
+    /**
+     * The IDimUnixPermissions interface defines security attributes for a
+     * Unix notions file system.
+     * <p>
+     * Each attribute is represented by a constant that maps to an octal number,
+     * that when added together, make up the access control mode. The mode can
+     * be set or retrieved directly by passing a single mode to the
+     * <code>setMode()</code> and <code>getMode()</code> methods. If the
+     * <code>setMode()</code> and <code>getMode()</code> methods are used, all
+     * other modes are overwritten.</p>
+     * <p>
+     * You can also specifiy individual modes if you need to work with more
+     * than one mode at a time. To do this, you can use the
+     * <code>setModeState()</code> and <code>getModeState()</code> methods.
+     * Note that only one mode can be applied (True) at the time. For example:</p>
+     * <blockquote>
+     * setModeState(IDimUnixPermissions.WORLD_READABLE + IDimUnixPermission.WORLD_WRITEABLE, true)
+     * </blockquote>
+     * <p>
+     * ... is invalid.</p>
+     * <code>OWNER_FULL_ACCESS</code>, <code>GROUP_FULL_ACCESS</code>, <code>WORLD_FULL_ACCESS</code> and
+     * <code>FULL_ACCESS</code> are shortcuts for common combinations.
+     * @version 1.0
+     */
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IDimUnixPermissions
+        : IDimObject
+    {
+        /** Readable to the file owner. */
+        public const int OWNER_READABLE = 1;
+        /** Writeable to the file owner. */
+        public const int OWNER_WRITEABLE = 2;
+        /** Executable to the file owner. */
+        public const int OWNER_EXECUTABLE = 4;
+        /** <code>OWNER_READABLE</code> + <code>OWNER_WRITEABLE</code> + <code>OWNER_EXECUTABLE</code>. */
+        public const int OWNER_FULL_ACCESS = 7;
+        /** Readable to the file group. */
+        public const int GROUP_READABLE = 8;
+        /** Writeable to the file group. */
+        public const int GROUP_WRITEABLE = 16;
+        /** Executable to the file group. */
+        public const int GROUP_EXECUTABLE = 32;
+        /** <code>GROUP_READABLE</code> + <code>GROUP_WRITEABLE</code> + <code>GROUP_EXECUTABLE</code>. */
+        public const int GROUP_FULL_ACCESS = 56;
+        /** Readable to the entire world. */
+        public const int WORLD_READABLE = 64;
+        /** Writeable to the entire world. */
+        public const int WORLD_WRITEABLE = 128;
+        /** Executable to the entire world. */
+        public const int WORLD_EXECUTABLE = 256;
+        /** <code>WORLD_READABLE</code> + <code>WORLD_WRITEABLE</code> + <code>WORLD_EXECUTABLE</code>. */
+        public const int WORLD_FULL_ACCESS = 448;
+        /** <code>OWNER_FULL_ACCESS</code> + <code>GROUP_FULL_ACCESS</code> + <code>WORLD_FULL_ACCESS</code>. */
+        public const int FULL_ACCESS = 511;
+
+        /**
+         * Sets the access control mode of the file to the specified value.
+         *
+         * @param attributes the file access control mode bitmask
+         */
+        void setMode(int attributes);
+
+        /**
+         * Gets the access control mode of the file.
+         *
+         * @return the file access control mode bitmask
+         */
+        int getMode();
+
+        /**
+         * Turn on/off a bit in the access control mode of the file. Only one
+         * mode can be passed in with each method call.
+         *
+         * @param attributeMask the bit in the access control mode
+         * to change the value
+         * @param active the on/off value
+         */
+        void setModeState(int attributeMask, bool active);
+
+        /**
+         * Return the on/off state of a bit in the access control mode of the file.
+         * Only one mode can be passed in with the method call. 
+         *
+         * @param attributeMask the bit to get the value of
+         * @return the current access state of the file bit
+         */
+        bool getModeState(int attributeMask);
+    }
+}

@@ -1,0 +1,88 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+
+using MinoNex.DimAutomation;
+using MinoNex.DimAutomation.Factory;
+
+namespace MinoNex.DimAutomation.Impl
+{
+	public class DimIISUserAccountImpl : AbstractDimObject, IDimIISUserAccount
+	{
+		private static readonly string DEFAULT_PASSWORD_VALUE;
+
+		private string name;
+
+		private string password;
+
+		public DimIISUserAccountImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : this("", dim, parent)
+		{
+		}
+
+		public DimIISUserAccountImpl(string name, DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : base(dim, parent)
+		{
+			this.InstanceConstructionHelper();
+			this.configureObject(name, DimIISUserAccountImpl.DEFAULT_PASSWORD_VALUE);
+		}
+
+		private void configureObject(string name, string password)
+		{
+			this.name = name;
+			this.password = password;
+		}
+
+		public override void parse(IDimXmlNode node)
+		{
+			string value = null;
+			string str = DimIISUserAccountImpl.DEFAULT_PASSWORD_VALUE;
+			IEnumerator enumerator = node.attributes().GetEnumerator();
+			IDimXmlAttribute current;
+			while (enumerator.MoveNext())
+			{
+				current = (IDimXmlAttribute)enumerator.Current;
+				string localName = current.getLocalName();
+				if (StringSupport.Equals(localName, "name"))
+				{
+					value = current.getValue();
+				}
+				else if (StringSupport.Equals(localName, "password"))
+				{
+					str = current.getValue();
+				}
+			}
+			if (value == null || StringSupport.Trim(value).Length == 0)
+			{
+				string[] strArrays = new string[] { node.getLocalName(), "name" };
+				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", strArrays));
+			}
+			this.configureObject(value, str);
+		}
+
+		public virtual string getName()
+		{
+			return this.name;
+		}
+
+		public virtual string getPassword()
+		{
+			return this.password;
+		}
+
+		public virtual void setPassword(string password)
+		{
+			this.password = password;
+		}
+
+		public override void write(IDimXmlTextWriter writer)
+		{
+			writer.writeRequiredAttributeString("name", this.name);
+			writer.writeAttributeString("password", this.password, DimIISUserAccountImpl.DEFAULT_PASSWORD_VALUE);
+		}
+
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		private void InstanceConstructionHelper()
+		{
+			this.password = DimIISUserAccountImpl.DEFAULT_PASSWORD_VALUE;
+		}
+	}
+}

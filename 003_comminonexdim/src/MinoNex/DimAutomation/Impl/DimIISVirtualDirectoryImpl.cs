@@ -1,0 +1,331 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+
+using MinoNex.DimAutomation;
+using MinoNex.DimAutomation.Factory;
+
+namespace MinoNex.DimAutomation.Impl
+{
+	public class DimIISVirtualDirectoryImpl : AbstractDimObject, IDimIISVirtualDirectory
+	{
+		private const bool DEFAULT_ALLOW_SCRIPT_SOURCE_ACCESS_VALUE = false;
+
+		private const bool DEFAULT_ALLOW_READ_ACCESS_VALUE = true;
+
+		private const bool DEFAULT_ALLOW_WRITE_ACCESS_VALUE = false;
+
+		private const bool DEFAULT_ALLOW_DIRECTORY_BROWSING_VALUE = false;
+
+		private const bool DEFAULT_LOG_VISITS_VALUE = true;
+
+		private const bool DEFAULT_INDEX_THIS_RESOURCE_VALUE = true;
+
+		private string name;
+
+		private string targetLocation;
+
+		private DimIISSecurityInfoImpl securityInfo;
+
+		private DimIISApplicationInfoImpl applicationInfo;
+
+		private bool allowScriptSourceAccess;
+
+		private bool allowReadAccess;
+
+		private bool allowWriteAccess;
+
+		private bool allowDirectoryBrowsing;
+
+		private bool logVisits;
+
+		private bool indexThisResource;
+
+		private Hashtable defaultDocuments;
+
+		public DimIISVirtualDirectoryImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : this("", "", dim, parent)
+		{
+		}
+
+		public DimIISVirtualDirectoryImpl(string name, string targetLocation, DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : base(dim, parent)
+		{
+			this.InstanceConstructionHelper();
+			this.configureObject(name, targetLocation, new DimIISSecurityInfoImpl(dim, this), new DimIISApplicationInfoImpl(dim, this), false, true, false, false, true, true);
+		}
+
+		private void configureObject(string name, string targetLocation, DimIISSecurityInfoImpl securityInfo, DimIISApplicationInfoImpl applicationInfo, bool allowScriptSourceAccess, bool allowReadAccess, bool allowWriteAccess, bool allowDirectoryBrowsing, bool logVisits, bool indexThisResource)
+		{
+			this.name = name;
+			this.targetLocation = targetLocation;
+			this.securityInfo = securityInfo;
+			this.applicationInfo = applicationInfo;
+			this.allowScriptSourceAccess = allowScriptSourceAccess;
+			this.allowReadAccess = allowReadAccess;
+			this.allowWriteAccess = allowWriteAccess;
+			this.allowDirectoryBrowsing = allowDirectoryBrowsing;
+			this.logVisits = logVisits;
+			this.indexThisResource = indexThisResource;
+		}
+
+		public override void parse(IDimXmlNode node)
+		{
+			string value = null;
+			string str = null;
+			DimIISSecurityInfoImpl dimIISSecurityInfoImpl = new DimIISSecurityInfoImpl(base.getDimImpl(), this);
+			DimIISApplicationInfoImpl dimIISApplicationInfoImpl = new DimIISApplicationInfoImpl(base.getDimImpl(), this);
+			bool flag = false;
+			bool flag1 = true;
+			bool flag2 = false;
+			bool flag3 = false;
+			bool flag4 = true;
+			bool flag5 = true;
+			IEnumerator enumerator = node.attributes().GetEnumerator();
+			IDimXmlAttribute current;
+			while (enumerator.MoveNext())
+			{
+				current = (IDimXmlAttribute)enumerator.Current;
+				string localName = current.getLocalName();
+				if (StringSupport.Equals(localName, "name"))
+				{
+					value = current.getValue();
+				}
+				else if (StringSupport.Equals(localName, "allowScriptSourceAccess"))
+				{
+					flag = DimUtils.convertStringToBoolean(current.getValue());
+				}
+				else if (StringSupport.Equals(localName, "allowReadAccess"))
+				{
+					flag1 = DimUtils.convertStringToBoolean(current.getValue());
+				}
+				else if (StringSupport.Equals(localName, "allowWriteAccess"))
+				{
+					flag2 = DimUtils.convertStringToBoolean(current.getValue());
+				}
+				else if (StringSupport.Equals(localName, "allowDirectoryBrowsing"))
+				{
+					flag3 = DimUtils.convertStringToBoolean(current.getValue());
+				}
+				else if (StringSupport.Equals(localName, "logVisits"))
+				{
+					flag4 = DimUtils.convertStringToBoolean(current.getValue());
+				}
+				else if (StringSupport.Equals(localName, "indexThisResource"))
+				{
+					flag5 = DimUtils.convertStringToBoolean(current.getValue());
+				}
+			}
+			enumerator = node.children().GetEnumerator();
+			while (enumerator.MoveNext())
+			{
+				IDimXmlNode current1 = (IDimXmlNode)enumerator.Current;
+				string str1 = current1.getLocalName();
+				if (str1 != null)
+				{
+					if (StringSupport.Equals(str1, "targetLocation"))
+					{
+						str = current1.getInnerText();
+					}
+					else if (StringSupport.Equals(str1, "applicationInfo"))
+					{
+						dimIISApplicationInfoImpl.parse(current1);
+					}
+					else if (StringSupport.Equals(str1, "securityInfo"))
+					{
+						dimIISSecurityInfoImpl.parse(current1);
+					}
+					else if (StringSupport.Equals(str1, "defaultDocuments"))
+					{
+						this.parseDefaultDocuments(current1);
+					}
+				}
+			}
+			if (value == null || StringSupport.Trim(value).Length == 0)
+			{
+				string[] localName1 = new string[] { node.getLocalName(), "name" };
+				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", localName1));
+			}
+			if (str == null || StringSupport.Trim(str).Length == 0)
+			{
+				string[] strArrays = new string[] { node.getLocalName(), "targetLocation" };
+				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", strArrays));
+			}
+			this.configureObject(value, str, dimIISSecurityInfoImpl, dimIISApplicationInfoImpl, flag, flag1, flag2, flag3, flag4, flag5);
+		}
+
+		private void parseDefaultDocuments(IDimXmlNode node)
+		{
+			IEnumerator enumerator = node.children().GetEnumerator();
+			while (enumerator.MoveNext())
+			{
+				IDimXmlNode current = (IDimXmlNode)enumerator.Current;
+				string localName = current.getLocalName();
+				if (localName != null && StringSupport.Equals(localName, "document"))
+				{
+					this.parseDocument(current);
+				}
+			}
+		}
+
+		private void parseDocument(IDimXmlNode node)
+		{
+			IEnumerator enumerator = node.attributes().GetEnumerator();
+			while (enumerator.MoveNext())
+			{
+				IDimXmlAttribute current = (IDimXmlAttribute)enumerator.Current;
+				string localName = current.getLocalName();
+				if (localName != null && StringSupport.Equals(localName, "name"))
+				{
+					string value = current.getValue();
+					if (value == null || StringSupport.Trim(value).Length == 0)
+					{
+						string[] strArrays = new string[] { localName, "name" };
+						throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", strArrays));
+					}
+					if (!this.defaultDocuments.ContainsKey(value))
+					{
+						this.defaultDocuments.Add(value, "");
+					}
+				}
+			}
+		}
+
+		public virtual string getName()
+		{
+			return this.name;
+		}
+
+		public virtual string getTargetLocation()
+		{
+			return this.targetLocation;
+		}
+
+		public virtual bool isAllowScriptSourceAccess()
+		{
+			return this.allowScriptSourceAccess;
+		}
+
+		public virtual void setAllowScriptSourceAccess(bool allowScriptSourceAccess)
+		{
+			this.allowScriptSourceAccess = allowScriptSourceAccess;
+		}
+
+		public virtual bool isAllowReadAccess()
+		{
+			return this.allowReadAccess;
+		}
+
+		public virtual void setAllowReadAccess(bool allowReadAccess)
+		{
+			this.allowReadAccess = allowReadAccess;
+		}
+
+		public virtual bool isAllowWriteAccess()
+		{
+			return this.allowWriteAccess;
+		}
+
+		public virtual void setAllowWriteAccess(bool allowWriteAccess)
+		{
+			this.allowWriteAccess = allowWriteAccess;
+		}
+
+		public virtual bool isAllowDirectoryBrowsing()
+		{
+			return this.allowDirectoryBrowsing;
+		}
+
+		public virtual void setAllowDirectoryBrowsing(bool allowDirectoryBrowsing)
+		{
+			this.allowDirectoryBrowsing = allowDirectoryBrowsing;
+		}
+
+		public virtual bool isLogVisits()
+		{
+			return this.logVisits;
+		}
+
+		public virtual void setLogVisits(bool logVisits)
+		{
+			this.logVisits = logVisits;
+		}
+
+		public virtual bool isIndexThisResource()
+		{
+			return this.indexThisResource;
+		}
+
+		public virtual void setIndexThisResource(bool indexResource)
+		{
+			this.indexThisResource = indexResource;
+		}
+
+		public virtual IDimIISApplicationInfo getApplicationInfo()
+		{
+			return this.applicationInfo;
+		}
+
+		public virtual IDimIISSecurityInfo getSecurityInfo()
+		{
+			return this.securityInfo;
+		}
+
+		private string[] getDefaultDocumentsInternal()
+		{
+			int num = this.defaultDocuments.Count;
+			string[] strArrays = new string[num];
+			int num1 = 0;
+			IEnumerator enumerator = this.defaultDocuments.Keys.GetEnumerator();
+			while (enumerator.MoveNext())
+			{
+				string current = (string)enumerator.Current;
+				strArrays[num1] = current;
+				num1++;
+			}
+			return strArrays;
+		}
+
+		public override void write(IDimXmlTextWriter writer)
+		{
+			writer.writeRequiredAttributeString("name", this.name);
+			writer.writeAttributeBoolean("allowScriptSourceAccess", this.allowScriptSourceAccess, false);
+			writer.writeAttributeBoolean("allowReadAccess", this.allowReadAccess, true);
+			writer.writeAttributeBoolean("allowWriteAccess", this.allowWriteAccess, false);
+			writer.writeAttributeBoolean("allowDirectoryBrowsing", this.allowDirectoryBrowsing, false);
+			writer.writeAttributeBoolean("logVisits", this.logVisits, true);
+			writer.writeAttributeBoolean("indexThisResource", this.indexThisResource, true);
+			writer.writeStartElement("targetLocation");
+			writer.writeString(this.targetLocation);
+			writer.writeEndElement();
+			writer.writeStartElement("applicationInfo");
+			this.applicationInfo.write(writer);
+			writer.writeEndElement();
+			if (this.defaultDocuments.Count != 0)
+			{
+				writer.writeStartElement("defaultDocuments");
+				string[] defaultDocumentsInternal = this.getDefaultDocumentsInternal();
+				for (int i = 0; defaultDocumentsInternal != null && i < defaultDocumentsInternal.Length; i++)
+				{
+					writer.writeStartElement("document");
+					writer.writeRequiredAttributeString("name", defaultDocumentsInternal[i]);
+					writer.writeEndElement();
+				}
+				writer.writeEndElement();
+			}
+			writer.writeStartElement("securityInfo");
+			this.securityInfo.write(writer);
+			writer.writeEndElement();
+		}
+
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		private void InstanceConstructionHelper()
+		{
+			this.allowScriptSourceAccess = false;
+			this.allowReadAccess = true;
+			this.allowWriteAccess = false;
+			this.allowDirectoryBrowsing = false;
+			this.logVisits = true;
+			this.indexThisResource = true;
+			this.defaultDocuments = new Hashtable();
+		}
+	}
+}

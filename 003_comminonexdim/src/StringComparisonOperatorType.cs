@@ -1,0 +1,18 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace com.minonex.dim
+{
+	[ClassInterface(ClassInterfaceType.AutoDispatch)]
+	public class StringComparisonOperatorType : com.minonex.dim.util.XmlLinkedStringConstant
+	{
+		public static com.minonex.dim.StringComparisonOperatorType EQUAL;
+
+		public static com.minonex.dim.StringComparisonOperatorType NOT_EQUAL;
+
+		private StringComparisonOperatorType(System.String type) :
+			base(((System.String) type))
+		{
+		}
+	}
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace com.minonex.dim
+{
+	[ClassInterface(ClassInterfaceType.AutoDispatch)]
+	public class WindowsLSAPrivilegeUpdateOperationType : com.minonex.dim.util.XmlLinkedStringConstant
+	{
+		public static com.minonex.dim.WindowsLSAPrivilegeUpdateOperationType ADD_PRIVILEGES;
+
+		public static com.minonex.dim.WindowsLSAPrivilegeUpdateOperationType REMOVE_PRIVILEGES;
+
+		private WindowsLSAPrivilegeUpdateOperationType(System.String type) :
+			base(((System.String) type))
+		{
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace com.minonex.dim
+{
+	[ClassInterface(ClassInterfaceType.AutoDispatch)]
+	public class WindowsServiceErrorControlType : com.minonex.dim.util.XmlLinkedStringConstant
+	{
+		public static com.minonex.dim.WindowsServiceErrorControlType LOG_ERROR_AND_RESTART;
+
+		public static com.minonex.dim.WindowsServiceErrorControlType LOG_ERROR_DISPLAY_MESSAGE_CONTINUE;
+
+		public static com.minonex.dim.WindowsServiceErrorControlType LOG_ERROR_AND_CONTINUE;
+
+		private WindowsServiceErrorControlType(System.String type) :
+			base(((System.String) type))
+		{
+		}
+	}
+}

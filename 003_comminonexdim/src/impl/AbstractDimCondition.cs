@@ -1,0 +1,68 @@
+using System;
+using com.minonex.dim;
+using com.minonex.dim.factory;
+using System.Runtime.InteropServices;
+
+namespace com.minonex.dim.impl
+{
+[ComVisible(false)]
+public abstract class AbstractDimCondition:
+		AbstractExtensibleDimObject, IDimCondition
+{
+	private string id;
+	
+	public AbstractDimCondition(DeveloperInstallationManifestImpl dim, AbstractDimObject parent): base(dim, parent)
+	
+	{
+		this.id = "";
+	}
+	
+	public AbstractDimCondition(string id, DeveloperInstallationManifestImpl dim, AbstractDimObject parent): base(dim, parent)
+	
+	{
+		this.id = id;
+	}
+	
+	public override void parseAttribute(IDimXmlAttribute attrib)
+	{
+		string localName = attrib.getLocalName();
+		if (localName.Equals("ID"))
+		{
+			this.id = attrib.getValue();
+		}
+	}
+	
+	public override void parseChildNode(IDimXmlNode node)
+	{
+	}
+	
+	public override void validateParse(IDimXmlNode baseNode)
+	{
+		if (this.id == null || this.id.Trim().Length == 0)
+		{
+			throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[]
+			{
+				baseNode.getLocalName(),
+				"ID"
+			}));
+		}
+	}
+	
+	public virtual string getId()
+	{
+		return this.id;
+	}
+	
+	public override void writeAttributes(IDimXmlTextWriter writer)
+	
+	{
+		writer.writeRequiredAttributeString("ID", this.id);
+	}
+	
+	public override void writeInternal(IDimXmlTextWriter writer)
+	
+	{
+	}
+
+}
+}

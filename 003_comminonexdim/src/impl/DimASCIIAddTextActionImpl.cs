@@ -1,0 +1,184 @@
+namespace com.minonex.dim.impl
+{
+  using System;
+  using System.Runtime.InteropServices;
+  using System.ComponentModel;
+  using com.ms.vjsharp.lang;
+  using com.ms.vjsharp.cor;
+  using com.ms.vjsharp;
+  using com.minonex.dim;
+  using com.minonex.dim.factory;
+  using com.minonex.dim.util;
+  using com.minonex.file.ascii;
+  
+  [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+  [JavaInterfaces("1;com/minonex/dim/IDimASCIIAddTextAction;")]
+  [JavaFlags(32)]
+  public class DimASCIIAddTextActionImpl 
+    : AbstractDimASCIIFileUpdateAction, 
+      IDimASCIIAddTextAction
+  {
+    [JavaFlags(25)]
+    public static string ELEMENT_NAME = "addText";
+    [JavaFlags(26)]
+    private static ASCIIUpdatePositionType DEFAULT_POSITION_TYPE_VALUE = ASCIIUpdatePositionType.END_OF_FILE;
+    [JavaFlags(26)]
+    private static ASCIIAddTextOperationType DEFAULT_OPERATION_TYPE_VALUE = ASCIIAddTextOperationType.ADD_LINE;
+    
+    private ASCIIUpdatePositionType positionType;
+    private ASCIIAddTextOperationType operationType;
+    private java.util.Vector textItems;
+    
+    [JavaFlags(4)]
+    public DimASCIIAddTextActionImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent)
+      : base(dim, parent)
+    {
+      this.initializeFields();
+    }
+    
+    [JavaFlags(4)]
+    public override string getElementName()
+    {
+      return "addText";
+    }
+    
+    [JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+    [JavaFlags(4)]
+    public override void parseAttribute(com.minonex.dim.factory.IDimXmlAttribute attrib)
+    {
+      base.parseAttribute(attrib);
+      string localName = attrib.getLocalName();
+      if (localName != null)
+      {
+        string value;
+        if (StringImpl.equals(localName, (System.Object) "operation"))
+        {
+          value = attrib.getValue();
+          if (StringImpl.equals((((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIAddTextOperationType.ADD_LINE)).getXmlString(), (System.Object) value))
+            this.operationType = ASCIIAddTextOperationType.ADD_LINE;
+          else if (StringImpl.equals((((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIAddTextOperationType.ADD_TOKEN)).getXmlString(), (System.Object) value))
+            this.operationType = ASCIIAddTextOperationType.ADD_TOKEN;
+          else if (StringImpl.equals((((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIAddTextOperationType.ADD_COMMENT)).getXmlString(), (System.Object) value))
+            this.operationType = ASCIIAddTextOperationType.ADD_COMMENT;
+          else if (StringImpl.equals((((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIAddTextOperationType.ADD_COMMENT_LINE)).getXmlString(), (System.Object) value))
+            this.operationType = ASCIIAddTextOperationType.ADD_COMMENT_LINE;
+          else
+          {
+            string format = "com.minonex.dim.i18n.DimResources";
+            string key = "parseError.invalidEnumerationValue";
+            string[] args = new System.String[2];
+            args[0] = localName;
+            args[1] = value;
+            throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(format, key, args));
+          }
+        }
+        else if (StringImpl.equals(localName, (System.Object) "position"))
+        {
+          System.String xmlObject = attrib.getValue();
+          if (StringImpl.equals((((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIUpdatePositionType.END_OF_FILE)).getXmlString(), (System.Object) xmlObject))
+            this.positionType = ASCIIUpdatePositionType.END_OF_FILE;
+          else if (StringImpl.equals((((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIUpdatePositionType.START_OF_FILE)).getXmlString(), (System.Object) xmlObject))
+            this.positionType = ASCIIUpdatePositionType.START_OF_FILE;
+          else if (StringImpl.equals((((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIUpdatePositionType.AT_LAST_SEARCH_POSITION)).getXmlString(), (System.Object) xmlObject))
+            this.positionType = ASCIIUpdatePositionType.AT_LAST_SEARCH_POSITION;
+          else
+          {
+            string format = "com.minonex.dim.i18n.DimResources";
+            string key = "parseError.invalidEnumerationValue";
+            string[] args = new System.String[2];
+            args[0] = localName;
+            args[1] = xmlObject;
+            throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(format, key, args));
+          }
+        }
+      }
+    }
+    
+    [JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+    [JavaFlags(4)]
+    public override void parseChildNode(com.minonex.dim.factory.IDimXmlNode child)
+    {
+      base.parseChildNode(child);
+      System.String localName = child.getLocalName();
+      if (localName != null && StringImpl.equals(localName, (System.Object) "textItems"))
+        this.parseTextItems(child);
+    }
+    
+    [JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+    private void parseTextItems(com.minonex.dim.factory.IDimXmlNode node)
+    {
+      java.util.Enumeration children = node.children();
+      while (children.hasMoreElements())
+      {
+        com.minonex.dim.factory.IDimXmlNode child = (com.minonex.dim.factory.IDimXmlNode) children.nextElement();
+        string localName = child.getLocalName();
+        if (localName != null && StringImpl.equals(localName, (System.Object) "textItem"))
+        {
+          string innerText = child.getInnerText();
+          if (innerText == null || StringImpl.length(innerText) == 0)
+          {
+            string format = "com.minonex.dim.i18n.DimResources";
+            string key = "parseError.emptyElement";
+            string[] args = new System.String[2];
+            args[0] = localName;
+            args[1] = "textItem";
+            throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(format, key, args));
+          }
+          else
+            this.textItems.addElement((System.Object) innerText);
+        }
+      }
+    }
+    
+    public virtual ASCIIAddTextOperationType getOperationType()
+    {
+      return this.operationType;
+    }
+    
+    public virtual ASCIIUpdatePositionType getPositionType()
+    {
+      return this.positionType;
+    }
+    
+    private string[] getTextItemsInternal()
+    {
+      System.String[] textItemsInternal = new System.String[this.textItems.size()];
+      this.textItems.copyInto((System.Object[]) textItemsInternal);
+      return textItemsInternal;
+    }
+    
+    [JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
+    [JavaFlags(4)]
+    public override void writeAttributes(com.minonex.dim.factory.IDimXmlTextWriter writer)
+    {
+      base.writeAttributes(writer);
+      writer.writeAttributeString("position", (((com.minonex.dim.util.XmlLinkedStringConstant) this.positionType)).getXmlString(), (((com.minonex.dim.util.XmlLinkedStringConstant) DimASCIIAddTextActionImpl.DEFAULT_POSITION_TYPE_VALUE)).getXmlString());
+      writer.writeAttributeString("operation", (((com.minonex.dim.util.XmlLinkedStringConstant) this.operationType)).getXmlString(), (((com.minonex.dim.util.XmlLinkedStringConstant) DimASCIIAddTextActionImpl.DEFAULT_OPERATION_TYPE_VALUE)).getXmlString());
+    }
+    
+    [JavaFlags(4)]
+    [JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
+    public override void writeInternal(com.minonex.dim.factory.IDimXmlTextWriter writer)
+    {
+      base.writeInternal(writer);
+      writer.writeStartElement("textItems");
+      System.String[] textItemsInternal = this.getTextItemsInternal();
+      for (int i = 0; textItemsInternal != null && i < textItemsInternal.Length; i++)
+      {
+        writer.writeStartElement("textItem");
+        writer.writeString(textItemsInternal[i]);
+        writer.writeEndElement();
+      }
+      writer.writeEndElement();
+    }
+    
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+    [JavaFlags(32770)]
+    private void initializeFields()
+    {
+      this.positionType = DimASCIIAddTextActionImpl.DEFAULT_POSITION_TYPE_VALUE;
+      this.operationType = DimASCIIAddTextActionImpl.DEFAULT_OPERATION_TYPE_VALUE;
+      this.textItems = new java.util.Vector();
+    }
+  }
+}

@@ -1,0 +1,136 @@
+namespace com.minonex.dim.impl
+{
+  using System;
+  using System.Runtime.InteropServices;
+  using System.ComponentModel;
+  using com.ms.vjsharp.lang;
+  using com.ms.vjsharp.cor;
+  using com.ms.vjsharp;
+  using com.minonex.dim;
+  using com.minonex.dim.factory;
+  using com.minonex.dim.util;
+  using com.minonex.file.ascii;
+  
+  [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+  [JavaInterfaces("1;com/minonex/dim/IDimASCIIDeleteTextAction;")]
+  [JavaFlags(32)]
+  public class DimASCIIDeleteTextActionImpl 
+    : AbstractDimASCIIFileUpdateAction, 
+      IDimASCIIDeleteTextAction
+  {
+    [JavaFlags(25)]
+    public static string ELEMENT_NAME = "deleteText";
+    [JavaFlags(26)]
+    private static ASCIIDeleteTextOperationType DEFAULT_OPERATION_TYPE_VALUE = ASCIIDeleteTextOperationType.DELETE_LINE;
+    
+    private string textItem;
+    private ASCIIDeleteTextOperationType operationType;
+    
+    [JavaFlags(4)]
+    public DimASCIIDeleteTextActionImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent)
+      : base(dim, parent)
+    {
+      this.initializeFields();
+      this.textItem = "";
+    }
+    
+    [JavaFlags(4)]
+    public DimASCIIDeleteTextActionImpl(string textItem, DeveloperInstallationManifestImpl dim, AbstractDimObject parent)
+      : base(dim, parent)
+    {
+      this.initializeFields();
+      this.textItem = textItem;
+    }
+    
+    [JavaFlags(4)]
+    public override string getElementName()
+    {
+      return "deleteText";
+    }
+    
+    [JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+    [JavaFlags(4)]
+    public override void parseAttribute(com.minonex.dim.factory.IDimXmlAttribute attrib)
+    {
+      base.parseAttribute(attrib);
+      string localName = attrib.getLocalName();
+      if (localName != null && StringImpl.equals(localName, (System.Object) "operation"))
+      {
+        string xmlObject = attrib.getValue();
+        if (StringImpl.equals((((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIDeleteTextOperationType.DELETE_LINE)).getXmlString(), (System.Object) xmlObject))
+          this.operationType = ASCIIDeleteTextOperationType.DELETE_LINE;
+        else if (StringImpl.equals((((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIDeleteTextOperationType.DELETE_TOKEN)).getXmlString(), (System.Object) xmlObject))
+          this.operationType = ASCIIDeleteTextOperationType.DELETE_TOKEN;
+        else
+        {
+          string format = "com.minonex.dim.i18n.DimResources";
+          string key = "parseError.invalidEnumerationValue";
+          string[] args = new System.String[2];
+          args[0] = localName;
+          args[1] = xmlObject;
+          throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(format, key, args));
+        }
+      }
+    }
+    
+    [JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+    [JavaFlags(4)]
+    public override void parseChildNode(com.minonex.dim.factory.IDimXmlNode child)
+    {
+      base.parseChildNode(child);
+      System.String localName = child.getLocalName();
+      if (localName != null && StringImpl.equals(localName, (System.Object) "textItem"))
+        this.textItem = child.getInnerText();
+    }
+    
+    [JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+    [JavaFlags(4)]
+    public override void validateParse(com.minonex.dim.factory.IDimXmlNode baseNode)
+    {
+      if (this.textItem == null || StringImpl.length(this.textItem) == 0)
+      {
+        string format = "com.minonex.dim.i18n.DimResources";
+        string key = "parseError.emptyElement";
+        string[] args = new System.String[2];
+        args[0] = baseNode.getLocalName();
+        args[1] = "textItem";
+        throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(format, key, args));
+      }
+    }
+    
+    public virtual string getTextItem()
+    {
+      return this.textItem;
+    }
+    
+    public virtual ASCIIDeleteTextOperationType getOperationType()
+    {
+      return this.operationType;
+    }
+    
+    [JavaFlags(4)]
+    [JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
+    public override void writeAttributes(IDimXmlTextWriter writer)
+    {
+      base.writeAttributes(writer);
+      writer.writeAttributeString("operation", (((XmlLinkedStringConstant) this.operationType)).getXmlString(), (((XmlLinkedStringConstant) DimASCIIDeleteTextActionImpl.DEFAULT_OPERATION_TYPE_VALUE)).getXmlString());
+    }
+    
+    [JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
+    [JavaFlags(4)]
+    public override void writeInternal(IDimXmlTextWriter writer)
+    {
+      base.writeInternal(writer);
+      writer.writeStartElement("textItem");
+      writer.writeString(this.textItem);
+      writer.writeEndElement();
+    }
+    
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+    [JavaFlags(32770)]
+    private void initializeFields()
+    {
+      this.operationType = DimASCIIDeleteTextActionImpl.DEFAULT_OPERATION_TYPE_VALUE;
+    }
+  }
+}

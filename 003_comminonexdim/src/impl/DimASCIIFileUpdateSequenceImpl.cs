@@ -1,0 +1,184 @@
+namespace com.minonex.dim.impl
+{
+  using System;
+  using System.Runtime.InteropServices;
+  using System.ComponentModel;
+  using com.ms.vjsharp.lang;
+  using com.ms.vjsharp.cor;
+  using com.ms.vjsharp;
+  using com.minonex.dim;
+  using com.minonex.dim.factory;
+  using com.minonex.dim.util;
+  using com.minonex.file.ascii;
+  
+  [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+  [JavaInterfaces("1;com/minonex/dim/IDimASCIIFileUpdateSequence;")]
+  [JavaFlags(32)]
+  public class DimASCIIFileUpdateSequenceImpl 
+    : AbstractDimObject, 
+      IDimASCIIFileUpdateSequence
+  {
+    private java.util.Vector actionList;
+    
+    [JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+    private static AbstractDimASCIIFileUpdateAction parseASCIIFileUpdateAction(com.minonex.dim.factory.IDimXmlNode node, DeveloperInstallationManifestImpl dim, AbstractDimObject parent)
+    {
+      AbstractDimASCIIFileUpdateAction result = null;
+      string localName = node.getLocalName();
+      if (StringImpl.equals(localName, (System.Object) "searchText"))
+      {
+        result = new DimASCIISearchTextActionImpl(dim, parent);
+      }
+      else
+      {
+        if (StringImpl.equals(localName, (System.Object) "addText"))
+        {
+          result = new DimASCIIAddTextActionImpl(dim, parent);
+        }
+        else
+        {
+          if (StringImpl.equals(localName, (System.Object) "deleteText"))
+          {
+            result = new DimASCIIDeleteTextActionImpl(dim, parent);
+          }
+          else
+          {
+            if (StringImpl.equals(localName, (System.Object) "replaceText"))
+            {
+              result = new DimASCIIReplaceTextActionImpl(dim, parent);
+            }
+          }
+        }
+      }
+      if (result == null)
+      {
+        string format = "com.minonex.dim.i18n.DimResources";
+        string key = "parseError.unknownElementNode";
+        string[] args = new System.String[1];
+        args[0] = localName;
+        throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(format, key, args));
+      }
+      ((AbstractExtensibleDimObject) result).parse(node);
+      return result;
+    }
+    
+    [JavaFlags(4)]
+    public DimASCIIFileUpdateSequenceImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent)
+      : base(dim, parent)
+    {
+      this.initializeFields();
+    }
+    
+    [JavaFlags(4)]
+    [JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+    public override void parse(com.minonex.dim.factory.IDimXmlNode node)
+    {
+      java.util.Enumeration children = node.children();
+      while (children.hasMoreElements())
+      {
+        com.minonex.dim.factory.IDimXmlNode child = (com.minonex.dim.factory.IDimXmlNode) children.nextElement();
+        string localName = child.getLocalName();
+        if (localName != null)
+        {
+          AbstractDimASCIIFileUpdateAction action = DimASCIIFileUpdateSequenceImpl.parseASCIIFileUpdateAction(child, this.getDimImpl(), this);
+          if (action != null)
+            this.actionList.addElement((System.Object) action);
+        }
+      }
+    }
+    
+    public virtual void moveBefore(IDimASCIIFileUpdateAction actionToMove, IDimASCIIFileUpdateAction beforeAction)
+    {
+      int beforeActionIndex;
+      if (actionToMove == null)
+      {
+        string format = "com.minonex.dim.i18n.DimResources";
+        string key = "invalidParameter.null";
+        string[] replacements = new System.String[1];
+        replacements[0] = "actionToMove";
+        throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve(format, key, replacements));
+      }
+      if (beforeAction == null)
+      {
+        string format = "com.minonex.dim.i18n.DimResources";
+        string key = "invalidParameter.null";
+        string[] replacements = new System.String[1];
+        replacements[0] = "beforeAction";
+        throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve(format, key, replacements));
+      }
+      if (!this.actionList.contains((System.Object) actionToMove))
+      {
+        string format = "com.minonex.dim.i18n.DimResources";
+        string key = "DimASCIIFileUpdateSequenceImpl.moveFailure.actionNotInList";
+        string[] replacements = new System.String[1];
+        replacements[0] = "actionToMove";
+        throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve(format, key, replacements));
+      }
+      if (!this.actionList.contains((System.Object) beforeAction))
+      {
+        string format = "com.minonex.dim.i18n.DimResources";
+        string key = "DimASCIIFileUpdateSequenceImpl.moveFailure.actionNotInList";
+        string[] replacements = new System.String[1];
+        replacements[0] = "beforeAction";
+        throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve(format, key, replacements));
+      }
+      if ((System.Object) actionToMove != (System.Object) beforeAction)
+      {
+        this.actionList.removeElement((System.Object) actionToMove);
+        beforeActionIndex = this.actionList.indexOf((System.Object) beforeAction);
+        this.actionList.insertElementAt((System.Object) actionToMove, beforeActionIndex);
+      }
+    }
+    
+    public virtual void moveLast(IDimASCIIFileUpdateAction actionToMove)
+    {
+      if (actionToMove == null)
+      {
+        string format = "com.minonex.dim.i18n.DimResources";
+        string key = "invalidParameter.null";
+        string[] replacements = new System.String[1];
+        replacements[0] = "actionToMove";
+        throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve(format, key, replacements));
+      }
+      if (!this.actionList.contains((System.Object) actionToMove))
+      {
+        string format = "com.minonex.dim.i18n.DimResources";
+        string key = "DimASCIIFileUpdateSequenceImpl.moveFailure.actionNotInList";
+        string[] replacements = new System.String[1];
+        replacements[0] = "actionToMove";
+        throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve(format, key, replacements));
+      }
+      if (this.actionList.lastElement() != (System.Object) actionToMove)
+      {
+        this.actionList.removeElement((System.Object) actionToMove);
+        this.actionList.addElement((System.Object) actionToMove);
+      }
+    }
+    
+    [JavaFlags(4)]
+    public override bool shouldWrite()
+    {
+      return !this.actionList.isEmpty();
+    }
+    
+    [JavaFlags(4)]
+    [JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
+    public override void write(IDimXmlTextWriter writer)
+    {
+      AbstractDimASCIIFileUpdateAction element = null;
+      for (java.util.Enumeration e = this.actionList.elements(); e.hasMoreElements(); writer.writeEndElement())
+      {
+        element = (AbstractDimASCIIFileUpdateAction) e.nextElement();
+        writer.writeStartElement(((AbstractExtensibleDimObject) element).getElementName());
+        ((AbstractExtensibleDimObject) element).write(writer);
+      }
+    }
+    
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+    [JavaFlags(32770)]
+    private void initializeFields()
+    {
+      this.actionList = new java.util.Vector();
+    }
+  }
+}

@@ -1,0 +1,131 @@
+using System.Runtime.InteropServices;
+using com.ms.vjsharp.cor;
+using com.ms.vjsharp.lang;
+namespace com.minonex.dim.impl{
+	[ComVisible(false), JavaFlags(32), JavaInterfaces("1;com/minonex/dim/IDimDimDependency;")]
+	public class DimDimDependencyImpl:AbstractDimDependency,IDimDimDependency
+		{[JavaFlags(25)]
+		public static string ELEMENT_NAME;
+		private string dimUuid;
+		private DimVersionImpl minDimVersion;
+		[JavaFlags(4)]
+		public DimDimDependencyImpl(DeveloperInstallationManifestImpl dim):base(dim, (AbstractDimObject)null)
+			{
+				DimDimDependencyImpl dimdimdependencyimpl=this;
+				dimdimdependencyimpl.configureObject(null, null);
+			}
+
+		[JavaFlags(4)]
+		public DimDimDependencyImpl(string id, string dimUuid, DeveloperInstallationManifestImpl dim):base(id, dim, (AbstractDimObject)null)
+			{
+				DimDimDependencyImpl dimdimdependencyimpl=this;
+				dimdimdependencyimpl.configureObject(dimUuid, new DimVersionImpl(dim, (AbstractDimObject)this));
+			}
+
+		private void configureObject(string dimUuid, DimVersionImpl minDimVersion)
+			{
+				this.dimUuid=dimUuid;
+				this.minDimVersion=minDimVersion;
+			}
+
+		[JavaFlags(4)]
+		public override string getElementName()
+			{
+				return "DIMDependency";
+			}
+
+		/// <exception cref="com.minonex.dim.factory.DimParseException">
+		/// com.minonex.dim.factory.DimParseException </exception>
+		[JavaFlags(4), JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		public override void parseAttribute(com.minonex.dim.factory.IDimXmlAttribute attrib)
+			{
+				base.parseAttribute(attrib);
+				string localname=attrib.getLocalName();
+				if(localname!=null&&StringImpl.equals(localname, "uuid"))
+					dimUuid=attrib.getValue();
+			}
+
+		/// <exception cref="com.minonex.dim.factory.DimParseException">
+		/// com.minonex.dim.factory.DimParseException </exception>
+		[JavaFlags(4), JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		public override void parseChildNode(com.minonex.dim.factory.IDimXmlNode node)
+			{
+				base.parseChildNode(node);
+				string localname=node.getLocalName();
+				if(localname!=null&&StringImpl.equals(localname, "minVersion"))
+					{
+						DimVersionImpl dimversionimpl=new DimVersionImpl(getDimImpl(), (AbstractDimObject)this);
+						dimversionimpl.parse(node);
+						minDimVersion=dimversionimpl;
+					}
+			}
+
+		/// <exception cref="com.minonex.dim.factory.DimParseException">
+		/// com.minonex.dim.factory.DimParseException </exception>
+		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;"), JavaFlags(4)]
+		public override void validateParse(com.minonex.dim.factory.IDimXmlNode baseNode)
+			{
+				base.validateParse(baseNode);
+				if(dimUuid==null||StringImpl.length(StringImpl.trim(dimUuid))==0)
+					{
+						string text="com.minonex.dim.i18n.DimResources";
+						string text1="parseError.missingChild";
+						int num=2;
+						string[] strarray=new string[num];
+						strarray[0]=baseNode.getLocalName();
+						strarray[1]="uuid";
+						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(text, text1, strarray));
+					}
+				if(!DimUtils.isValidUuid(dimUuid))
+					{
+						string text2="com.minonex.dim.i18n.DimResources";
+						string text3="invalidUuidType";
+						int num1=2;
+						string[] strarray1=new string[num1];
+						strarray1[0]="uuid";
+						strarray1[1]=dimUuid;
+						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(text2, text3, strarray1));
+					}
+				if(minDimVersion==null)
+					{
+						string text4="com.minonex.dim.i18n.DimResources";
+						string text5="parseError.missingChild";
+						int num2=2;
+						string[] strarray2=new string[num2];
+						strarray2[0]=baseNode.getLocalName();
+						strarray2[1]="minVersion";
+						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(text4, text5, strarray2));
+					}
+			}
+
+		public virtual string getDimUuid()
+			{
+				return dimUuid;
+			}
+
+		public virtual IDimVersion getMinimumDimVersion()
+			{
+				return minDimVersion;
+			}
+
+		/// <exception cref="com.minonex.dim.factory.DimWriteException">
+		/// com.minonex.dim.factory.DimWriteException </exception>
+		[JavaFlags(4), JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
+		public override void writeAttributes(com.minonex.dim.factory.IDimXmlTextWriter writer)
+			{
+				base.writeAttributes(writer);
+				writer.writeRequiredAttributeString("uuid", dimUuid);
+			}
+
+		/// <exception cref="com.minonex.dim.factory.DimWriteException">
+		/// com.minonex.dim.factory.DimWriteException </exception>
+		[JavaFlags(4), JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
+		public override void writeInternal(com.minonex.dim.factory.IDimXmlTextWriter writer)
+			{
+				base.writeInternal(writer);
+				writer.writeStartElement("minVersion");
+				minDimVersion.write(writer);
+				writer.writeEndElement();
+			}
+		}
+}

@@ -1,0 +1,207 @@
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using com.ms.vjsharp.cor;
+using com.ms.vjsharp.lang;
+namespace com.minonex.dim.impl{
+	[ComVisible(false), JavaFlags(32), JavaInterfaces("1;com/minonex/dim/IDimDotNetAssembly;")]
+	public class DimDotNetAssemblyImpl:AbstractDimFileSet,IDimDotNetAssembly
+		{[JavaFlags(25)]
+		public static string ELEMENT_NAME;
+		private const bool DEFAULT_CONTAINS_INSTALLER_CLASS_VALUE=false;
+		private bool parsedAssemblyFile;
+		private DimDotNetAssemblyInfoImpl assemblyInfo;
+		private DimDotNetAssemblyInstallerClassInfoImpl installerClassInfo;
+		private bool containsInstallerClass;
+		[JavaFlags(4)]
+		public DimDotNetAssemblyImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent):base(dim, parent)
+			{
+				DimDotNetAssemblyImpl dimdotnetassemblyimpl=this;
+				dimdotnetassemblyimpl.ds();
+				installerClassInfo=new DimDotNetAssemblyInstallerClassInfoImpl(dim, this);
+			}
+
+		[JavaFlags(4)]
+		public DimDotNetAssemblyImpl(string uuid, DeveloperInstallationManifestImpl dim, AbstractDimObject parent):base(uuid, dim, parent)
+			{
+				DimDotNetAssemblyImpl dimdotnetassemblyimpl=this;
+				dimdotnetassemblyimpl.ds();
+				dimdotnetassemblyimpl.configureObject(new DimDotNetAssemblyInfoImpl(dim, (AbstractDimObject)this), new DimDotNetAssemblyInstallerClassInfoImpl(dim, (AbstractDimObject)this));
+			}
+
+		[JavaFlags(4)]
+		public override string getElementName()
+			{
+				return "dotNetAssembly";
+			}
+
+		private void configureObject(DimDotNetAssemblyInfoImpl assemblyInfo, DimDotNetAssemblyInstallerClassInfoImpl installerClassInfo)
+			{
+				this.assemblyInfo=assemblyInfo;
+				this.installerClassInfo=installerClassInfo;
+			}
+
+		/// <exception cref="com.minonex.dim.factory.DimParseException">
+		/// com.minonex.dim.factory.DimParseException </exception>
+		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;"), JavaFlags(4)]
+		public override void parseAttribute(com.minonex.dim.factory.IDimXmlAttribute attrib)
+			{
+				base.parseAttribute(attrib);
+				string localname=attrib.getLocalName();
+				if(localname!=null)
+					if(StringImpl.equals(localname, "dotNetAssemblyFile"))
+						{
+							string text=attrib.getValue();
+							if(text==null||StringImpl.length(StringImpl.trim(text))==0)
+								{
+									string text1="com.minonex.dim.i18n.DimResources";
+									string text2="parseError.missingAttribute";
+									int num=2;
+									string[] strarray=new string[num];
+									strarray[0]="dotNetAssembly";
+									strarray[1]="dotNetAssemblyFile";
+									throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(text1, text2, strarray));
+								}
+							getFileCache().queueFileReference(text, (IDimDotNetAssembly)this);
+							parsedAssemblyFile=true;
+						}
+					else
+						if(StringImpl.equals(localname, "containsInstallerClass"))
+						containsInstallerClass=DimUtils.convertStringToBoolean(attrib.getValue());
+			}
+
+		/// <exception cref="com.minonex.dim.factory.DimParseException">
+		/// com.minonex.dim.factory.DimParseException </exception>
+		[JavaFlags(4), JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		public override void parseChildNode(com.minonex.dim.factory.IDimXmlNode node)
+			{
+				base.parseChildNode(node);
+				string localname=node.getLocalName();
+				if(localname!=null)
+					if(StringImpl.equals(localname, "assemblyInfo"))
+						{
+							DimDotNetAssemblyInfoImpl dimdotnetassemblyinfoimpl=new DimDotNetAssemblyInfoImpl(getDimImpl(), (AbstractDimObject)this);
+							dimdotnetassemblyinfoimpl.parse(node);
+							assemblyInfo=dimdotnetassemblyinfoimpl;
+						}
+					else
+					if(StringImpl.equals(localname, "installerClassInfo"))
+					{
+						DimDotNetAssemblyInstallerClassInfoImpl dimdotnetassemblyinstallerclassinfoimpl=new DimDotNetAssemblyInstallerClassInfoImpl(getDimImpl(), (AbstractDimObject)this);
+						dimdotnetassemblyinstallerclassinfoimpl.parse(node);
+						installerClassInfo=dimdotnetassemblyinstallerclassinfoimpl;
+					}
+			}
+
+		/// <exception cref="com.minonex.dim.factory.DimParseException">
+		/// com.minonex.dim.factory.DimParseException </exception>
+		[JavaFlags(4), JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		public override void validateParse(com.minonex.dim.factory.IDimXmlNode baseNode)
+			{
+				base.validateParse(baseNode);
+				string localname=baseNode.getLocalName();
+				if(!parsedAssemblyFile)
+					{
+						string text="com.minonex.dim.i18n.DimResources";
+						string text1="parseError.missingAttribute";
+						int num=2;
+						string[] strarray=new string[num];
+						strarray[0]=localname;
+						strarray[1]="dotNetAssemblyFile";
+						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(text, text1, strarray));
+					}
+				if(assemblyInfo==null)
+					{
+						string text2="com.minonex.dim.i18n.DimResources";
+						string text3="parseError.missingChild";
+						int num1=2;
+						string[] strarray1=new string[num1];
+						strarray1[0]=localname;
+						strarray1[1]="assemblyInfo";
+						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(text2, text3, strarray1));
+					}
+			}
+
+		/// <exception cref="com.minonex.dim.DimException">
+		/// com.minonex.dim.DimException </exception>
+		[JavaThrownExceptions("1;com/minonex/dim/DimException;"), JavaFlags(4)]
+		public override void delete()
+			{
+				DimDotNetAssemblyImpl dimdotnetassemblyimpl=this;
+				dimdotnetassemblyimpl.removeAssemblyFileInternal();
+				base.delete();
+			}
+
+		private IDimFile getAssemblyFileInternal()
+			{
+				IDimFile dimfile=null;
+				IDimFile[] referencedFiles=getFileCache().getReferencedFiles((IDimDotNetAssembly)this);
+				if(referencedFiles.Length>0)
+					dimfile=referencedFiles[0];
+				return dimfile;
+			}
+
+		private void removeAssemblyFileInternal()
+			{
+				DimDotNetAssemblyImpl dimdotnetassemblyimpl=this;
+				IDimFile assemblyFileInternal=dimdotnetassemblyimpl.getAssemblyFileInternal();
+				if(assemblyFileInternal!=null)
+					getFileCache().removeReference(assemblyFileInternal, (IDimDotNetAssembly)this);
+			}
+
+		public virtual IDimDotNetAssemblyInfo getAssemblyInfo()
+			{
+				return assemblyInfo;
+			}
+
+		public virtual bool isContainsInstallerClass()
+			{
+				return containsInstallerClass;
+			}
+
+		public virtual void setContainsInstallerClass(bool containsInstallerClass)
+			{
+				this.containsInstallerClass=containsInstallerClass;
+			}
+
+		public virtual IDimDotNetAssemblyInstallerClassInfo getInstallerClassInfo()
+			{
+				return installerClassInfo;
+			}
+
+		/// <exception cref="com.minonex.dim.factory.DimWriteException">
+		/// com.minonex.dim.factory.DimWriteException </exception>
+		[JavaFlags(4), JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
+		public override void writeAttributes(com.minonex.dim.factory.IDimXmlTextWriter writer)
+			{
+				DimDotNetAssemblyImpl dimdotnetassemblyimpl=this;
+				base.writeAttributes(writer);
+				IDimFile assemblyFileInternal=dimdotnetassemblyimpl.getAssemblyFileInternal();
+				writer.writeRequiredAttributeString("dotNetAssemblyFile", assemblyFileInternal.getRefId());
+				writer.writeAttributeBoolean("containsInstallerClass", containsInstallerClass, false);
+			}
+
+		/// <exception cref="com.minonex.dim.factory.DimWriteException">
+		/// com.minonex.dim.factory.DimWriteException </exception>
+		[JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;"), JavaFlags(4)]
+		public override void writeInternal(com.minonex.dim.factory.IDimXmlTextWriter writer)
+			{
+				base.writeInternal(writer);
+				writer.writeStartElement("assemblyInfo");
+				assemblyInfo.write(writer);
+				writer.writeEndElement();
+				if(installerClassInfo!=null&&installerClassInfo.shouldWrite())
+					{
+						writer.writeStartElement("installerClassInfo");
+						installerClassInfo.write(writer);
+						writer.writeEndElement();
+					}
+			}
+
+		[EditorBrowsable(EditorBrowsableState.Never), JavaFlags(32770)]
+		private void ds()
+			{
+				parsedAssemblyFile=false;
+				containsInstallerClass=false;
+			}
+		}
+}

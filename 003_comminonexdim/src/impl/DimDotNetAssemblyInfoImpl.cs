@@ -1,0 +1,193 @@
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using com.ms.vjsharp.cor;
+using com.ms.vjsharp.lang;
+namespace com.minonex.dim.impl{
+	[ComVisible(false), JavaFlags(32), JavaInterfaces("1;com/minonex/dim/IDimDotNetAssemblyInfo;")]
+	public class DimDotNetAssemblyInfoImpl:AbstractDimObject,IDimDotNetAssemblyInfo
+		{[JavaFlags(26)]
+		private static DotNetScanAtBuildType DEFAULT_SCAN_AT_BUILD_TYPE_VALUE;
+		[JavaFlags(26)]
+		private static string DEFAULT_NAME_VALUE;
+		[JavaFlags(26)]
+		private static string DEFAULT_PUBLIC_KEY_TOKEN_VALUE;
+		private const bool DEFAULT_ENABLE_COM_INTEROP_VALUE=false;
+		private const bool DEFAULT_PRECOMPILE_ASSEMBLY_VALUE=false;
+		private DotNetScanAtBuildType scanAtBuildType;
+		private string name;
+		private string publicKeyToken;
+		private DimVersionImpl version;
+		private bool enableCOMInterop;
+		private bool precompileAssembly;
+		[JavaFlags(4)]
+		public DimDotNetAssemblyInfoImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent):base(dim, parent)
+			{
+				DimDotNetAssemblyInfoImpl dimdotnetassemblyinfoimpl=this;
+				dimdotnetassemblyinfoimpl.g();
+				dimdotnetassemblyinfoimpl.configureObject(scanAtBuildType, DEFAULT_NAME_VALUE, DEFAULT_PUBLIC_KEY_TOKEN_VALUE, (DimVersionImpl)null, false, false);
+			}
+
+		private void configureObject(DotNetScanAtBuildType scanAtBuildType, string name, string publicKeyToken, DimVersionImpl version, bool enableCOMInterop, bool precompileAssembly)
+			{
+				this.scanAtBuildType=scanAtBuildType;
+				this.name=name;
+				this.publicKeyToken=publicKeyToken;
+				this.version=version;
+				this.enableCOMInterop=enableCOMInterop;
+				this.precompileAssembly=precompileAssembly;
+			}
+
+		/// <exception cref="com.minonex.dim.factory.DimParseException">
+		/// com.minonex.dim.factory.DimParseException </exception>
+		[JavaFlags(4), JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		public override void parse(com.minonex.dim.factory.IDimXmlNode node)
+			{
+				DimDotNetAssemblyInfoImpl dimdotnetassemblyinfoimpl=this;
+				DotNetScanAtBuildType dotNetScanAtBuildType=DEFAULT_SCAN_AT_BUILD_TYPE_VALUE;
+				string text=DEFAULT_NAME_VALUE;
+				string text1=DEFAULT_PUBLIC_KEY_TOKEN_VALUE;
+				DimVersionImpl dimversionimpl=(DimVersionImpl)null;
+				bool flag=false;
+				bool flag1=false;
+				java.util.Enumeration enumeration=node.attributes();
+				while(enumeration.hasMoreElements())
+					{
+						com.minonex.dim.factory.IDimXmlAttribute dimxmlattribute=(com.minonex.dim.factory.IDimXmlAttribute)enumeration.nextElement();
+						string localname=dimxmlattribute.getLocalName();
+						if(localname!=null)
+							if(StringImpl.equals(localname, "scanAtBuild"))
+								{
+									string value=dimxmlattribute.getValue();
+									if(StringImpl.equals(((com.minonex.dim.util.XmlLinkedStringConstant)DotNetScanAtBuildType.DEPENDENCIES_AND_PROPERTIES).getXmlString(), (object)value))
+										dotNetScanAtBuildType=DotNetScanAtBuildType.DEPENDENCIES_AND_PROPERTIES;
+									else
+										if(StringImpl.equals(((com.minonex.dim.util.XmlLinkedStringConstant)DotNetScanAtBuildType.PROPERTIES).getXmlString(), (object)value))
+										dotNetScanAtBuildType=DotNetScanAtBuildType.PROPERTIES;
+									else
+										if(StringImpl.equals(((com.minonex.dim.util.XmlLinkedStringConstant)DotNetScanAtBuildType.NONE).getXmlString(), (object)value))
+										dotNetScanAtBuildType=DotNetScanAtBuildType.NONE;
+									else
+										{
+											string text2="com.minonex.dim.i18n.DimResources";
+											string text3="parseError.invalidEnumerationValue";
+											int num=2;
+											string[] strarray=new string[num];
+											strarray[0]=localname;
+											strarray[1]=value;
+											throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(text2, text3, strarray));
+										}
+								}
+							else
+								if(StringImpl.equals(localname, "enableCOMInterop"))
+								flag=DimUtils.convertStringToBoolean(dimxmlattribute.getValue());
+							else
+								if(StringImpl.equals(localname, "precompileAssembly"))
+								flag1=DimUtils.convertStringToBoolean(dimxmlattribute.getValue());
+					}
+				java.util.Enumeration enumeration1=node.children();
+				while(enumeration1.hasMoreElements())
+					{
+						com.minonex.dim.factory.IDimXmlNode dimxmlnode=(com.minonex.dim.factory.IDimXmlNode)enumeration1.nextElement();
+						string localname1=dimxmlnode.getLocalName();
+						if(localname1!=null)
+							if(StringImpl.equals(localname1, "name"))
+								text=dimxmlnode.getInnerText();
+							else
+								if(StringImpl.equals(localname1, "version"))
+								{
+									DimVersionImpl dimversionimpl1=new DimVersionImpl(getDimImpl(), (AbstractDimObject)this);
+									dimversionimpl1.parse(dimxmlnode);
+									dimversionimpl=dimversionimpl1;
+								}
+							else
+								if(StringImpl.equals(localname1, "publicKeyToken"))
+								text1=dimxmlnode.getInnerText();
+					}
+				dimdotnetassemblyinfoimpl.configureObject(dotNetScanAtBuildType, text, text1, dimversionimpl, flag, flag1);
+			}
+
+		public virtual DotNetScanAtBuildType getScanAtBuildType()
+			{
+				return scanAtBuildType;
+			}
+
+		public virtual string getName()
+			{
+				return name;
+			}
+
+		public virtual IDimVersion getVersion()
+			{
+				return version;
+			}
+
+		public virtual void removeVersion()
+			{
+				version=(DimVersionImpl)null;
+			}
+
+		public virtual bool isEnableCOMInterop()
+			{
+				return enableCOMInterop;
+			}
+
+		public virtual void setEnableCOMInterop(bool enableCOMInterop)
+			{
+				this.enableCOMInterop=enableCOMInterop;
+			}
+
+		public virtual bool isPrecompileAssembly()
+			{
+				return precompileAssembly;
+			}
+
+		public virtual void setPrecompileAssembly(bool precompileAssembly)
+			{
+				this.precompileAssembly=precompileAssembly;
+			}
+
+		public virtual string getPublicKeyToken()
+			{
+				return publicKeyToken;
+			}
+
+		/// <exception cref="com.minonex.dim.factory.DimWriteException">
+		/// com.minonex.dim.factory.DimWriteException </exception>
+		[JavaFlags(4), JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
+		public override void write(com.minonex.dim.factory.IDimXmlTextWriter writer)
+			{
+				writer.writeRequiredAttributeString("scanAtBuild", ((com.minonex.dim.util.XmlLinkedStringConstant)scanAtBuildType).getXmlString());
+				writer.writeAttributeBoolean("enableCOMInterop", enableCOMInterop, false);
+				writer.writeAttributeBoolean("precompileAssembly", precompileAssembly, false);
+				if(name!=null)
+					{
+						writer.writeStartElement("name");
+						writer.writeString(name);
+						writer.writeEndElement();
+					}
+				if(version!=null)
+					{
+						writer.writeStartElement("version");
+						version.write(writer);
+						writer.writeEndElement();
+					}
+				if(publicKeyToken!=null)
+					{
+						writer.writeStartElement("publicKeyToken");
+						writer.writeString(publicKeyToken);
+						writer.writeEndElement();
+					}
+			}
+
+		[EditorBrowsable(EditorBrowsableState.Never), JavaFlags(32770)]
+		private void g()
+			{
+				scanAtBuildType=DEFAULT_SCAN_AT_BUILD_TYPE_VALUE;
+				name=DEFAULT_NAME_VALUE;
+				publicKeyToken=DEFAULT_PUBLIC_KEY_TOKEN_VALUE;
+				version=(DimVersionImpl)null;
+				enableCOMInterop=false;
+				precompileAssembly=false;
+			}
+		}
+}

@@ -1,0 +1,167 @@
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using com.ms.vjsharp.cor;
+using com.ms.vjsharp.lang;
+namespace com.minonex.dim.impl{
+	[ComVisible(false), JavaFlags(32), JavaInterfaces("1;com/minonex/dim/IDimDynamicFileSource;")]
+	public class DimDynamicFileSourceImpl:AbstractDimObject,IDimDynamicFileSource
+		{[JavaFlags(26)]
+		private static string DEFAULT_SOURCE_PATH_VALUE;
+		private const bool DEFAULT_INCLUDE_SUB_DIRS_VALUE=true;
+		private const bool DEFAULT_SELF_REGISTER_ALL_FILES_VALUE=false;
+		private string uuid;
+		private DimFileAttributesImpl fileAttribs;
+		private string sourcePath;
+		private bool includeSubDirs;
+		private bool selfRegisterAllFiles;
+		private java.util.Hashtable inclusionFilterExpressions;
+		private java.util.Hashtable exclusionFilterExpressions;
+		[JavaFlags(4)]
+		public DimDynamicFileSourceImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent):this("", dim, parent)
+			{
+			}
+
+		[JavaFlags(4)]
+		public DimDynamicFileSourceImpl(string uuid, DeveloperInstallationManifestImpl dim, AbstractDimObject parent):base(dim, parent)
+			{
+				DimDynamicFileSourceImpl dimdynamicfilesourceimpl=this;
+				dimdynamicfilesourceimpl.bm();
+				dimdynamicfilesourceimpl.configureObject(uuid, new DimFileAttributesImpl(dim, (AbstractDimObject)this), "", true, false);
+			}
+
+		private void configureObject(string uuid, DimFileAttributesImpl fileAttribs, string sourcePath, bool includeSubDirs, bool selfRegisterAllFiles)
+			{
+				this.uuid=uuid;
+				this.fileAttribs=fileAttribs;
+				this.sourcePath=sourcePath;
+				this.includeSubDirs=includeSubDirs;
+				this.selfRegisterAllFiles=selfRegisterAllFiles;
+			}
+
+		/// <exception cref="com.minonex.dim.factory.DimParseException">
+		/// com.minonex.dim.factory.DimParseException </exception>
+		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		private void parseInclusionFilterExpressions(com.minonex.dim.factory.IDimXmlNode node)
+			{
+				DimDynamicFileSourceImpl dimdynamicfilesourceimpl=this;
+				dimdynamicfilesourceimpl.parseFilterExpressions(node, "inclusionFilterExpression", inclusionFilterExpressions);
+			}
+
+		/// <exception cref="com.minonex.dim.factory.DimParseException">
+		/// com.minonex.dim.factory.DimParseException </exception>
+		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		private void parseExclusionFilterExpressions(com.minonex.dim.factory.IDimXmlNode node)
+			{
+				DimDynamicFileSourceImpl dimdynamicfilesourceimpl=this;
+				dimdynamicfilesourceimpl.parseFilterExpressions(node, "exclusionFilterExpression", exclusionFilterExpressions);
+			}
+
+		/// <exception cref="com.minonex.dim.factory.DimParseException">
+		/// com.minonex.dim.factory.DimParseException </exception>
+		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		private void parseFilterExpressions(com.minonex.dim.factory.IDimXmlNode node, string elementName, java.util.Hashtable filterExpressions)
+			{
+				java.util.Enumeration enumeration=node.children();
+				while(enumeration.hasMoreElements())
+					{
+						com.minonex.dim.factory.IDimXmlNode dimxmlnode=(com.minonex.dim.factory.IDimXmlNode)enumeration.nextElement();
+						string localname=dimxmlnode.getLocalName();
+						if(localname!=null&&StringImpl.equals(localname, elementName))
+							{
+								string innerText=dimxmlnode.getInnerText();
+								if(innerText!=null&&StringImpl.length(StringImpl.trim(innerText))>0&&!filterExpressions.containsKey(innerText))
+									filterExpressions.put(innerText, "");
+							}
+					}
+			}
+
+		/// <exception cref="com.minonex.dim.DimException">
+		/// com.minonex.dim.DimException </exception>
+		[JavaFlags(4), JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+		public override void delete()
+			{
+				base.delete();
+				getUuidCache().removeUuid(uuid);
+			}
+
+		public virtual string getUuid()
+			{
+				return uuid;
+			}
+
+		public virtual string getSourcePath()
+			{
+				return sourcePath;
+			}
+
+		public virtual bool isIncludeSubDirs()
+			{
+				return includeSubDirs;
+			}
+
+		public virtual void setIncludeSubDirs(bool includeSubDirs)
+			{
+				this.includeSubDirs=includeSubDirs;
+			}
+
+		public virtual bool isSelfRegisterAllFiles()
+			{
+				return selfRegisterAllFiles;
+			}
+
+		public virtual void setSelfRegisterAllFiles(bool selfRegisterAllFiles)
+			{
+				this.selfRegisterAllFiles=selfRegisterAllFiles;
+			}
+
+		public virtual IDimFileAttributes getFileAttributes()
+			{
+				return fileAttribs;
+			}
+
+		/// <exception cref="com.minonex.dim.factory.DimWriteException">
+		/// com.minonex.dim.factory.DimWriteException </exception>
+		[JavaFlags(4), JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
+		public override void write(com.minonex.dim.factory.IDimXmlTextWriter writer)
+			{
+				writer.writeRequiredAttributeString("uuid", uuid);
+				writer.writeAttributeBoolean("includeSubDirs", includeSubDirs, true);
+				writer.writeAttributeBoolean("selfRegisterAllFiles", selfRegisterAllFiles, false);
+				writer.writeStartElement("sourcePath");
+				writer.writeString(sourcePath);
+				writer.writeEndElement();
+				if(!inclusionFilterExpressions.isEmpty())
+					{
+						writer.writeStartElement("inclusionFilterExpressions");
+						for(java.util.Enumeration enumeration=inclusionFilterExpressions.keys();enumeration.hasMoreElements();)
+							{
+								writer.writeStartElement("inclusionFilterExpression");
+								writer.writeString((string)enumeration.nextElement());
+								writer.writeEndElement();
+							}
+						writer.writeEndElement();
+					}
+				if(!exclusionFilterExpressions.isEmpty())
+					{
+						writer.writeStartElement("exclusionFilterExpressions");
+						for(java.util.Enumeration enumeration1=exclusionFilterExpressions.keys();enumeration1.hasMoreElements();)
+							{
+								writer.writeStartElement("exclusionFilterExpression");
+								writer.writeString((string)enumeration1.nextElement());
+								writer.writeEndElement();
+							}
+						writer.writeEndElement();
+					}
+				writer.writeStartElement("fileAttributes");
+				fileAttribs.write(writer);
+				writer.writeEndElement();
+			}
+
+		[EditorBrowsable(EditorBrowsableState.Never), JavaFlags(32770)]
+		private void bm()
+			{
+				inclusionFilterExpressions=new java.util.Hashtable();
+				exclusionFilterExpressions=new java.util.Hashtable();
+			}
+		}
+}

@@ -1,0 +1,258 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using com.ms.vjsharp.lang;
+using com.ms.vjsharp.cor;
+
+namespace com.minonex.dim.impl
+{
+	[ComVisible(false), JavaFlags(0x20)]
+	[JavaInterfaces("1;com/minonex/dim/IDimSQLScriptReplaceTextOperation;")]
+	public class DimSQLScriptReplaceTextOperationImpl : AbstractDimObject, IDimSQLScriptReplaceTextOperation
+	{
+		#region Constructors
+
+		[JavaFlags(0x4)]
+		public DimSQLScriptReplaceTextOperationImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : this("", "", "", dim, parent)
+		{
+		}
+
+		[JavaFlags(0x4)]
+		public DimSQLScriptReplaceTextOperationImpl(System.String id, System.String findText, System.String replaceText, DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : base(dim, parent)
+		{
+			DimSQLScriptReplaceTextOperationImpl temp = this;
+			temp.InitBlock();
+			configureObject(id, findText, replaceText, false, false, false, false);
+		}
+
+		#endregion
+
+		#region Member Fields
+
+		private const bool DEFAULT_MATCH_CASE_VALUE = false;
+		private const bool DEFAULT_MATCH_WHOLE_WORD_ONLY_VALUE = false;
+		private const bool DEFAULT_PRESERVE_CASE_VALUE = false;
+		private const bool DEFAULT_REPLACE_ONCE_ONLY_VALUE = false;
+		private System.String id;
+		private System.String findText;
+		private System.String replaceText;
+		private bool matchCase;
+		private bool matchWholeWordOnly;
+		private bool preserveCase;
+		private bool replaceOnceOnly;
+		#endregion
+
+		#region Methods
+
+		private void configureObject(System.String id, System.String findText, System.String replaceText, bool matchCase, bool matchWholeWordOnly, bool preserveCase, bool replaceOnceOnly)
+		{
+			this.id = id;
+			this.findText = findText;
+			this.replaceText = replaceText;
+			this.matchCase = matchCase;
+			this.matchWholeWordOnly = matchWholeWordOnly;
+			this.preserveCase = preserveCase;
+			this.replaceOnceOnly = replaceOnceOnly;
+		}
+
+		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		[JavaFlags(0x4)]
+		public override void parse(com.minonex.dim.factory.IDimXmlNode node)
+		{
+			DimSQLScriptReplaceTextOperationImpl enclosingInstance = this;
+			System.String id_Renamed_Field = null;
+			System.String findText = null;
+			System.String replaceText = null;
+			bool matchCase = false;
+			bool matchWholeWordOnly = false;
+			bool preserveCase = false;
+			bool replaceOnceOnly = false;
+			java.util.Enumeration attribs = node.attributes();
+
+			while (attribs.hasMoreElements())
+			{
+				com.minonex.dim.factory.IDimXmlAttribute attrib = (com.minonex.dim.factory.IDimXmlAttribute)attribs.nextElement();
+				System.String attribName = attrib.getLocalName();
+
+				if (attribName != null)
+				{
+					if (StringImpl.equals(attribName, "ID"))
+					{
+						id_Renamed_Field = attrib.getValue();
+					}
+					else if (StringImpl.equals(attribName, "findText"))
+					{
+						findText = attrib.getValue();
+					}
+					else if (StringImpl.equals(attribName, "replaceText"))
+					{
+						replaceText = attrib.getValue();
+					}
+					else if (StringImpl.equals(attribName, "matchCase"))
+					{
+						matchCase = DimUtils.convertStringToBoolean(attrib.getValue());
+					}
+					else if (StringImpl.equals(attribName, "matchWholeWordOnly"))
+					{
+						matchWholeWordOnly = DimUtils.convertStringToBoolean(attrib.getValue());
+					}
+					else if (StringImpl.equals(attribName, "preserveCase"))
+					{
+						preserveCase = DimUtils.convertStringToBoolean(attrib.getValue());
+					}
+					else if (StringImpl.equals(attribName, "replaceOnceOnly"))
+					{
+						replaceOnceOnly = DimUtils.convertStringToBoolean(attrib.getValue());
+					}
+				}
+			}
+
+			java.util.Enumeration childNodes = node.children();
+
+			while (childNodes.hasMoreElements())
+			{
+				com.minonex.dim.factory.IDimXmlNode childNode = (com.minonex.dim.factory.IDimXmlNode)childNodes.nextElement();
+				System.String nodeName = childNode.getLocalName();
+
+				if (nodeName != null)
+				{
+					if (StringImpl.equals(nodeName, "findText"))
+					{
+						findText = childNode.getInnerText();
+					}
+					else if (StringImpl.equals(nodeName, "replaceText"))
+					{
+						replaceText = childNode.getInnerText();
+					}
+				}
+			}
+
+			if (id_Renamed_Field == null || StringImpl.length(StringImpl.trim(id_Renamed_Field)) == 0)
+			{
+				System.String resBundle = "com.minonex.dim.i18n.DimResources";
+				System.String resId = "parseError.missingAttribute";
+				System.String[] args = new System.String[2];
+				args[0] = node.getLocalName();
+				args[1] = "ID";
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+			}
+			else if (findText == null)
+			{
+				System.String resBundle = "com.minonex.dim.i18n.DimResources";
+				System.String resId = "parseError.missingAttribute";
+				System.String[] args = new System.String[2];
+				args[0] = node.getLocalName();
+				args[1] = "findText";
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+			}
+			else if (findText != null && StringImpl.length(findText) == 0)
+			{
+				System.String resBundle = "com.minonex.dim.i18n.DimResources";
+				System.String resId = "parseError.emptyAttribute";
+				System.String[] args = new System.String[2];
+				args[0] = node.getLocalName();
+				args[1] = "findText";
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+			}
+			else if (replaceText == null)
+			{
+				System.String resBundle = "com.minonex.dim.i18n.DimResources";
+				System.String resId = "parseError.missingAttribute";
+				System.String[] args = new System.String[2];
+				args[0] = node.getLocalName();
+				args[1] = "replaceText";
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+			}
+			else
+			{
+				enclosingInstance.configureObject(id_Renamed_Field, findText, replaceText, matchCase, matchWholeWordOnly, preserveCase, replaceOnceOnly);
+			}
+		}
+
+		public virtual System.String getId()
+		{
+			return id;
+		}
+
+		public virtual System.String getFindText()
+		{
+			return findText;
+		}
+
+		public virtual System.String getReplaceText()
+		{
+			return replaceText;
+		}
+
+		public virtual bool isMatchCase()
+		{
+			return matchCase;
+		}
+
+		public virtual void setMatchCase(bool matchCase)
+		{
+			this.matchCase = matchCase;
+		}
+
+		public virtual bool isMatchWholeWordOnly()
+		{
+			return matchWholeWordOnly;
+		}
+
+		public virtual void setMatchWholeWordOnly(bool matchWholeWordOnly)
+		{
+			this.matchWholeWordOnly = matchWholeWordOnly;
+		}
+
+		public virtual bool isPreserveCase()
+		{
+			return preserveCase;
+		}
+
+		public virtual void setPreserveCase(bool preserveCase)
+		{
+			this.preserveCase = preserveCase;
+		}
+
+		public virtual bool isReplaceOnceOnly()
+		{
+			return replaceOnceOnly;
+		}
+
+		public virtual void setReplaceOnceOnly(bool replaceOnceOnly)
+		{
+			this.replaceOnceOnly = replaceOnceOnly;
+		}
+
+		[JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
+		[JavaFlags(0x4)]
+		public override void write(com.minonex.dim.factory.IDimXmlTextWriter writer)
+		{
+			writer.writeRequiredAttributeString("ID", id);
+			writer.writeAttributeBoolean("matchCase", matchCase, false);
+			writer.writeAttributeBoolean("matchWholeWordOnly", matchWholeWordOnly, false);
+			writer.writeAttributeBoolean("preserveCase", preserveCase, false);
+			writer.writeAttributeBoolean("replaceOnceOnly", replaceOnceOnly, false);
+			writer.writeStartElement("findText");
+			writer.writeString(findText);
+			writer.writeEndElement();
+			writer.writeStartElement("replaceText");
+			writer.writeString(replaceText);
+			writer.writeEndElement();
+		}
+
+		#endregion
+		#region Auto-Generated Code
+
+		[JavaFlags(0x8002), EditorBrowsable(EditorBrowsableState.Never)]
+		private void InitBlock()
+		{
+			matchCase = false;
+			matchWholeWordOnly = false;
+			preserveCase = false;
+			replaceOnceOnly = false;
+		}
+
+		#endregion
+	}
+}

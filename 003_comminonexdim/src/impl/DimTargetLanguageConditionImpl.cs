@@ -1,0 +1,121 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using com.ms.vjsharp.lang;
+using com.ms.vjsharp.cor;
+
+namespace com.minonex.dim.impl
+{
+	[ComVisible(false), JavaFlags(0x20)]
+	[JavaInterfaces("1;com/minonex/dim/IDimTargetLanguageCondition;")]
+	public class DimTargetLanguageConditionImpl : AbstractDimCondition, IDimTargetLanguageCondition
+	{
+		#region Constructors
+
+		[JavaFlags(0x4)]
+		public DimTargetLanguageConditionImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : base(dim, parent)
+		{
+			DimTargetLanguageConditionImpl temp = this;
+			temp.InitBlock();
+		}
+
+		[JavaFlags(0x4)]
+		public DimTargetLanguageConditionImpl(System.String id, IDimLanguage language, DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : base(id, dim, parent)
+		{
+			DimTargetLanguageConditionImpl temp = this;
+			temp.InitBlock();
+			getLanguageCache().addReference(language, (IDimTargetLanguageCondition)this);
+		}
+
+		#endregion
+
+		#region Member Fields
+
+		[JavaFlags(0x19)]
+		public static System.String ELEMENT_NAME = "targetLanguage";
+		private bool languageParsed;
+		#endregion
+
+		#region Methods
+
+		[JavaFlags(0x4)]
+		public override System.String getElementName()
+		{
+			return "targetLanguage";
+		}
+
+		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		[JavaFlags(0x4)]
+		public override void parseAttribute(com.minonex.dim.factory.IDimXmlAttribute attrib)
+		{
+			base.parseAttribute(attrib);
+			System.String attribName = attrib.getLocalName();
+
+			if (attribName != null && StringImpl.equals(attribName, "language"))
+			{
+				System.String languageId = attrib.getValue();
+
+				if (languageId == null || StringImpl.length(StringImpl.trim(languageId)) == 0)
+				{
+					System.String resBundle = "com.minonex.dim.i18n.DimResources";
+					System.String resId = "parseError.missingAttribute";
+					System.String[] args = new System.String[2];
+					args[0] = "targetLanguage";
+					args[1] = "language";
+					throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+				}
+
+				getLanguageCache().queueLanguageReference(languageId, (IDimTargetLanguageCondition)this);
+				languageParsed = true;
+			}
+		}
+
+		[JavaFlags(0x4)]
+		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		public override void validateParse(com.minonex.dim.factory.IDimXmlNode baseNode)
+		{
+			base.validateParse(baseNode);
+
+			if (!languageParsed)
+			{
+				System.String resBundle = "com.minonex.dim.i18n.DimResources";
+				System.String resId = "parseError.missingAttribute";
+				System.String[] args = new System.String[2];
+				args[0] = baseNode.getLocalName();
+				args[1] = "language";
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+			}
+		}
+
+		private IDimLanguage getLanguageInternal()
+		{
+			IDimLanguage language = null;
+			IDimLanguage[] refs = getLanguageCache().getReferencedLanguages((IDimTargetLanguageCondition)this);
+			if (refs != null && refs.Length > 0)
+				language = refs[0];
+
+			return language;
+		}
+
+		[JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
+		[JavaFlags(0x4)]
+		public override void writeAttributes(com.minonex.dim.factory.IDimXmlTextWriter writer)
+		{
+			DimTargetLanguageConditionImpl enclosingInstance = this;
+			base.writeAttributes(writer);
+			IDimLanguage language = enclosingInstance.getLanguageInternal();
+			writer.writeRequiredAttributeString("language", language.getId());
+		}
+
+		#endregion
+		#region Auto-Generated Code
+
+		[JavaFlags(0x8002), EditorBrowsable(EditorBrowsableState.Never)]
+		private void InitBlock()
+		{
+			languageParsed = false;
+		}
+
+		#endregion
+	}
+}

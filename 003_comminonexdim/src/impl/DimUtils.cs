@@ -1,0 +1,97 @@
+using System;
+using com.ms.vjsharp.cor;
+namespace com.minonex.dim.impl
+{
+	
+	using OutputStreamWriter = java.io.OutputStreamWriter;
+	using UnsupportedEncodingException = java.io.UnsupportedEncodingException;
+	using Character = java.lang.Character;
+	using Integer = java.lang.Integer;
+	using StringBuffer = java.lang.StringBuffer;
+
+	using DimXmlUtils = com.minonex.dim.factory.DimXmlUtils;
+	using DimFilePermissions = com.minonex.dim.util.DimFilePermissions;
+	
+	/// <summary> Provides utility methods for the other classes in this package.</summary>
+	[System.Runtime.InteropServices.ComVisible(false)]
+	public class DimUtils
+	{
+		/// <summary>Normalized path char.</summary>
+		public const char PATH_NORMALIZATION_CHAR = '/';
+		
+		private const int UUID_LENGTH = 32;
+        [JavaFlags(26)]
+		private static System.String TRUE_STRING;
+        [JavaFlags(26)]
+		private static System.String FALSE_STRING;
+		
+		public static System.String formatPropertyString(System.String value_Renamed)
+		{
+			return(value_Renamed == null) ? "" : value_Renamed;
+		}
+
+        public static bool isValidUuid(System.String uuid)
+        {
+			return !(uuid.Length != UUID_LENGTH || containsInvalidChars(uuid));
+        }
+		
+		private static bool containsInvalidChars(System.String uuid)
+		{
+			System.String validChars = "abcdefABCDEF0123456789";
+			for (int i = 0; i < uuid.Length; ++i)
+				if (validChars.IndexOf(uuid[i]) == -1)
+					return true;
+			return false;
+		}
+		
+		public static bool isValidIdExpression(System.String refId)
+		{
+			if (refId == null || refId.Length <= 0)
+				return false;
+			
+			char c = refId[0];
+			// return if we don't have a valid starting char
+			if (!(c == '_' || System.Char.IsLetter(c)))
+				return false;
+			
+			// check the rest of the id
+			int i = 1;
+			int maxLength = refId.Length;
+			while (i < maxLength)
+			{
+				c = refId[i];
+				
+				// return if we find an invalid char
+				if (!(c == '.' || c == '_' || System.Char.IsLetterOrDigit(c)))
+					return false;
+				i++;
+			}
+			return true;
+		}
+		
+		public static bool convertStringToBoolean(System.String value_Renamed)
+		{
+			bool value = false;
+			if (value_Renamed != null)
+                value = value_Renamed.Equals("true");
+			return value;
+		}
+		
+		public static System.String convertBooleanToString(bool value_Renamed)
+		{
+			return (value_Renamed) ? "true" : "false";
+		}
+		
+		/// <throws>  NumberFormatException </throws>
+        [JavaThrownExceptions("1;java/lang/NumberFormatException;")]
+		public static int convertStringToInteger(System.String value_Renamed)
+		{
+			return Integer.parseInt(value_Renamed);
+		}
+		
+		public static System.String convertIntegerToString(int value_Renamed)
+		{
+			return "" + value_Renamed;
+		}
+	}
+}

@@ -1,0 +1,185 @@
+using System;
+using System.ComponentModel;
+namespace com.minonex.dim.impl
+{
+	using com.minonex.dim;
+	using com.minonex.dim.factory;
+	[com.ms.vjsharp.cor.JavaInterfaces("1;com/minonex/dim/IDimXmlAttributeUpdate;")]
+	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
+	[com.ms.vjsharp.cor.JavaFlags(0x20)]
+	public class DimXmlAttributeUpdateImpl:AbstractDimObject, IDimXmlAttributeUpdate
+	{
+		[com.ms.vjsharp.cor.JavaFlags(0x1A)]
+		private static XmlAttributeUpdateOperationType DEFAULT_INSTALL_OPERATION_TYPE_VALUE;
+		
+		[com.ms.vjsharp.cor.JavaFlags(0x1A)]
+		private static XmlAttributeUpdateOperationType DEFAULT_UNINSTALL_OPERATION_TYPE_VALUE;
+		
+        private string name;
+		
+        private string value;
+		
+        private XmlAttributeUpdateOperationType installOperationType;
+		
+        private XmlAttributeUpdateOperationType uninstallOperationType;
+
+		// ==============================
+        // Constructors
+        // ==============================
+
+        [com.ms.vjsharp.cor.JavaFlags(0x4)]
+        public DimXmlAttributeUpdateImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent):this("", "", dim, parent)
+        {
+        }
+
+        [com.ms.vjsharp.cor.JavaFlags(0x4)]
+        public DimXmlAttributeUpdateImpl(System.String name, System.String value, DeveloperInstallationManifestImpl dim, AbstractDimObject parent):base(dim, parent)
+        {
+            initializeFields();
+            configureObject(name, value, DEFAULT_INSTALL_OPERATION_TYPE_VALUE, DEFAULT_UNINSTALL_OPERATION_TYPE_VALUE);
+        }
+
+		// ==============================
+        // Object Methods
+        // ==============================
+
+        private void  configureObject(System.String name, System.String value, XmlAttributeUpdateOperationType installOperationType, XmlAttributeUpdateOperationType uninstallOperationType)
+        {
+            this.name = name;
+            this.value = value;
+            this.installOperationType = installOperationType;
+            this.uninstallOperationType = uninstallOperationType;
+        }
+
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+        [com.ms.vjsharp.cor.JavaFlags(0x4)]
+        public override void  parse(IDimXmlNode node)
+        {
+            System.String data = null;
+            System.String data1 = null;
+            XmlAttributeUpdateOperationType data2 = DEFAULT_INSTALL_OPERATION_TYPE_VALUE;
+            XmlAttributeUpdateOperationType data3 = DEFAULT_UNINSTALL_OPERATION_TYPE_VALUE;
+            java.util.Enumeration enumeration = node.attributes();
+            
+            IDimXmlAttribute attrib; 
+            System.String s;
+            System.String s1;
+            System.String s2;
+            System.String[] array;
+            
+            while(enumeration.hasMoreElements())
+            {
+                attrib = ((IDimXmlAttribute)enumeration.nextElement());
+                s = attrib.getLocalName();
+                if (System.String.Equals(s, "name"))
+                {
+		            data = attrib.getValue();
+	            }
+	            else if(System.String.Equals(s, "value"))
+	            {
+		            data1 = attrib.getValue();
+	            }
+                else if(System.String.Equals(s, "installOperation"))
+	            {
+		            s1 = attrib.getValue();
+
+                    if(System.String.Equals(((com.minonex.dim.util.XmlLinkedStringConstant)XmlAttributeUpdateOperationType.CREATE).getXmlString(), s1))
+		            {
+			            data2 = XmlAttributeUpdateOperationType.CREATE;
+		            }
+                    else if(System.String.Equals(((com.minonex.dim.util.XmlLinkedStringConstant)XmlAttributeUpdateOperationType.APPEND).getXmlString(), s1))
+		            {
+			            data2 = XmlAttributeUpdateOperationType.APPEND;
+		            }
+                    else if(System.String.Equals(((com.minonex.dim.util.XmlLinkedStringConstant)XmlAttributeUpdateOperationType.REMOVE).getXmlString(), s1))
+		            {
+			            data2 = XmlAttributeUpdateOperationType.REMOVE;
+		            }
+		            else
+		            {
+			            array = new System.String[2];
+			            array[0] = s;
+			            array[1] = s1;
+			            throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", array));
+		            }
+	            }
+	            else if(System.String.Equals(s, "uninstallOperation"))
+	            {
+		            s2 = attrib.getValue();
+		            if(System.String.Equals(((com.minonex.dim.util.XmlLinkedStringConstant)XmlAttributeUpdateOperationType.CREATE).getXmlString(), s2))
+		            {
+			            data3 = XmlAttributeUpdateOperationType.CREATE;
+		            }
+                    else if(System.String.Equals(((com.minonex.dim.util.XmlLinkedStringConstant)XmlAttributeUpdateOperationType.APPEND).getXmlString(), s2))
+		            {
+			            data3 = XmlAttributeUpdateOperationType.APPEND;
+		            }
+                    else if(System.String.Equals(((com.minonex.dim.util.XmlLinkedStringConstant)XmlAttributeUpdateOperationType.REMOVE).getXmlString(), s2))
+		            {
+			            data3 = XmlAttributeUpdateOperationType.REMOVE;
+		            }
+		            else
+		            {
+			            array = new System.String[2];
+			            array[0] = s;
+			            array[1] = s2;
+			            throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", array));
+		            }
+	            }
+            }
+            if(data == null || com.ms.vjsharp.lang.StringImpl.length(com.ms.vjsharp.lang.StringImpl.trim(data))==0)
+            {
+	            array = new System.String[2];
+	            array[0] = node.getLocalName();
+	            array[1] = "name";
+	            throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", array));
+            }
+            if(data1 == null)
+            {
+	            array = new System.String[2];
+	            array[0] = node.getLocalName();
+	            array[1] = "value";
+	            throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", array));
+            }
+            configureObject(data, data1, data2, data3);
+        }
+
+        public virtual System.String getName()
+        {
+            return name;
+        }
+
+        public virtual System.String getValue()
+        {
+            return value;
+        }
+
+        public virtual XmlAttributeUpdateOperationType getInstallOperationType()
+        {
+            return installOperationType;
+        }
+
+        public virtual XmlAttributeUpdateOperationType getUninstallOperationType()
+        {
+            return uninstallOperationType;
+        }
+
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
+        [com.ms.vjsharp.cor.JavaFlags(0x4)]
+        public override void  write(IDimXmlTextWriter writer)
+        {
+            writer.writeRequiredAttributeString("name", name);
+            writer.writeRequiredAttributeString("value", value);
+            writer.writeAttributeString("installOperation", ((com.minonex.dim.util.XmlLinkedStringConstant)installOperationType).getXmlString(), ((com.minonex.dim.util.XmlLinkedStringConstant)DEFAULT_INSTALL_OPERATION_TYPE_VALUE).getXmlString());
+            writer.writeAttributeString("uninstallOperation", ((com.minonex.dim.util.XmlLinkedStringConstant)uninstallOperationType).getXmlString(), ((com.minonex.dim.util.XmlLinkedStringConstant)DEFAULT_UNINSTALL_OPERATION_TYPE_VALUE).getXmlString());
+        }
+
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        [com.ms.vjsharp.cor.JavaFlags(0x8002)]
+        private void  initializeFields()
+        {
+            installOperationType = DEFAULT_INSTALL_OPERATION_TYPE_VALUE;
+            uninstallOperationType = DEFAULT_UNINSTALL_OPERATION_TYPE_VALUE;
+        }
+	}
+}

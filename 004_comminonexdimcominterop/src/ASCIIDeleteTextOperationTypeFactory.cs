@@ -1,0 +1,20 @@
+namespace com.minonex.dim.cominterop {
+    [com.ms.vjsharp.cor.JavaInterfaces("1;com/minonex/dim/cominterop/IASCIIDeleteTextOperationTypeFactory;")]
+    [System.Runtime.InteropServices.ClassInterfaceAttribute((System.Runtime.InteropServices.ClassInterfaceType)0)]
+    public class ASCIIDeleteTextOperationTypeFactory : IASCIIDeleteTextOperationTypeFactory {
+        [com.ms.vjsharp.cor.JavaFlags(17)]
+        public ASCIIDeleteTextOperationType getDeleteLineType() => ASCIIDeleteTextOperationType.DELETE_LINE;
+        [com.ms.vjsharp.cor.JavaFlags(17)]
+        public ASCIIDeleteTextOperationType getDeleteTokenType() => ASCIIDeleteTextOperationType.DELETE_TOKEN;
+        public ASCIIDeleteTextOperationTypeFactory() {
+        }
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+        [com.ms.vjsharp.cor.JavaFlags(32772)]
+        public virtual object MemberwiseClone() {
+            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            return base.MemberwiseClone();
+        }
+        [com.ms.vjsharp.cor.JavaFlags(32769)]
+        public override string ToString() => com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+    }
+}

@@ -1,0 +1,14 @@
+using System.Runtime.InteropServices;
+
+namespace com.minonex.dim.cominterop
+{
+	[System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+	public interface IASCIIUpdatePositionTypeFactory
+	{
+		ASCIIUpdatePositionType getEndOfFileType();
+		
+		ASCIIUpdatePositionType getStartOfFileType();
+		
+		ASCIIUpdatePositionType getAtLastSearchPositionType();
+	}
+}

@@ -1,0 +1,12 @@
+using System.Runtime.InteropServices;
+
+namespace com.minonex.dim.cominterop
+{
+	[System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+	public interface IConditionOperatorTypeFactory
+	{
+		ConditionOperatorType getORType();
+		
+		ConditionOperatorType getANDType();
+	}
+}

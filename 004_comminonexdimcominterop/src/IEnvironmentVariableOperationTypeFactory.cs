@@ -1,0 +1,16 @@
+using System.Runtime.InteropServices;
+
+namespace com.minonex.dim.cominterop
+{
+	[System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+	public interface IEnvironmentVariableOperationTypeFactory
+	{
+		EnvironmentVariableOperationType getAppendType();
+		
+		EnvironmentVariableOperationType getPrependType();
+		
+		EnvironmentVariableOperationType getReplaceType();
+
+		EnvironmentVariableOperationType getDeleteType();
+	}
+}

@@ -1,0 +1,63 @@
+using System;
+using com.ms.vjsharp.lang;
+using MinoNex.DIMAutomation;
+namespace com.minonex.dim.cominterop
+{
+	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
+	[com.ms.vjsharp.cor.JavaInterfaces("1;com/minonex/dim/cominterop/IPlatformComparisonOperatorTypeFactory;")]
+	public class PlatformComparisonOperatorTypeFactory : IPlatformComparisonOperatorTypeFactory
+	{
+		[com.ms.vjsharp.cor.JavaFlags(17)]
+		public MinoNex.DIMAutomation.PlatformComparisonOperatorType getEqualType()
+		{
+			return MinoNex.DIMAutomation.PlatformComparisonOperatorType.EQUAL;
+		}
+		
+		[com.ms.vjsharp.cor.JavaFlags(17)]
+		public MinoNex.DIMAutomation.PlatformComparisonOperatorType getNotEqualType()
+		{
+			return MinoNex.DIMAutomation.PlatformComparisonOperatorType.NOT_EQUAL;
+		}
+		
+		[com.ms.vjsharp.cor.JavaFlags(17)]
+		public MinoNex.DIMAutomation.PlatformComparisonOperatorType getGreaterThanOrEqualToType()
+		{
+			return MinoNex.DIMAutomation.PlatformComparisonOperatorType.GREATER_THAN_OR_EQUAL_TO;
+		}
+		
+		[com.ms.vjsharp.cor.JavaFlags(17)]
+		public MinoNex.DIMAutomation.PlatformComparisonOperatorType getLessThanOrEqualToType()
+		{
+			return MinoNex.DIMAutomation.PlatformComparisonOperatorType.LESS_THAN_OR_EQUAL_TO;
+		}
+		
+		[com.ms.vjsharp.cor.JavaFlags(17)]
+		public MinoNex.DIMAutomation.PlatformComparisonOperatorType getLessThanType()
+		{
+			return MinoNex.DIMAutomation.PlatformComparisonOperatorType.LESS_THAN;
+		}
+		
+		[com.ms.vjsharp.cor.JavaFlags(17)]
+		public MinoNex.DIMAutomation.PlatformComparisonOperatorType getGreaterThanType()
+		{
+			return MinoNex.DIMAutomation.PlatformComparisonOperatorType.GREATER_THAN;
+		}
+		public PlatformComparisonOperatorTypeFactory() : base()
+		{
+		}
+		
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+		[com.ms.vjsharp.cor.JavaFlags(32772)]
+		virtual public System.Object MemberwiseClone()
+		{
+			ObjectImpl.clone(this);
+			return base.MemberwiseClone();
+		}
+		
+		[com.ms.vjsharp.cor.JavaFlags(32769)]
+		public override System.String ToString()
+		{
+			return ObjectImpl.jloToString(this);
+		}
+	}
+}

@@ -1,0 +1,4 @@
+namespace MinoNex.Tools
+{
+	public enum PolicyTypes { CurrentPolicyValues, DefaultPolicyValues }
+}
