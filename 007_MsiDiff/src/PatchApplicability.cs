@@ -4,8 +4,8 @@
  * base and new versions, the language and the upgrade code, and the upper 16 bits of the character
  * count give the validation flags. A transform counts only if its base version equals the
  * database's version, it passes the language, product code and upgrade code checks its flags
- * require, and ProductVersion.Compare accepts its base and new versions. The first match is
- * returned, or null if none; a message is shown when several match.
+ * require, and ProductVersion.Compare accepts the database's version against its base version.
+ * The first match is returned, or null if none; a message is shown when several match.
  */
 using MinoNex.Interop.Msi;
 using System;
@@ -280,7 +280,7 @@ namespace MsiDiff
                     (TransformValidation)((transform.CharacterCount >> 16) & 0xFFFF);
 
                 // Determine the comparison type.
-                comparisonDetail = (PatchApplicability.VersionComparisonDetail)((int)transformValidation & 0x0030);
+                comparisonDetail = (PatchApplicability.VersionComparisonDetail)((int)transformValidation & 0x0038);
                 comparisonType = (PatchApplicability.VersionComparisonType)((int)transformValidation & 0x07C0);
 
                 // We are checking *this* transform against the *current* open database
@@ -318,8 +318,8 @@ namespace MsiDiff
 
                     // Both comparison requirements are satisfied
                     if (PatchApplicability.ProductVersion.Compare(
+                        openDatabaseVersion,
                         transformProductVersion,
-                        transformNewProductVersion,
                         comparisonType, comparisonDetail))
                     {
                         // Note that more than one valid transform is possible in the patch. In this
@@ -336,7 +336,7 @@ namespace MsiDiff
             // The warning does not change the result; the first match is still returned.
             if (matchCount > 1)
             {
-                MessageBox.Show(MsiDiff.Properties.Resources.InvalidPatchMessage, MsiDiff.Properties.Resources.AppName);
+                MessageBox.Show(Properties.Resources.InvalidPatchMessage, Properties.Resources.AppName);
             }
 
             return applicableTransform;
