@@ -104,6 +104,51 @@ namespace com.minonex.dim.factory {
 			return xr;
 		}
 		
+		/// <summary>Reads a named XML file into a document, through a validating
+		/// reader if <code>validate</code> is true.  The reader is closed when the
+		/// document is read.
+		/// </summary>
+		/// <returns> the XML document of the file</returns>
+		/// <throws>  DimValidationException if the validation handler saw an error </throws>
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		private static XmlDocument loadDocument(System.String inputPath, bool validate, DimValidationEventHandler validationHandler) {
+			XmlReader reader = createDimXmlReader(new FileInfo(inputPath), validate, validationHandler);
+			XmlDocument document = new XmlDocument();
+			try {
+				document.Load(reader);
+			}
+			finally {
+				reader.Close();
+			}
+			
+			if (validationHandler != null && validationHandler.hasErrorOccurred()) {
+				System.String bundle = "com.minonex.dim.i18n.DimResources";
+				throw new DimValidationException(LocalizedStringResolver.resolve(bundle, "parseError.validationFailure"), validationHandler.getValidationMessages());
+			}
+			
+			return document;
+		}
+		
+		/// <param name="dim">
+		/// </param>
+		/// <param name="outputPath">
+		/// </param>
+		/// <throws>  DimWriteException </throws>
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
+		[com.ms.vjsharp.cor.JavaFlags(4)]
+		public override void  storeDimInternal(DeveloperInstallationManifestImpl dim, System.String outputPath) {
+			XmlTextWriter writer = new XmlTextWriter(outputPath, System.Text.Encoding.UTF8);
+			try {
+				writer.Formatting = Formatting.Indented;
+				writer.WriteStartDocument();
+				dim.write(new DimXmlTextWriterImpl(writer));
+				writer.WriteEndDocument();
+			}
+			finally {
+				writer.Close();
+			}
+		}
+		
 		/// <param name="inputPath">
 		/// </param>
 		/// <throws>  DimParseException </throws>

@@ -18,5 +18,29 @@ namespace com.minonex.dim.factory {
 		public DimXmlTextWriterImpl(XmlTextWriter writer) {
 			this.writer = writer;
 		}
+		
+		public override void  writeStartElementInternal(System.String localName) {
+			writer.WriteStartElement(localName);
+		}
+		
+		public override void  writeAttributeStringInternal(System.String prefix, System.String localName, System.String nameSpace, System.String value) {
+			writer.WriteAttributeString(prefix, localName, nameSpace, value);
+		}
+		
+		public override void  writeAttributeStringInternal(System.String localName, System.String nameSpace, System.String value) {
+			writer.WriteAttributeString(localName, nameSpace, value);
+		}
+		
+		public override void  writeAttributeStringInternal(System.String localName, System.String value) {
+			writer.WriteAttributeString(localName, value);
+		}
+		
+		public override void  writeStringInternal(System.String value) {
+			writer.WriteString(value);
+		}
+		
+		public override void  writeEndElementInternal() {
+			writer.WriteEndElement();
+		}
 	}
 }

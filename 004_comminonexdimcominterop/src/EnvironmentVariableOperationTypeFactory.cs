@@ -1,6 +1,5 @@
 using System;
 using com.ms.vjsharp.lang;
-using MinoNex.DIMAutomation;
 namespace com.minonex.dim.cominterop
 {
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -8,27 +7,27 @@ namespace com.minonex.dim.cominterop
 	public class EnvironmentVariableOperationTypeFactory : IEnvironmentVariableOperationTypeFactory
 	{
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.EnvironmentVariableOperationType getAppendType()
+		public com.minonex.dim.EnvironmentVariableOperationType getAppendType()
 		{
-			return MinoNex.DIMAutomation.EnvironmentVariableOperationType.APPEND;
+			return com.minonex.dim.EnvironmentVariableOperationType.APPEND;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.EnvironmentVariableOperationType getPrependType()
+		public com.minonex.dim.EnvironmentVariableOperationType getPrependType()
 		{
-			return MinoNex.DIMAutomation.EnvironmentVariableOperationType.PREPEND;
+			return com.minonex.dim.EnvironmentVariableOperationType.PREPEND;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.EnvironmentVariableOperationType getReplaceType()
+		public com.minonex.dim.EnvironmentVariableOperationType getReplaceType()
 		{
-			return MinoNex.DIMAutomation.EnvironmentVariableOperationType.REPLACE;
+			return com.minonex.dim.EnvironmentVariableOperationType.REPLACE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.EnvironmentVariableOperationType getDeleteType()
+		public com.minonex.dim.EnvironmentVariableOperationType getDeleteType()
 		{
-			return MinoNex.DIMAutomation.EnvironmentVariableOperationType.DELETE;
+			return com.minonex.dim.EnvironmentVariableOperationType.DELETE;
 		}
 		public EnvironmentVariableOperationTypeFactory() : base()
 		{

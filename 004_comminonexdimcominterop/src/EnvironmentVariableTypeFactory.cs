@@ -1,6 +1,5 @@
 using System;
 using com.ms.vjsharp.lang;
-using MinoNex.DIMAutomation;
 namespace com.minonex.dim.cominterop
 {
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -8,15 +7,15 @@ namespace com.minonex.dim.cominterop
 	public class EnvironmentVariableTypeFactory : IEnvironmentVariableTypeFactory
 	{
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.EnvironmentVariableType getUserType()
+		public com.minonex.dim.EnvironmentVariableType getUserType()
 		{
-			return MinoNex.DIMAutomation.EnvironmentVariableType.USER;
+			return com.minonex.dim.EnvironmentVariableType.USER;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.EnvironmentVariableType getSystemType()
+		public com.minonex.dim.EnvironmentVariableType getSystemType()
 		{
-			return MinoNex.DIMAutomation.EnvironmentVariableType.SYSTEM;
+			return com.minonex.dim.EnvironmentVariableType.SYSTEM;
 		}
 		public EnvironmentVariableTypeFactory() : base()
 		{

@@ -1,6 +1,5 @@
 using System;
 using com.ms.vjsharp.lang;
-using MinoNex.DIMAutomation;
 namespace com.minonex.dim.cominterop
 {
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -8,21 +7,21 @@ namespace com.minonex.dim.cominterop
 	public class FileTypeFactory : IFileTypeFactory
 	{
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.FileType getAutomaticType()
+		public com.minonex.dim.FileType getAutomaticType()
 		{
-			return MinoNex.DIMAutomation.FileType.AUTOMATIC;
+			return com.minonex.dim.FileType.AUTOMATIC;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.FileType getASCIIType()
+		public com.minonex.dim.FileType getASCIIType()
 		{
-			return MinoNex.DIMAutomation.FileType.ASCII;
+			return com.minonex.dim.FileType.ASCII;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.FileType getBinaryType()
+		public com.minonex.dim.FileType getBinaryType()
 		{
-			return MinoNex.DIMAutomation.FileType.BINARY;
+			return com.minonex.dim.FileType.BINARY;
 		}
 		public FileTypeFactory() : base()
 		{

@@ -1,6 +1,5 @@
 using System;
 using com.ms.vjsharp.lang;
-using MinoNex.DIMAutomation;
 namespace com.minonex.dim.cominterop
 {
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -8,27 +7,27 @@ namespace com.minonex.dim.cominterop
 	public class IISAccessAuthenticationTypeFactory : IIISAccessAuthenticationTypeFactory
 	{
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.IISAccessAuthenticationType getNoneType()
+		public com.minonex.dim.IISAccessAuthenticationType getNoneType()
 		{
-			return MinoNex.DIMAutomation.IISAccessAuthenticationType.NONE;
+			return com.minonex.dim.IISAccessAuthenticationType.NONE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.IISAccessAuthenticationType getIntegratedWindowsType()
+		public com.minonex.dim.IISAccessAuthenticationType getIntegratedWindowsType()
 		{
-			return MinoNex.DIMAutomation.IISAccessAuthenticationType.INTEGRATED_WINDOWS;
+			return com.minonex.dim.IISAccessAuthenticationType.INTEGRATED_WINDOWS;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.IISAccessAuthenticationType getBasicType()
+		public com.minonex.dim.IISAccessAuthenticationType getBasicType()
 		{
-			return MinoNex.DIMAutomation.IISAccessAuthenticationType.BASIC;
+			return com.minonex.dim.IISAccessAuthenticationType.BASIC;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.IISAccessAuthenticationType getBasicAndIntegratedWindowsType()
+		public com.minonex.dim.IISAccessAuthenticationType getBasicAndIntegratedWindowsType()
 		{
-			return MinoNex.DIMAutomation.IISAccessAuthenticationType.BASIC_AND_INTEGRATED_WINDOWS;
+			return com.minonex.dim.IISAccessAuthenticationType.BASIC_AND_INTEGRATED_WINDOWS;
 		}
 		public IISAccessAuthenticationTypeFactory() : base()
 		{

@@ -1,6 +1,5 @@
 using System;
 using com.ms.vjsharp.lang;
-using MinoNex.DIMAutomation;
 namespace com.minonex.dim.cominterop
 {
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -8,21 +7,21 @@ namespace com.minonex.dim.cominterop
 	public class IISApplicationProtectionTypeFactory : IIISApplicationProtectionTypeFactory
 	{
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.IISApplicationProtectionType getLowType()
+		public com.minonex.dim.IISApplicationProtectionType getLowType()
 		{
-			return MinoNex.DIMAutomation.IISApplicationProtectionType.LOW;
+			return com.minonex.dim.IISApplicationProtectionType.LOW;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.IISApplicationProtectionType getMediumType()
+		public com.minonex.dim.IISApplicationProtectionType getMediumType()
 		{
-			return MinoNex.DIMAutomation.IISApplicationProtectionType.MEDIUM;
+			return com.minonex.dim.IISApplicationProtectionType.MEDIUM;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.IISApplicationProtectionType getHighType()
+		public com.minonex.dim.IISApplicationProtectionType getHighType()
 		{
-			return MinoNex.DIMAutomation.IISApplicationProtectionType.HIGH;
+			return com.minonex.dim.IISApplicationProtectionType.HIGH;
 		}
 		public IISApplicationProtectionTypeFactory() : base()
 		{

@@ -1,6 +1,5 @@
 using System;
 using com.ms.vjsharp.lang;
-using MinoNex.DIMAutomation;
 namespace com.minonex.dim.cominterop
 {
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -8,21 +7,21 @@ namespace com.minonex.dim.cominterop
 	public class IISExecutePermissionsTypeFactory : IIISExecutePermissionsTypeFactory
 	{
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.IISExecutePermissionsType getNoneType()
+		public com.minonex.dim.IISExecutePermissionsType getNoneType()
 		{
-			return MinoNex.DIMAutomation.IISExecutePermissionsType.NONE;
+			return com.minonex.dim.IISExecutePermissionsType.NONE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.IISExecutePermissionsType getScriptsOnlyType()
+		public com.minonex.dim.IISExecutePermissionsType getScriptsOnlyType()
 		{
-			return MinoNex.DIMAutomation.IISExecutePermissionsType.SCRIPTS_ONLY;
+			return com.minonex.dim.IISExecutePermissionsType.SCRIPTS_ONLY;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.IISExecutePermissionsType getScriptsAndExecutablesType()
+		public com.minonex.dim.IISExecutePermissionsType getScriptsAndExecutablesType()
 		{
-			return MinoNex.DIMAutomation.IISExecutePermissionsType.SCRIPTS_AND_EXECUTABLES;
+			return com.minonex.dim.IISExecutePermissionsType.SCRIPTS_AND_EXECUTABLES;
 		}
 		public IISExecutePermissionsTypeFactory() : base()
 		{

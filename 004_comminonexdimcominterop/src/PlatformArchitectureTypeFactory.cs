@@ -1,6 +1,5 @@
 using System;
 using com.ms.vjsharp.lang;
-using MinoNex.DIMAutomation;
 namespace com.minonex.dim.cominterop
 {
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -8,33 +7,33 @@ namespace com.minonex.dim.cominterop
 	public class PlatformArchitectureTypeFactory : IPlatformArchitectureTypeFactory
 	{
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.PlatformArchitectureType getX86Type()
+		public com.minonex.dim.PlatformArchitectureType getX86Type()
 		{
-			return MinoNex.DIMAutomation.PlatformArchitectureType.X86;
+			return com.minonex.dim.PlatformArchitectureType.X86;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.PlatformArchitectureType getIA64Type()
+		public com.minonex.dim.PlatformArchitectureType getIA64Type()
 		{
-			return MinoNex.DIMAutomation.PlatformArchitectureType.IA64;
+			return com.minonex.dim.PlatformArchitectureType.IA64;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.PlatformArchitectureType getAMD64Type()
+		public com.minonex.dim.PlatformArchitectureType getAMD64Type()
 		{
-			return MinoNex.DIMAutomation.PlatformArchitectureType.AMD64;
+			return com.minonex.dim.PlatformArchitectureType.AMD64;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.PlatformArchitectureType getSparcType()
+		public com.minonex.dim.PlatformArchitectureType getSparcType()
 		{
-			return MinoNex.DIMAutomation.PlatformArchitectureType.SPARC;
+			return com.minonex.dim.PlatformArchitectureType.SPARC;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.PlatformArchitectureType getPariscType()
+		public com.minonex.dim.PlatformArchitectureType getPariscType()
 		{
-			return MinoNex.DIMAutomation.PlatformArchitectureType.PARISC;
+			return com.minonex.dim.PlatformArchitectureType.PARISC;
 		}
 		public PlatformArchitectureTypeFactory() : base()
 		{

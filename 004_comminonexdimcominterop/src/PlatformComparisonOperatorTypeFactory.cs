@@ -1,6 +1,5 @@
 using System;
 using com.ms.vjsharp.lang;
-using MinoNex.DIMAutomation;
 namespace com.minonex.dim.cominterop
 {
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -8,39 +7,39 @@ namespace com.minonex.dim.cominterop
 	public class PlatformComparisonOperatorTypeFactory : IPlatformComparisonOperatorTypeFactory
 	{
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.PlatformComparisonOperatorType getEqualType()
+		public com.minonex.dim.PlatformComparisonOperatorType getEqualType()
 		{
-			return MinoNex.DIMAutomation.PlatformComparisonOperatorType.EQUAL;
+			return com.minonex.dim.PlatformComparisonOperatorType.EQUAL;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.PlatformComparisonOperatorType getNotEqualType()
+		public com.minonex.dim.PlatformComparisonOperatorType getNotEqualType()
 		{
-			return MinoNex.DIMAutomation.PlatformComparisonOperatorType.NOT_EQUAL;
+			return com.minonex.dim.PlatformComparisonOperatorType.NOT_EQUAL;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.PlatformComparisonOperatorType getGreaterThanOrEqualToType()
+		public com.minonex.dim.PlatformComparisonOperatorType getGreaterThanOrEqualToType()
 		{
-			return MinoNex.DIMAutomation.PlatformComparisonOperatorType.GREATER_THAN_OR_EQUAL_TO;
+			return com.minonex.dim.PlatformComparisonOperatorType.GREATER_THAN_OR_EQUAL_TO;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.PlatformComparisonOperatorType getLessThanOrEqualToType()
+		public com.minonex.dim.PlatformComparisonOperatorType getLessThanOrEqualToType()
 		{
-			return MinoNex.DIMAutomation.PlatformComparisonOperatorType.LESS_THAN_OR_EQUAL_TO;
+			return com.minonex.dim.PlatformComparisonOperatorType.LESS_THAN_OR_EQUAL_TO;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.PlatformComparisonOperatorType getLessThanType()
+		public com.minonex.dim.PlatformComparisonOperatorType getLessThanType()
 		{
-			return MinoNex.DIMAutomation.PlatformComparisonOperatorType.LESS_THAN;
+			return com.minonex.dim.PlatformComparisonOperatorType.LESS_THAN;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.PlatformComparisonOperatorType getGreaterThanType()
+		public com.minonex.dim.PlatformComparisonOperatorType getGreaterThanType()
 		{
-			return MinoNex.DIMAutomation.PlatformComparisonOperatorType.GREATER_THAN;
+			return com.minonex.dim.PlatformComparisonOperatorType.GREATER_THAN;
 		}
 		public PlatformComparisonOperatorTypeFactory() : base()
 		{

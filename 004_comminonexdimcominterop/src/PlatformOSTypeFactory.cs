@@ -1,6 +1,5 @@
 using System;
 using com.ms.vjsharp.lang;
-using MinoNex.DIMAutomation;
 namespace com.minonex.dim.cominterop
 {
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -8,45 +7,45 @@ namespace com.minonex.dim.cominterop
 	public class PlatformOSTypeFactory : IPlatformOSTypeFactory
 	{
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.PlatformOSType getWindowsType()
+		public com.minonex.dim.PlatformOSType getWindowsType()
 		{
-			return MinoNex.DIMAutomation.PlatformOSType.WINDOWS;
+			return com.minonex.dim.PlatformOSType.WINDOWS;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.PlatformOSType getLinuxType()
+		public com.minonex.dim.PlatformOSType getLinuxType()
 		{
-			return MinoNex.DIMAutomation.PlatformOSType.LINUX;
+			return com.minonex.dim.PlatformOSType.LINUX;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.PlatformOSType getHPUXType()
+		public com.minonex.dim.PlatformOSType getHPUXType()
 		{
-			return MinoNex.DIMAutomation.PlatformOSType.HPUX;
+			return com.minonex.dim.PlatformOSType.HPUX;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.PlatformOSType getSolarisType()
+		public com.minonex.dim.PlatformOSType getSolarisType()
 		{
-			return MinoNex.DIMAutomation.PlatformOSType.SOLARIS;
+			return com.minonex.dim.PlatformOSType.SOLARIS;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.PlatformOSType getAixType()
+		public com.minonex.dim.PlatformOSType getAixType()
 		{
-			return MinoNex.DIMAutomation.PlatformOSType.AIX;
+			return com.minonex.dim.PlatformOSType.AIX;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.PlatformOSType getMacOSType()
+		public com.minonex.dim.PlatformOSType getMacOSType()
 		{
-			return MinoNex.DIMAutomation.PlatformOSType.MACOS;
+			return com.minonex.dim.PlatformOSType.MACOS;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.PlatformOSType getOS400Type()
+		public com.minonex.dim.PlatformOSType getOS400Type()
 		{
-			return MinoNex.DIMAutomation.PlatformOSType.OS400;
+			return com.minonex.dim.PlatformOSType.OS400;
 		}
 		public PlatformOSTypeFactory() : base()
 		{

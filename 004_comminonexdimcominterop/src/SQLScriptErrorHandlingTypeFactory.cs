@@ -1,6 +1,5 @@
 using System;
 using com.ms.vjsharp.lang;
-using MinoNex.DIMAutomation;
 namespace com.minonex.dim.cominterop
 {
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -8,21 +7,21 @@ namespace com.minonex.dim.cominterop
 	public class SQLScriptErrorHandlingTypeFactory : ISQLScriptErrorHandlingTypeFactory
 	{
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.SQLScriptErrorHandlingType getNextScriptType()
+		public com.minonex.dim.SQLScriptErrorHandlingType getNextScriptType()
 		{
-			return MinoNex.DIMAutomation.SQLScriptErrorHandlingType.NEXT_SCRIPT;
+			return com.minonex.dim.SQLScriptErrorHandlingType.NEXT_SCRIPT;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.SQLScriptErrorHandlingType getNextLineType()
+		public com.minonex.dim.SQLScriptErrorHandlingType getNextLineType()
 		{
-			return MinoNex.DIMAutomation.SQLScriptErrorHandlingType.NEXT_LINE;
+			return com.minonex.dim.SQLScriptErrorHandlingType.NEXT_LINE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.SQLScriptErrorHandlingType getAbortType()
+		public com.minonex.dim.SQLScriptErrorHandlingType getAbortType()
 		{
-			return MinoNex.DIMAutomation.SQLScriptErrorHandlingType.ABORT;
+			return com.minonex.dim.SQLScriptErrorHandlingType.ABORT;
 		}
 		public SQLScriptErrorHandlingTypeFactory() : base()
 		{

@@ -1,6 +1,5 @@
 using System;
 using com.ms.vjsharp.lang;
-using MinoNex.DIMAutomation;
 namespace com.minonex.dim.cominterop
 {
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -8,15 +7,15 @@ namespace com.minonex.dim.cominterop
 	public class StringComparisonOperatorTypeFactory : IStringComparisonOperatorTypeFactory
 	{
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.StringComparisonOperatorType getEqualType()
+		public com.minonex.dim.StringComparisonOperatorType getEqualType()
 		{
-			return MinoNex.DIMAutomation.StringComparisonOperatorType.EQUAL;
+			return com.minonex.dim.StringComparisonOperatorType.EQUAL;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.StringComparisonOperatorType getNotEqualType()
+		public com.minonex.dim.StringComparisonOperatorType getNotEqualType()
 		{
-			return MinoNex.DIMAutomation.StringComparisonOperatorType.NOT_EQUAL;
+			return com.minonex.dim.StringComparisonOperatorType.NOT_EQUAL;
 		}
 		public StringComparisonOperatorTypeFactory() : base()
 		{

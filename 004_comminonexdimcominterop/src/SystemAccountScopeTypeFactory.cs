@@ -1,6 +1,5 @@
 using System;
 using com.ms.vjsharp.lang;
-using MinoNex.DIMAutomation;
 namespace com.minonex.dim.cominterop
 {
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -8,15 +7,15 @@ namespace com.minonex.dim.cominterop
 	public class SystemAccountScopeTypeFactory : ISystemAccountScopeTypeFactory
 	{
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.SystemAccountScopeType getLocalMachineType()
+		public com.minonex.dim.SystemAccountScopeType getLocalMachineType()
 		{
-			return MinoNex.DIMAutomation.SystemAccountScopeType.LOCAL_MACHINE;
+			return com.minonex.dim.SystemAccountScopeType.LOCAL_MACHINE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.SystemAccountScopeType getDomainType()
+		public com.minonex.dim.SystemAccountScopeType getDomainType()
 		{
-			return MinoNex.DIMAutomation.SystemAccountScopeType.DOMAIN;
+			return com.minonex.dim.SystemAccountScopeType.DOMAIN;
 		}
 		public SystemAccountScopeTypeFactory() : base()
 		{

@@ -1,6 +1,5 @@
 using System;
 using com.ms.vjsharp.lang;
-using MinoNex.DIMAutomation;
 namespace com.minonex.dim.cominterop
 {
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -8,171 +7,171 @@ namespace com.minonex.dim.cominterop
 	public class WindowsLSAPrivilegeTypeFactory : IWindowsLSAPrivilegeTypeFactory
 	{
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getInteractiveLogonRightType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getInteractiveLogonRightType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.INTERACTIVE_LOGON_RIGHT;
+			return com.minonex.dim.WindowsLSAPrivilegeType.INTERACTIVE_LOGON_RIGHT;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getNetworkLogonRightType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getNetworkLogonRightType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.NETWORK_LOGON_RIGHT;
+			return com.minonex.dim.WindowsLSAPrivilegeType.NETWORK_LOGON_RIGHT;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getBatchLogonRightType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getBatchLogonRightType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.BATCH_LOGON_RIGHT;
+			return com.minonex.dim.WindowsLSAPrivilegeType.BATCH_LOGON_RIGHT;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getServiceLogonRightType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getServiceLogonRightType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.SERVICE_LOGON_RIGHT;
+			return com.minonex.dim.WindowsLSAPrivilegeType.SERVICE_LOGON_RIGHT;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getCreateTokenPrivilegeType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getCreateTokenPrivilegeType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.CREATE_TOKEN_PRIVILEGE;
+			return com.minonex.dim.WindowsLSAPrivilegeType.CREATE_TOKEN_PRIVILEGE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getAssignPrimaryTokenPrivilegeType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getAssignPrimaryTokenPrivilegeType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.ASSIGN_PRIMARY_TOKEN_PRIVILEGE;
+			return com.minonex.dim.WindowsLSAPrivilegeType.ASSIGN_PRIMARY_TOKEN_PRIVILEGE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getLockMemoryPrivilegeType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getLockMemoryPrivilegeType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.LOCK_MEMORY_PRIVILEGE;
+			return com.minonex.dim.WindowsLSAPrivilegeType.LOCK_MEMORY_PRIVILEGE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getIncreaseQuotaPrivilegeType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getIncreaseQuotaPrivilegeType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.INCREASE_QUOTA_PRIVILEGE;
+			return com.minonex.dim.WindowsLSAPrivilegeType.INCREASE_QUOTA_PRIVILEGE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getUnsolicitedInputPrivilegeType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getUnsolicitedInputPrivilegeType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.UNSOLICITED_INPUT_PRIVILEGE;
+			return com.minonex.dim.WindowsLSAPrivilegeType.UNSOLICITED_INPUT_PRIVILEGE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getMachineAccountPrivilegeType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getMachineAccountPrivilegeType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.MACHINE_ACCOUNT_PRIVILEGE;
+			return com.minonex.dim.WindowsLSAPrivilegeType.MACHINE_ACCOUNT_PRIVILEGE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getTCBPrivilegeType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getTCBPrivilegeType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.TCB_PRIVILEGE;
+			return com.minonex.dim.WindowsLSAPrivilegeType.TCB_PRIVILEGE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getSecurityPrivilegeType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getSecurityPrivilegeType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.SECURITY_PRIVILEGE;
+			return com.minonex.dim.WindowsLSAPrivilegeType.SECURITY_PRIVILEGE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getTakeOwnershipPrivilegeType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getTakeOwnershipPrivilegeType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.TAKE_OWNERSHIP_PRIVILEGE;
+			return com.minonex.dim.WindowsLSAPrivilegeType.TAKE_OWNERSHIP_PRIVILEGE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getLoadDriverPrivilegeType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getLoadDriverPrivilegeType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.LOAD_DRIVER_PRIVILEGE;
+			return com.minonex.dim.WindowsLSAPrivilegeType.LOAD_DRIVER_PRIVILEGE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getSystemProfilePrivilegeType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getSystemProfilePrivilegeType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.SYSTEM_PROFILE_PRIVILEGE;
+			return com.minonex.dim.WindowsLSAPrivilegeType.SYSTEM_PROFILE_PRIVILEGE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getSystemtimePrivilegeType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getSystemtimePrivilegeType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.SYSTEMTIME_PRIVILEGE;
+			return com.minonex.dim.WindowsLSAPrivilegeType.SYSTEMTIME_PRIVILEGE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getProfileSingleProcessPrivilegeType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getProfileSingleProcessPrivilegeType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.PROFILE_SINGLE_PROCESS_PRIVILEGE;
+			return com.minonex.dim.WindowsLSAPrivilegeType.PROFILE_SINGLE_PROCESS_PRIVILEGE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getIncreaseBasePriorityPrivilegeType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getIncreaseBasePriorityPrivilegeType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.INCREASE_BASE_PRIORITY_PRIVILEGE;
+			return com.minonex.dim.WindowsLSAPrivilegeType.INCREASE_BASE_PRIORITY_PRIVILEGE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getCreatePagefilePrivilegeType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getCreatePagefilePrivilegeType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.CREATE_PAGEFILE_PRIVILEGE;
+			return com.minonex.dim.WindowsLSAPrivilegeType.CREATE_PAGEFILE_PRIVILEGE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getCreatePermanentPrivilegeType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getCreatePermanentPrivilegeType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.CREATE_PERMANENT_PRIVILEGE;
+			return com.minonex.dim.WindowsLSAPrivilegeType.CREATE_PERMANENT_PRIVILEGE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getBackupPrivilegeType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getBackupPrivilegeType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.BACKUP_PRIVILEGE;
+			return com.minonex.dim.WindowsLSAPrivilegeType.BACKUP_PRIVILEGE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getRestorePrivilegeType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getRestorePrivilegeType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.RESTORE_PRIVILEGE;
+			return com.minonex.dim.WindowsLSAPrivilegeType.RESTORE_PRIVILEGE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getShutdownPrivilegeType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getShutdownPrivilegeType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.SHUTDOWN_PRIVILEGE;
+			return com.minonex.dim.WindowsLSAPrivilegeType.SHUTDOWN_PRIVILEGE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getDebugPrivilegeType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getDebugPrivilegeType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.DEBUG_PRIVILEGE;
+			return com.minonex.dim.WindowsLSAPrivilegeType.DEBUG_PRIVILEGE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getAuditPrivilegeType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getAuditPrivilegeType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.AUDIT_PRIVILEGE;
+			return com.minonex.dim.WindowsLSAPrivilegeType.AUDIT_PRIVILEGE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getSystemEnvironmentPrivilegeType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getSystemEnvironmentPrivilegeType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.SYSTEM_ENVIRONMENT_PRIVILEGE;
+			return com.minonex.dim.WindowsLSAPrivilegeType.SYSTEM_ENVIRONMENT_PRIVILEGE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getChangeNotifyPrivilegeType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getChangeNotifyPrivilegeType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.CHANGE_NOTIFY_PRIVILEGE;
+			return com.minonex.dim.WindowsLSAPrivilegeType.CHANGE_NOTIFY_PRIVILEGE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeType getRemoteShutdownPrivilegeType()
+		public com.minonex.dim.WindowsLSAPrivilegeType getRemoteShutdownPrivilegeType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeType.REMOTE_SHUTDOWN_PRIVILEGE;
+			return com.minonex.dim.WindowsLSAPrivilegeType.REMOTE_SHUTDOWN_PRIVILEGE;
 		}
 		public WindowsLSAPrivilegeTypeFactory() : base()
 		{

@@ -1,6 +1,5 @@
 using System;
 using com.ms.vjsharp.lang;
-using MinoNex.DIMAutomation;
 namespace com.minonex.dim.cominterop
 {
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -8,15 +7,15 @@ namespace com.minonex.dim.cominterop
 	public class WindowsLSAPrivilegeUpdateOperationTypeFactory : IWindowsLSAPrivilegeUpdateOperationTypeFactory
 	{
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeUpdateOperationType getAddPrivilegesType()
+		public com.minonex.dim.WindowsLSAPrivilegeUpdateOperationType getAddPrivilegesType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeUpdateOperationType.ADD_PRIVILEGES;
+			return com.minonex.dim.WindowsLSAPrivilegeUpdateOperationType.ADD_PRIVILEGES;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsLSAPrivilegeUpdateOperationType getRemovePrivilegesType()
+		public com.minonex.dim.WindowsLSAPrivilegeUpdateOperationType getRemovePrivilegesType()
 		{
-			return MinoNex.DIMAutomation.WindowsLSAPrivilegeUpdateOperationType.REMOVE_PRIVILEGES;
+			return com.minonex.dim.WindowsLSAPrivilegeUpdateOperationType.REMOVE_PRIVILEGES;
 		}
 		public WindowsLSAPrivilegeUpdateOperationTypeFactory() : base()
 		{

@@ -1,6 +1,5 @@
 using System;
 using com.ms.vjsharp.lang;
-using MinoNex.DIMAutomation;
 namespace com.minonex.dim.cominterop
 {
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -8,21 +7,21 @@ namespace com.minonex.dim.cominterop
 	public class WindowsServiceErrorControlTypeFactory : IWindowsServiceErrorControlTypeFactory
 	{
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsServiceErrorControlType getLogErrorAndRestartType()
+		public com.minonex.dim.WindowsServiceErrorControlType getLogErrorAndRestartType()
 		{
-			return MinoNex.DIMAutomation.WindowsServiceErrorControlType.LOG_ERROR_AND_RESTART;
+			return com.minonex.dim.WindowsServiceErrorControlType.LOG_ERROR_AND_RESTART;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsServiceErrorControlType getLogErrorDisplayMessageContinueType()
+		public com.minonex.dim.WindowsServiceErrorControlType getLogErrorDisplayMessageContinueType()
 		{
-			return MinoNex.DIMAutomation.WindowsServiceErrorControlType.LOG_ERROR_DISPLAY_MESSAGE_CONTINUE;
+			return com.minonex.dim.WindowsServiceErrorControlType.LOG_ERROR_DISPLAY_MESSAGE_CONTINUE;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsServiceErrorControlType getLogErrorAndContinueType()
+		public com.minonex.dim.WindowsServiceErrorControlType getLogErrorAndContinueType()
 		{
-			return MinoNex.DIMAutomation.WindowsServiceErrorControlType.LOG_ERROR_AND_CONTINUE;
+			return com.minonex.dim.WindowsServiceErrorControlType.LOG_ERROR_AND_CONTINUE;
 		}
 		public WindowsServiceErrorControlTypeFactory() : base()
 		{

@@ -1,6 +1,5 @@
 using System;
 using com.ms.vjsharp.lang;
-using MinoNex.DIMAutomation;
 namespace com.minonex.dim.cominterop
 {
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -8,33 +7,33 @@ namespace com.minonex.dim.cominterop
 	public class WindowsServiceStartTypeFactory : IWindowsServiceStartTypeFactory
 	{
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsServiceStartType getAutomaticType()
+		public com.minonex.dim.WindowsServiceStartType getAutomaticType()
 		{
-			return MinoNex.DIMAutomation.WindowsServiceStartType.AUTOMATIC;
+			return com.minonex.dim.WindowsServiceStartType.AUTOMATIC;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsServiceStartType getOnDemandType()
+		public com.minonex.dim.WindowsServiceStartType getOnDemandType()
 		{
-			return MinoNex.DIMAutomation.WindowsServiceStartType.ON_DEMAND;
+			return com.minonex.dim.WindowsServiceStartType.ON_DEMAND;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsServiceStartType getByOSLoaderType()
+		public com.minonex.dim.WindowsServiceStartType getByOSLoaderType()
 		{
-			return MinoNex.DIMAutomation.WindowsServiceStartType.BY_OS_LOADER;
+			return com.minonex.dim.WindowsServiceStartType.BY_OS_LOADER;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsServiceStartType getSystemType()
+		public com.minonex.dim.WindowsServiceStartType getSystemType()
 		{
-			return MinoNex.DIMAutomation.WindowsServiceStartType.SYSTEM;
+			return com.minonex.dim.WindowsServiceStartType.SYSTEM;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(17)]
-		public MinoNex.DIMAutomation.WindowsServiceStartType getDisabledType()
+		public com.minonex.dim.WindowsServiceStartType getDisabledType()
 		{
-			return MinoNex.DIMAutomation.WindowsServiceStartType.DISABLED;
+			return com.minonex.dim.WindowsServiceStartType.DISABLED;
 		}
 		public WindowsServiceStartTypeFactory() : base()
 		{
