@@ -30,33 +30,6 @@ namespace com.minonex.dim
     public interface IDimUnixPermissions
         : IDimObject
     {
-        /** Readable to the file owner. */
-        public const int OWNER_READABLE = 1;
-        /** Writeable to the file owner. */
-        public const int OWNER_WRITEABLE = 2;
-        /** Executable to the file owner. */
-        public const int OWNER_EXECUTABLE = 4;
-        /** <code>OWNER_READABLE</code> + <code>OWNER_WRITEABLE</code> + <code>OWNER_EXECUTABLE</code>. */
-        public const int OWNER_FULL_ACCESS = 7;
-        /** Readable to the file group. */
-        public const int GROUP_READABLE = 8;
-        /** Writeable to the file group. */
-        public const int GROUP_WRITEABLE = 16;
-        /** Executable to the file group. */
-        public const int GROUP_EXECUTABLE = 32;
-        /** <code>GROUP_READABLE</code> + <code>GROUP_WRITEABLE</code> + <code>GROUP_EXECUTABLE</code>. */
-        public const int GROUP_FULL_ACCESS = 56;
-        /** Readable to the entire world. */
-        public const int WORLD_READABLE = 64;
-        /** Writeable to the entire world. */
-        public const int WORLD_WRITEABLE = 128;
-        /** Executable to the entire world. */
-        public const int WORLD_EXECUTABLE = 256;
-        /** <code>WORLD_READABLE</code> + <code>WORLD_WRITEABLE</code> + <code>WORLD_EXECUTABLE</code>. */
-        public const int WORLD_FULL_ACCESS = 448;
-        /** <code>OWNER_FULL_ACCESS</code> + <code>GROUP_FULL_ACCESS</code> + <code>WORLD_FULL_ACCESS</code>. */
-        public const int FULL_ACCESS = 511;
-
         /**
          * Sets the access control mode of the file to the specified value.
          *

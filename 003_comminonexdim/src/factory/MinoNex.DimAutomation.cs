@@ -47,7 +47,7 @@ namespace com.minonex.dim.factory
 				throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "DimFactory.invalidFileName", new String[]{inputPath}));
 		}
 		
-		public virtual com.minonex.dim.factory.IDimException getLastError()
+		public virtual com.minonex.dim.IDimException getLastError()
 		{
 			return errorManager.getLastError();
 		}
@@ -74,6 +74,82 @@ namespace com.minonex.dim.factory
 		public virtual void  handleAsDimWriteException(java.lang.Throwable th)
 		{
 			errorManager.handleAsDimWriteException(th);
+		}
+		
+		[JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+		public virtual com.minonex.dim.IDeveloperInstallationManifest createDim(string name)
+		{
+			return createDim(null, name);
+		}
+		
+		[JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+		public virtual com.minonex.dim.IDeveloperInstallationManifest createDim(string uuid, string name)
+		{
+			try
+			{
+				if (uuid != null && !com.minonex.dim.impl.DimUtils.isValidUuid(uuid))
+					throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidUuidType", new String[]{"uuid", uuid}));
+				return new com.minonex.dim.impl.DeveloperInstallationManifestImpl(uuid, name);
+			}
+			catch (System.Exception e)
+			{
+				handleAsDimException(java.lang.Throwable.wrap(e));
+				return null;
+			}
+		}
+		
+		[JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
+		public virtual void  storeDim(com.minonex.dim.IDeveloperInstallationManifest dim, string outputPath)
+		{
+			try
+			{
+				if (dim == null)
+					throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new String[]{"dim"}));
+				if (outputPath == null || StringImpl.length(StringImpl.trim(outputPath)) == 0)
+					throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new String[]{"outputPath"}));
+				storeDimInternal((com.minonex.dim.impl.DeveloperInstallationManifestImpl) dim, outputPath);
+			}
+			catch (System.Exception e)
+			{
+				handleAsDimWriteException(java.lang.Throwable.wrap(e));
+			}
+		}
+		
+		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		public virtual com.minonex.dim.IDeveloperInstallationManifest loadDim(string inputPath, bool validate)
+		{
+			try
+			{
+				validateInputPath(inputPath);
+				com.minonex.dim.impl.DeveloperInstallationManifestImpl dim = loadDimInternal(inputPath, validate);
+				dim.setFileName(inputPath);
+				return dim;
+			}
+			catch (System.Exception e)
+			{
+				handleAsDimParseException(java.lang.Throwable.wrap(e));
+				return null;
+			}
+		}
+		
+		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		public virtual com.minonex.dim.factory.IDimValidationResult validateDim(string inputPath)
+		{
+			try
+			{
+				validateInputPath(inputPath);
+				validateDimInternal(inputPath);
+				return new com.minonex.dim.factory.DimValidationResultImpl(true, new String[0]);
+			}
+			catch (com.minonex.dim.factory.DimValidationException e)
+			{
+				return new com.minonex.dim.factory.DimValidationResultImpl(false, e.getValidationMessages());
+			}
+			catch (System.Exception e)
+			{
+				handleAsDimParseException(java.lang.Throwable.wrap(e));
+				return null;
+			}
 		}
 		
 		[JavaFlags(0)]
@@ -349,7 +425,7 @@ namespace com.minonex.dim.factory
 namespace com.minonex.dim.factory
 {
 	[JavaInterfaces("1;com/minonex/dim/factory/IDimParseException;"), ComVisible(false)]
-	public class DimParseException : com.minonex.dim.factory.DimException, com.minonex.dim.factory.IDimParseException
+	public class DimParseException : com.minonex.dim.DimException, com.minonex.dim.factory.IDimParseException
 	{
 		public DimParseException(string msg):base(msg)
 		{
@@ -371,12 +447,12 @@ namespace com.minonex.dim.factory
 			this.validationMessages = validationMessages;
 		}
 		
-		public override System.String[] getValidationMessages()
+		public virtual System.String[] getValidationMessages()
 		{
 			return (validationMessages == null)?(new String[0]):validationMessages;
 		}
 		
-		public override int getValidationMessageCount()
+		public virtual int getValidationMessageCount()
 		{
 			return (validationMessages != null)?validationMessages.Length:0;
 		}
@@ -430,7 +506,7 @@ namespace com.minonex.dim.factory
 namespace com.minonex.dim.factory
 {
 	[JavaInterfaces("1;com/minonex/dim/factory/IDimWriteException;"), ComVisible(false)]
-	public class DimWriteException : com.minonex.dim.factory.DimException, com.minonex.dim.factory.IDimWriteException
+	public class DimWriteException : com.minonex.dim.DimException, com.minonex.dim.factory.IDimWriteException
 	{
 		public DimWriteException(string msg):base(msg)
 		{

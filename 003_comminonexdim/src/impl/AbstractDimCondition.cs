@@ -48,6 +48,24 @@ public abstract class AbstractDimCondition:
 		}
 	}
 	
+	[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+	public virtual void setId(string id)
+	{
+		try
+		{
+			if (id == null || com.ms.vjsharp.lang.StringImpl.trim(id).Length == 0)
+				throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "id" }));
+			if (!com.minonex.dim.impl.DimUtils.isValidIdExpression(id))
+				throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidIdExpression", new string[] { "id", id }));
+			changeUniqueIdentifier(id, this.id, "id");
+			this.id = id;
+		}
+		catch (System.Exception e)
+		{
+			handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+		}
+	}
+
 	public virtual string getId()
 	{
 		return this.id;

@@ -220,6 +220,105 @@ public abstract class AbstractDimConfigurationSet:
 		this.getPlatformCache().removeReference(platform, this);
 	}
 	
+	public override void validateParse(IDimXmlNode baseNode)
+	{
+		this.registerParsedUuid(this.uuid, baseNode);
+	}
+	
+	public virtual void setUuid(string uuid)
+	{
+		try
+		{
+			this.setUuidInternal(uuid);
+		}
+		catch (System.Exception e)
+		{
+			this.handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+		}
+	}
+	
+	private void setUuidInternal(string uuid)
+	{
+		this.changeUuid(uuid, this.uuid);
+		this.uuid = uuid;
+	}
+	
+	public virtual void setConditionSet(IDimConditionSet conditionSet)
+	{
+		if (conditionSet == null)
+		{
+			throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "conditionSet" }));
+		}
+		this.removeConditionSetInternal();
+		this.getConditionSetCache().addReference(conditionSet, this);
+	}
+	
+	public virtual IDimConditionSet getConditionSet()
+	{
+		return this.getConditionSetInternal();
+	}
+	
+	public virtual void removeConditionSet()
+	{
+		this.removeConditionSetInternal();
+	}
+	
+	public virtual void addSupportedLanguage(IDimLanguage language)
+	{
+		if (language == null)
+		{
+			throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "language" }));
+		}
+		this.getLanguageCache().addReference(language, this);
+	}
+	
+	public virtual IDimLanguage[] getSupportedLanguages()
+	{
+		return this.getSupportedLanguagesInternal();
+	}
+	
+	public virtual void removeSupportedLanguage(IDimLanguage language)
+	{
+		this.removeSupportedLanguageInternal(language);
+	}
+	
+	public virtual void removeAllSupportedLanguages()
+	{
+		IDimLanguage[] languages = this.getSupportedLanguagesInternal();
+		for (int i = 0; i < languages.Length; i++)
+		{
+			this.removeSupportedLanguageInternal(languages[i]);
+		}
+	}
+	
+	public virtual void addSupportedPlatform(IDimPlatform platform)
+	{
+		if (platform == null)
+		{
+			throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "platform" }));
+		}
+		this.getPlatformCache().addReference(platform, this);
+	}
+	
+	public virtual IDimPlatform[] getSupportedPlatforms()
+	{
+		return this.getSupportedPlatformsInternal();
+	}
+	
+	public virtual void removeSupportedPlatform(IDimPlatform platform)
+	{
+		this.removeSupportedPlatformInternal(platform);
+	}
+	
+	public virtual void removeAllSupportedPlatforms()
+	{
+		IDimPlatform[] platforms = this.getSupportedPlatformsInternal();
+		for (int i = 0; i < platforms.Length; i++)
+		{
+			this.removeSupportedPlatformInternal(platforms[i]);
+		}
+	}
+	
 	public override void writeAttributes(IDimXmlTextWriter writer)
 	
 	{

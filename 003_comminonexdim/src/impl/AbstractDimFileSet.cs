@@ -236,6 +236,194 @@ namespace com.minonex.dim.impl
             getFileCache().deleteFile(file);
             fileCache.remove((DimFileImpl)file);
         }
+        public virtual void setTargetLocation(String targetLocation)
+        {
+            if (targetLocation == null)
+                throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new String[] { "targetLocation" }));
+            this.targetLocation = targetLocation;
+        }
+
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimFile createFile(String sourcePath)
+        {
+            return createFile(DimUtils.createUuid(), sourcePath);
+        }
+
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimFile createFile(String uuid, String sourcePath)
+        {
+            try
+            {
+                return createFileInternal(uuid, sourcePath);
+            }
+            catch (System.Exception e)
+            {
+                handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+                return null;
+            }
+        }
+
+        private IDimFile createFileInternal(String uuid, String sourcePath)
+        {
+            if (sourcePath == null || sourcePath.Trim().Length == 0)
+                throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new String[] { "sourcePath" }));
+            if (fileCache.containsKey(uuid))
+                throw new DuplicateKeyException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.duplicateId", new String[] { "uuid", uuid }));
+            DimFileImpl file = (DimFileImpl)getFileCache().createFile(uuid, this);
+            file.setSourcePath(sourcePath);
+            fileCache.store(file);
+            return file;
+        }
+
+        public virtual IDimFile getFile(String uuid)
+        {
+            return (IDimFile)fileCache.retrieve(uuid);
+        }
+
+        [JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+        public virtual void deleteFile(IDimFile file)
+        {
+            try
+            {
+                deleteFileInternal(file);
+            }
+            catch (System.Exception e)
+            {
+                handleAsDimException(java.lang.Throwable.wrap(e));
+            }
+        }
+
+        public virtual IDimFile[] getFiles()
+        {
+            IDimFile[] files = new IDimFile[fileCache.size()];
+            int index = 0;
+            for (Enumeration e = fileCache.elements(); e.hasMoreElements(); )
+                files[index++] = (IDimFile)e.nextElement();
+            return files;
+        }
+
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimEmptyDirectory createEmptyDirectory(String name)
+        {
+            return createEmptyDirectory(DimUtils.createUuid(), name);
+        }
+
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimEmptyDirectory createEmptyDirectory(String uuid, String name)
+        {
+            try
+            {
+                if (name == null || name.Trim().Length == 0)
+                    throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new String[] { "name" }));
+                if (emptyDirectoryCache.containsKey(uuid))
+                    throw new DuplicateKeyException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.duplicateId", new String[] { "uuid", uuid }));
+                getUuidCache().addUuid(uuid, "uuid");
+                DimEmptyDirectoryImpl emptyDir = new DimEmptyDirectoryImpl(uuid, name, getDimImpl(), this);
+                emptyDirectoryCache.store(emptyDir);
+                return emptyDir;
+            }
+            catch (System.Exception e)
+            {
+                handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+                return null;
+            }
+        }
+
+        public virtual IDimEmptyDirectory getEmptyDirectory(String uuid)
+        {
+            return (IDimEmptyDirectory)emptyDirectoryCache.retrieve(uuid);
+        }
+
+        [JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+        public virtual void deleteEmptyDirectory(IDimEmptyDirectory directory)
+        {
+            try
+            {
+                deleteCachedObject((AbstractDimObject)directory, emptyDirectoryCache);
+            }
+            catch (System.Exception e)
+            {
+                handleAsDimException(java.lang.Throwable.wrap(e));
+            }
+        }
+
+        // deletes an object of one of this set's caches, after checking that it is this set's
+        private void deleteCachedObject(AbstractDimObject obj, DimObjectCache cache)
+        {
+            if (obj != null)
+            {
+                if (!cache.contains(obj))
+                    throw new DimException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "cache.deleteError.notOwner"));
+                obj.validateDeletion();
+                cache.remove(obj);
+                obj.delete();
+            }
+        }
+
+        public virtual IDimEmptyDirectory[] getEmptyDirectories()
+        {
+            IDimEmptyDirectory[] dirs = new IDimEmptyDirectory[emptyDirectoryCache.size()];
+            int index = 0;
+            for (Enumeration e = emptyDirectoryCache.elements(); e.hasMoreElements(); )
+                dirs[index++] = (IDimEmptyDirectory)e.nextElement();
+            return dirs;
+        }
+
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimDynamicFileSource createDynamicFileSource(String sourcePath)
+        {
+            return createDynamicFileSource(DimUtils.createUuid(), sourcePath);
+        }
+
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimDynamicFileSource createDynamicFileSource(String uuid, String sourcePath)
+        {
+            try
+            {
+                if (sourcePath == null || sourcePath.Trim().Length == 0)
+                    throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new String[] { "sourcePath" }));
+                if (dynamicFileSourceCache.containsKey(uuid))
+                    throw new DuplicateKeyException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.duplicateId", new String[] { "uuid", uuid }));
+                getUuidCache().addUuid(uuid, "uuid");
+                DimDynamicFileSourceImpl source = new DimDynamicFileSourceImpl(uuid, getDimImpl(), this);
+                source.setSourcePath(sourcePath);
+                dynamicFileSourceCache.store(source);
+                return source;
+            }
+            catch (System.Exception e)
+            {
+                handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+                return null;
+            }
+        }
+
+        public virtual IDimDynamicFileSource getDynamicFileSource(String uuid)
+        {
+            return (IDimDynamicFileSource)dynamicFileSourceCache.retrieve(uuid);
+        }
+
+        [JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+        public virtual void deleteDynamicFileSource(IDimDynamicFileSource dynFileSource)
+        {
+            try
+            {
+                deleteCachedObject((AbstractDimObject)dynFileSource, dynamicFileSourceCache);
+            }
+            catch (System.Exception e)
+            {
+                handleAsDimException(java.lang.Throwable.wrap(e));
+            }
+        }
+
+        public virtual IDimDynamicFileSource[] getDynamicFileSources()
+        {
+            IDimDynamicFileSource[] sources = new IDimDynamicFileSource[dynamicFileSourceCache.size()];
+            int index = 0;
+            for (Enumeration e = dynamicFileSourceCache.elements(); e.hasMoreElements(); )
+                sources[index++] = (IDimDynamicFileSource)e.nextElement();
+            return sources;
+        }
+
         [JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
         [JavaFlags(4)]
         public override void writeAttributes(IDimXmlTextWriter writer)

@@ -105,6 +105,31 @@ namespace com.minonex.dim.impl
         {
             return description;
         }
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        [JavaFlags(4)]
+        public virtual void setNameInternal(String name, String nameVarName)
+        {
+            try
+            {
+                if ((name == null) || (name.Trim().Length == 0))
+                    throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new String[] {nameVarName}));
+                if (!DimUtils.isValidIdExpression(name))
+                    throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidIdExpression", new String[] {nameVarName, name}));
+                changeUniqueIdentifier(name, this.name, nameVarName);
+                this.name = name;
+            }
+            catch (System.Exception e)
+            {
+                handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+            }
+        }
+        [JavaFlags(4)]
+        public virtual void setValueInternal(String value, String valueVarName)
+        {
+            if (value == null)
+                throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new String[] {valueVarName}));
+            this.value = value;
+        }
         [JavaFlags(4)]
         public virtual void setDescriptionInternal(String description, String descriptionVarName)
         {

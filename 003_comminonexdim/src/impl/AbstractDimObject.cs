@@ -88,6 +88,54 @@ namespace com.minonex.dim.impl
         }
 
         /// <exclude/>
+        /// <summary>
+        /// Registers a new uuid for this object in place of its old one, in the DIM's uuid cache
+        /// and in the cache that holds this object.
+        /// </summary>
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        [JavaFlags(4)]
+        public virtual void changeUuid(String newUuid, String oldUuid)
+        {
+            if (newUuid != null && newUuid.Equals(oldUuid))
+                return;
+            getUuidCache().addUuid(newUuid, "uuid");
+            try
+            {
+                changeUniqueIdentifier(newUuid, oldUuid, "uuid");
+            }
+            catch (DuplicateKeyException)
+            {
+                getUuidCache().removeUuid(newUuid);
+                throw;
+            }
+            getUuidCache().removeUuid(oldUuid);
+        }
+
+        /// <exclude/>
+        /// <summary>
+        /// Registers the uuid read by a parse in the DIM's uuid cache.
+        /// </summary>
+        [JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+        [JavaFlags(4)]
+        public virtual void registerParsedUuid(String uuid, IDimXmlNode node)
+        {
+            if (uuid == null || StringImpl.trim(uuid).Length == 0)
+                throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new String[] { node.getLocalName(), "uuid" }));
+            try
+            {
+                getUuidCache().addUuid(uuid, "uuid");
+            }
+            catch (IllegalArgumentException e)
+            {
+                throw new DimParseException(e);
+            }
+            catch (DuplicateKeyException e)
+            {
+                throw new DimParseException(e);
+            }
+        }
+
+        /// <exclude/>
         [JavaFlags(4)]
         public virtual DimUuidCache getUuidCache()
         {

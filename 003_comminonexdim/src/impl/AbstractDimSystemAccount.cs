@@ -249,10 +249,33 @@ namespace com.minonex.dim.impl {
             }
         }
         
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual void setName(string name)
+        {
+            try
+            {
+                if (name == null || com.ms.vjsharp.lang.StringImpl.trim(name).Length == 0)
+                    throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "name" }));
+                changeUniqueIdentifier(name, this.name, "name");
+                this.name = name;
+            }
+            catch (System.Exception e)
+            {
+                handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+            }
+        }
+
         public virtual string getName() {
             return this.name;
         }
         
+        public virtual void setAccountScopeType(SystemAccountScopeType accountScopeType)
+        {
+            if (accountScopeType == null)
+                throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "accountScopeType" }));
+            this.accountScopeType = accountScopeType;
+        }
+
         public virtual SystemAccountScopeType getAccountScopeType() {
             return this.accountScopeType;
         }
@@ -271,6 +294,25 @@ namespace com.minonex.dim.impl {
         
         public virtual void setDescription(string description) {
             this.description = description;
+        }
+        
+        public virtual void addWindowsLSAPrivilege(WindowsLSAPrivilegeType privilege) {
+            if (privilege == null) {
+                throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "privilege" }));
+            }
+            if (!this.privilegeCache.contains(privilege)) {
+                this.privilegeCache.store(privilege);
+            }
+        }
+        
+        public virtual void removeWindowsLSAPrivilege(WindowsLSAPrivilegeType privilege) {
+            if (privilege != null) {
+                this.privilegeCache.remove(privilege);
+            }
+        }
+        
+        public virtual WindowsLSAPrivilegeType[] getWindowsLSAPrivileges() {
+            return this.getWindowsLSAPrivilegesInternal();
         }
         
         private WindowsLSAPrivilegeType[] getWindowsLSAPrivilegesInternal() {

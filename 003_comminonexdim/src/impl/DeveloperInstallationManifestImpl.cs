@@ -250,11 +250,7 @@ namespace com.minonex.dim.impl {
             this.initialize();
             this.uuid = uuid;
             this.schemaVersion = "1.0.0";
-            try {
-                this.uuidCache.addUuid(uuid, "uuid");
-            }
-            catch (DuplicateKeyException dke) {
-            }
+            if (uuid != (string) null) this.uuidCache.addUuid(uuid, "uuid");
             this.info = new DimInfoImpl(name, this);
         }
         
@@ -396,6 +392,33 @@ namespace com.minonex.dim.impl {
             return vars;
         }
         
+        // Tries the build variables first (the one giving the shortest path wins), then a new
+        // variable for the path's folder when allowed, then the folder of this DIM's file.
+        private String generateRelativePathInternal(String path, bool allowVariableCreation, String suggestedBaseName, bool enforceCaseSensitivity) {
+            if (path == (string) null || StringImpl.length(StringImpl.trim(path)) == 0 || this.startsWithBuildVariable(path)) return path;
+            String result = (string) null;
+            Enumeration en = this.buildVariables.elements();
+            while (en.hasMoreElements()) {
+                IDimBuildVariable variable = (IDimBuildVariable) en.nextElement();
+                String candidate = this.determineRelativePath(path, variable.getTestValue(), variable.getName(), enforceCaseSensitivity);
+                if (this.startsWithBuildVariable(candidate) && (result == (string) null || StringImpl.length(candidate) < StringImpl.length(result))) result = candidate;
+            }
+            if (result == (string) null && allowVariableCreation) {
+                String parent = com.minonex.dim.util.DimFileUtils.getParent(path);
+                if (parent != (string) null) {
+                    String baseName = (suggestedBaseName == (string) null || StringImpl.length(StringImpl.trim(suggestedBaseName)) == 0) ? "PATH" : suggestedBaseName;
+                    String name = baseName;
+                    for (int count = 1; this.buildVariables.containsKey(name); ++count) name = baseName + count;
+                    this.createBuildVariable(name, parent);
+                    result = this.determineRelativePath(path, parent, name, enforceCaseSensitivity);
+                }
+            }
+            if (result == (string) null && this.fileName != (string) null && StringImpl.length(StringImpl.trim(this.fileName)) > 0) {
+                result = this.determineRelativePath(path, com.minonex.dim.util.DimFileUtils.getParent(this.fileName), (string) null, enforceCaseSensitivity);
+            }
+            return (result == (string) null) ? path : result;
+        }
+        
         private String determineRelativePath(String path, String basePath, String buildVariableName, bool enforceCaseSensitivity) {
             String relativePath = path;
             if (relativePath != (string) null && StringImpl.length(StringImpl.trim(relativePath)) > 0 && (basePath != (string) null && StringImpl.length(StringImpl.trim(basePath)) > 0)) {
@@ -422,6 +445,322 @@ namespace com.minonex.dim.impl {
                 }
             }
             return relativePath;
+        }
+        
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual void setUuid(String uuid) {
+            try {
+                if (this.uuid == (string) null || !StringImpl.equals(this.uuid, uuid)) {
+                    this.uuidCache.addUuid(uuid, "uuid");
+                    this.uuidCache.removeUuid(this.uuid);
+                    this.uuid = uuid;
+                }
+            }
+            catch (System.Exception e) {
+                this.handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+            }
+        }
+        
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimConditionSet createConditionSet(String id, ConditionOperatorType operatorType) {
+            return this.createConditionSet(id, operatorType, (string) null);
+        }
+        
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimConditionSet createConditionSet(String id, ConditionOperatorType operatorType, String comments) {
+            try {
+                IDimConditionSet conditionSet = this.conditionSetCache.createConditionSet(id, operatorType);
+                conditionSet.setComments(comments);
+                return conditionSet;
+            }
+            catch (System.Exception e) {
+                this.handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+                return null;
+            }
+        }
+        
+        public virtual IDimConditionSet getConditionSet(String id) {
+            return this.conditionSetCache.getConditionSet(id);
+        }
+        
+        [JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+        public virtual void deleteConditionSet(IDimConditionSet conditionSet) {
+            try {
+                this.conditionSetCache.deleteConditionSet(conditionSet);
+            }
+            catch (System.Exception e) {
+                this.handleAsDimException(java.lang.Throwable.wrap(e));
+            }
+        }
+        
+        public virtual IDimConditionSet[] getConditionSets() {
+            return this.conditionSetCache.getConditionSets();
+        }
+        
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimDimDependency createDimDependency(String dimUuid) {
+            return this.createDimDependency(DimUtils.createId(), dimUuid);
+        }
+        
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimDimDependency createDimDependency(String id, String dimUuid) {
+            try {
+                return this.createDimDependencyInternal(id, dimUuid);
+            }
+            catch (System.Exception e) {
+                this.handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+                return null;
+            }
+        }
+        
+        private IDimDimDependency createDimDependencyInternal(String id, String dimUuid) {
+            if (id == (string) null || StringImpl.length(StringImpl.trim(id)) == 0) {
+                throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "id" }));
+            }
+            if (!DimUtils.isValidIdExpression(id)) {
+                throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidIdExpression", new string[] { "id", id }));
+            }
+            if (dimUuid == (string) null || !DimUtils.isValidUuid(dimUuid)) {
+                throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidUuidType", new string[] { "dimUuid", dimUuid }));
+            }
+            DimDimDependencyImpl dependency = new DimDimDependencyImpl(id, dimUuid, this);
+            this.dependencyCache.store(dependency);
+            return dependency;
+        }
+        
+        public virtual IDimDependency getDependency(String id) {
+            return (IDimDependency) this.dependencyCache.retrieve(id);
+        }
+        
+        [JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+        public virtual void deleteDependency(IDimDependency dependency) {
+            try {
+                this.deleteCachedObject((AbstractDimObject) dependency, this.dependencyCache);
+            }
+            catch (System.Exception e) {
+                this.handleAsDimException(java.lang.Throwable.wrap(e));
+            }
+        }
+        
+        // validates the deletion, then removes the object from its cache and deletes it
+        private void deleteCachedObject(AbstractDimObject obj, ObjectCache cache) {
+            if (obj != null) {
+                obj.validateDeletion();
+                cache.remove(obj);
+                obj.delete();
+            }
+        }
+        
+        public virtual IDimDependency[] getDependencies() {
+            IDimDependency[] dependencies = new IDimDependency[this.dependencyCache.size()];
+            int index = 0;
+            Enumeration en = this.dependencyCache.elements();
+            while (en.hasMoreElements()) dependencies[index++] = (IDimDependency) en.nextElement();
+            return dependencies;
+        }
+        
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimLanguage createLanguage(String id, String name, String country, String variant) {
+            return this.createLanguage(id, name, country, variant, (string) null);
+        }
+        
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimLanguage createLanguage(String id, String name, String country, String variant, String comments) {
+            try {
+                IDimLanguage language = this.languageCache.createLanguage(id, name, country, variant);
+                language.setComments(comments);
+                return language;
+            }
+            catch (System.Exception e) {
+                this.handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+                return null;
+            }
+        }
+        
+        public virtual IDimLanguage getLanguage(String id) {
+            return this.languageCache.getLanguage(id);
+        }
+        
+        [JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+        public virtual void deleteLanguage(IDimLanguage language) {
+            try {
+                this.languageCache.deleteLanguage(language);
+            }
+            catch (System.Exception e) {
+                this.handleAsDimException(java.lang.Throwable.wrap(e));
+            }
+        }
+        
+        public virtual IDimLanguage[] getLanguages() {
+            return this.languageCache.getLanguages();
+        }
+        
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimPlatform createPlatform(String id, PlatformOSType osType) {
+            return this.createPlatform(id, osType, (string) null, (string) null, (string) null, (string) null, (PlatformArchitectureType) null, (string) null, (string) null);
+        }
+        
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimPlatform createPlatform(String id, PlatformOSType osType, String osMajorVersion, String osMinorVersion) {
+            return this.createPlatform(id, osType, osMajorVersion, osMinorVersion, (string) null, (string) null, (PlatformArchitectureType) null, (string) null, (string) null);
+        }
+        
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimPlatform createPlatform(String id, PlatformOSType osType, String osMajorVersion, String osMinorVersion, String osBuildNumber, String osServicePack, PlatformArchitectureType architectureType) {
+            return this.createPlatform(id, osType, osMajorVersion, osMinorVersion, osBuildNumber, osServicePack, architectureType, (string) null, (string) null);
+        }
+        
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimPlatform createPlatform(String id, PlatformOSType osType, String osMajorVersion, String osMinorVersion, String osBuildNumber, String osServicePack, PlatformArchitectureType architectureType, String comments) {
+            return this.createPlatform(id, osType, osMajorVersion, osMinorVersion, osBuildNumber, osServicePack, architectureType, (string) null, comments);
+        }
+        
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimPlatform createPlatform(String id, PlatformOSType osType, String osMajorVersion, String osMinorVersion, String osBuildNumber, String osServicePack, PlatformArchitectureType architectureType, String displayName, String comments) {
+            try {
+                IDimPlatform platform = this.platformCache.createPlatform(id, osType);
+                platform.setOSMajorVersion(osMajorVersion);
+                platform.setOSMinorVersion(osMinorVersion);
+                platform.setOSBuildNumber(osBuildNumber);
+                platform.setOSServicePack(osServicePack);
+                platform.setArchitectureType(architectureType);
+                platform.setDisplayName(displayName);
+                platform.setComments(comments);
+                return platform;
+            }
+            catch (System.Exception e) {
+                this.handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+                return null;
+            }
+        }
+        
+        public virtual IDimPlatform getPlatform(String id) {
+            return this.platformCache.getPlatform(id);
+        }
+        
+        [JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+        public virtual void deletePlatform(IDimPlatform platform) {
+            try {
+                this.platformCache.deletePlatform(platform);
+            }
+            catch (System.Exception e) {
+                this.handleAsDimException(java.lang.Throwable.wrap(e));
+            }
+        }
+        
+        public virtual IDimPlatform[] getPlatforms() {
+            return this.platformCache.getPlatforms();
+        }
+        
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimBuildVariable createBuildVariable(String name, String testValue) {
+            return this.createBuildVariable(name, testValue, (string) null);
+        }
+        
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimBuildVariable createBuildVariable(String name, String testValue, String description) {
+            try {
+                this.validateVariableName(name);
+                DimBuildVariableImpl variable = new DimBuildVariableImpl(name, this);
+                variable.setTestValue(testValue);
+                variable.setDescription(description);
+                this.buildVariables.store(variable);
+                return variable;
+            }
+            catch (System.Exception e) {
+                this.handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+                return null;
+            }
+        }
+        
+        private void validateVariableName(String name) {
+            if (name == (string) null || StringImpl.length(StringImpl.trim(name)) == 0) {
+                throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "name" }));
+            }
+            if (!DimUtils.isValidIdExpression(name)) {
+                throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidIdExpression", new string[] { "name", name }));
+            }
+        }
+        
+        public virtual IDimBuildVariable getBuildVariable(String name) {
+            return (IDimBuildVariable) this.buildVariables.retrieve(name);
+        }
+        
+        [JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+        public virtual void deleteBuildVariable(IDimBuildVariable buildVariable) {
+            try {
+                this.deleteCachedObject((AbstractDimObject) buildVariable, this.buildVariables);
+            }
+            catch (System.Exception e) {
+                this.handleAsDimException(java.lang.Throwable.wrap(e));
+            }
+        }
+        
+        public virtual IDimBuildVariable[] getBuildVariables() {
+            IDimBuildVariable[] variables = new IDimBuildVariable[this.buildVariables.size()];
+            int index = 0;
+            Enumeration en = this.buildVariables.elements();
+            while (en.hasMoreElements()) variables[index++] = (IDimBuildVariable) en.nextElement();
+            return variables;
+        }
+        
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimRuntimeVariable createRuntimeVariable(String name, String value) {
+            return this.createRuntimeVariable(name, value, (string) null);
+        }
+        
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimRuntimeVariable createRuntimeVariable(String name, String value, String description) {
+            try {
+                this.validateVariableName(name);
+                DimRuntimeVariableImpl variable = new DimRuntimeVariableImpl(name, this);
+                variable.setValue(value);
+                variable.setDescription(description);
+                this.runtimeVariables.store(variable);
+                return variable;
+            }
+            catch (System.Exception e) {
+                this.handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+                return null;
+            }
+        }
+        
+        public virtual IDimRuntimeVariable getRuntimeVariable(String name) {
+            return (IDimRuntimeVariable) this.runtimeVariables.retrieve(name);
+        }
+        
+        [JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+        public virtual void deleteRuntimeVariable(IDimRuntimeVariable runtimeVariable) {
+            try {
+                this.deleteCachedObject((AbstractDimObject) runtimeVariable, this.runtimeVariables);
+            }
+            catch (System.Exception e) {
+                this.handleAsDimException(java.lang.Throwable.wrap(e));
+            }
+        }
+        
+        public virtual IDimRuntimeVariable[] getRuntimeVariables() {
+            IDimRuntimeVariable[] variables = new IDimRuntimeVariable[this.runtimeVariables.size()];
+            int index = 0;
+            Enumeration en = this.runtimeVariables.elements();
+            while (en.hasMoreElements()) variables[index++] = (IDimRuntimeVariable) en.nextElement();
+            return variables;
+        }
+        
+        [JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+        public virtual String resolveRelativePath(String relativePath) {
+            return this.resolveRelativePath(relativePath, (string[]) null, (string[]) null);
+        }
+        
+        [JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+        public virtual String resolveRelativePath(String relativePath, String[] variableNames, String[] variableValues) {
+            try {
+                return this.resolveRelativePathInternal(relativePath, variableNames, variableValues);
+            }
+            catch (System.Exception e) {
+                this.handleAsDimException(java.lang.Throwable.wrap(e));
+                return null;
+            }
         }
         
         private bool isPathSeparator(char testChar) {

@@ -9,7 +9,6 @@ namespace com.minonex.dim.impl
   using com.minonex.dim;
   using com.minonex.dim.factory;
   using com.minonex.dim.util;
-  using com.minonex.file.ascii;
   
   [System.Runtime.InteropServices.ComVisibleAttribute(false)]
   [JavaInterfaces("1;com/minonex/dim/IDimASCIIAddTextAction;")]
@@ -130,16 +129,64 @@ namespace com.minonex.dim.impl
       }
     }
     
+    public virtual void setOperationType(ASCIIAddTextOperationType operationType)
+    {
+        if (operationType == null)
+            throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "operationType" }));
+        this.operationType = operationType;
+    }
+
     public virtual ASCIIAddTextOperationType getOperationType()
     {
       return this.operationType;
     }
     
+    public virtual void setPositionType(ASCIIUpdatePositionType positionType)
+    {
+        if (positionType == null)
+            throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "positionType" }));
+        this.positionType = positionType;
+    }
+
     public virtual ASCIIUpdatePositionType getPositionType()
     {
       return this.positionType;
     }
     
+    public virtual void addTextItem(string textItem)
+    {
+        if (textItem == null || com.ms.vjsharp.lang.StringImpl.trim(textItem).Length == 0)
+            throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "textItem" }));
+        this.textItems.addElement(textItem);
+    }
+
+    public virtual void insertTextItemAt(string textItem, int index)
+    {
+        if (textItem == null || com.ms.vjsharp.lang.StringImpl.trim(textItem).Length == 0)
+            throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "textItem" }));
+        this.textItems.insertElementAt(textItem, index);
+    }
+
+    public virtual void removeTextItem(string textItem)
+    {
+        this.textItems.removeElement(textItem);
+    }
+
+    public virtual void removeTextItemAt(int index)
+    {
+        this.textItems.removeElementAt(index);
+    }
+
+    public virtual void removeAllTextItems()
+    {
+        this.textItems.removeAllElements();
+    }
+
+    public virtual string[] getTextItems()
+    {
+        return getTextItemsInternal();
+    }
+
     private string[] getTextItemsInternal()
     {
       System.String[] textItemsInternal = new System.String[this.textItems.size()];

@@ -9,7 +9,6 @@ namespace com.minonex.dim.impl
   using com.minonex.dim;
   using com.minonex.dim.factory;
   using com.minonex.dim.util;
-  using com.minonex.file.ascii;
   
   [System.Runtime.InteropServices.ComVisibleAttribute(false)]
   [JavaInterfaces("1;com/minonex/dim/IDimASCIIDeleteTextAction;")]
@@ -98,11 +97,25 @@ namespace com.minonex.dim.impl
       }
     }
     
+    public virtual void setTextItem(string textItem)
+    {
+        if (textItem == null || com.ms.vjsharp.lang.StringImpl.trim(textItem).Length == 0)
+            throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "textItem" }));
+        this.textItem = textItem;
+    }
+
     public virtual string getTextItem()
     {
       return this.textItem;
     }
     
+    public virtual void setOperationType(ASCIIDeleteTextOperationType operationType)
+    {
+        if (operationType == null)
+            throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "operationType" }));
+        this.operationType = operationType;
+    }
+
     public virtual ASCIIDeleteTextOperationType getOperationType()
     {
       return this.operationType;

@@ -9,7 +9,6 @@ namespace com.minonex.dim.impl
   using com.minonex.dim;
   using com.minonex.dim.factory;
   using com.minonex.dim.util;
-  using com.minonex.file.ascii;
   
   [System.Runtime.InteropServices.ComVisibleAttribute(false)]
   [JavaInterfaces("1;com/minonex/dim/IDimASCIIFileUpdateSequence;")]
@@ -87,6 +86,66 @@ namespace com.minonex.dim.impl
       }
     }
     
+    public virtual IDimASCIISearchTextAction createSearchTextAction()
+    {
+      DimASCIISearchTextActionImpl action = new DimASCIISearchTextActionImpl(this.getDimImpl(), this);
+      this.actionList.addElement((System.Object) action);
+      return action;
+    }
+    public virtual IDimASCIIAddTextAction createAddTextAction()
+    {
+      DimASCIIAddTextActionImpl action = new DimASCIIAddTextActionImpl(this.getDimImpl(), this);
+      this.actionList.addElement((System.Object) action);
+      return action;
+    }
+    public virtual IDimASCIIDeleteTextAction createDeleteTextAction(string textItem)
+    {
+      this.validateTextItem(textItem, "textItem");
+      DimASCIIDeleteTextActionImpl action = new DimASCIIDeleteTextActionImpl(textItem, this.getDimImpl(), this);
+      this.actionList.addElement((System.Object) action);
+      return action;
+    }
+    public virtual IDimASCIIReplaceTextAction createReplaceTextAction(string oldTextItem)
+    {
+      this.validateTextItem(oldTextItem, "oldTextItem");
+      DimASCIIReplaceTextActionImpl action = new DimASCIIReplaceTextActionImpl(oldTextItem, this.getDimImpl(), this);
+      this.actionList.addElement((System.Object) action);
+      return action;
+    }
+    private void validateTextItem(string textItem, string varName)
+    {
+      if (textItem == null || StringImpl.length(StringImpl.trim(textItem)) == 0)
+      {
+        string[] replacements = new System.String[1];
+        replacements[0] = varName;
+        throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", replacements));
+      }
+    }
+    [JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+    public virtual void deleteAction(IDimASCIIFileUpdateAction action)
+    {
+      try
+      {
+        if (action != null)
+        {
+          if (!this.actionList.contains((System.Object) action))
+            throw new DimException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "cache.deleteError.notOwner"));
+          ((AbstractDimObject) action).validateDeletion();
+          this.actionList.removeElement((System.Object) action);
+          ((AbstractDimObject) action).delete();
+        }
+      }
+      catch (System.Exception e)
+      {
+        this.handleAsDimException(java.lang.Throwable.wrap(e));
+      }
+    }
+    public virtual IDimASCIIFileUpdateAction[] getActions()
+    {
+      IDimASCIIFileUpdateAction[] actions = new IDimASCIIFileUpdateAction[this.actionList.size()];
+      this.actionList.copyInto(actions);
+      return actions;
+    }
     public virtual void moveBefore(IDimASCIIFileUpdateAction actionToMove, IDimASCIIFileUpdateAction beforeAction)
     {
       int beforeActionIndex;

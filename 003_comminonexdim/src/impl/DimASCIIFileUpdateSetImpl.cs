@@ -199,6 +199,33 @@ public override void delete()
 }
 
 
+public virtual void setAssociatedFile(IDimFile file)
+{
+	if (file == null)
+		throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "file" }));
+	removeAssociatedFileInternal();
+	getFileCache().addReference(file, (IDimASCIIFileUpdateSet)this);
+	filePath = null;
+}
+
+public virtual IDimFile getAssociatedFile()
+{
+	return getAssociatedFileInternal();
+}
+
+public virtual void removeAssociatedFile()
+{
+	removeAssociatedFileInternal();
+}
+
+public virtual void setFilePath(string filePath)
+{
+	if (filePath == null || filePath.Trim().Length == 0)
+		throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "filePath" }));
+	removeAssociatedFileInternal();
+	this.filePath = filePath;
+}
+
 private IDimFile getAssociatedFileInternal()
 {
 	IDimFile associatedFile = null;
@@ -227,6 +254,13 @@ public virtual String getFilePath()
 }
 
 
+public virtual void setCommentChar(string commentChar)
+{
+    if (commentChar == null)
+        throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "commentChar" }));
+    this.commentChar = commentChar;
+}
+
 public virtual String getCommentChar()
 {
 	return commentChar;
@@ -244,6 +278,13 @@ public virtual void setBackupFile(bool backupFile)
 	this.backupFile = backupFile;
 }
 
+
+public virtual void setFileEncoding(ASCIIFileEncodingType fileEncoding)
+{
+    if (fileEncoding == null)
+        throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "fileEncoding" }));
+    this.fileEncoding = fileEncoding;
+}
 
 public virtual ASCIIFileEncodingType getFileEncoding()
 {

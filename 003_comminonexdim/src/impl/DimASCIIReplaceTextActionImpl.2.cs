@@ -125,17 +125,65 @@ public override void validateParse(IDimXmlNode baseNode)
 }
 
 
+public virtual void setOldTextItem(string oldTextItem)
+{
+    if (oldTextItem == null || com.ms.vjsharp.lang.StringImpl.trim(oldTextItem).Length == 0)
+        throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "oldTextItem" }));
+    this.oldTextItem = oldTextItem;
+}
+
 public virtual String getOldTextItem()
 {
 	return oldTextItem;
 }
 
 
+public virtual void setOperationType(ASCIIReplaceTextOperationType operationType)
+{
+    if (operationType == null)
+        throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "operationType" }));
+    this.operationType = operationType;
+}
+
 public virtual ASCIIReplaceTextOperationType getOperationType()
 {
 	return operationType;
 }
 
+
+public virtual void addNewTextItem(string textItem)
+{
+    if (textItem == null || com.ms.vjsharp.lang.StringImpl.trim(textItem).Length == 0)
+        throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "textItem" }));
+    newTextItems.addElement(textItem);
+}
+
+public virtual void insertNewTextItemAt(string textItem, int index)
+{
+    if (textItem == null || com.ms.vjsharp.lang.StringImpl.trim(textItem).Length == 0)
+        throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "textItem" }));
+    newTextItems.insertElementAt(textItem, index);
+}
+
+public virtual void removeNewTextItem(string textItem)
+{
+    newTextItems.removeElement(textItem);
+}
+
+public virtual void removeNewTextItemAt(int index)
+{
+    newTextItems.removeElementAt(index);
+}
+
+public virtual void removeAllNewTextItems()
+{
+    newTextItems.removeAllElements();
+}
+
+public virtual string[] getNewTextItems()
+{
+    return getNewTextItemsInternal();
+}
 
 private String[] getNewTextItemsInternal()
 {

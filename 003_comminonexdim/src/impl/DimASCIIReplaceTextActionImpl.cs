@@ -9,7 +9,6 @@ namespace com.minonex.dim.impl
   using com.minonex.dim;
   using com.minonex.dim.factory;
   using com.minonex.dim.util;
-  using com.minonex.file.ascii;
   
   [System.Runtime.InteropServices.ComVisible(false)] [JavaFlags(32)] [JavaInterfaces("1;com/minonex/dim/IDimASCIIReplaceTextAction;")] public class DimASCIIReplaceTextActionImpl : AbstractDimASCIIFileUpdateAction, IDimASCIIReplaceTextAction
   {

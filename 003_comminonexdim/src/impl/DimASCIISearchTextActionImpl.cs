@@ -203,14 +203,35 @@ namespace com.minonex.dim.impl
 			this.caseSensitive = isCaseSensitive;
 		}
 
+		public virtual void setOccurrenceFrequencyType(ASCIISearchOccurrenceFrequencyType occurrenceFrequencyType)
+		{
+			if (occurrenceFrequencyType == null)
+				throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "occurrenceFrequencyType" }));
+			this.occurrenceFrequencyType = occurrenceFrequencyType;
+		}
+
 		public virtual com.minonex.dim.ASCIISearchOccurrenceFrequencyType getOccurrenceFrequencyType()
 		{
 			return occurrenceFrequencyType;
 		}
 
+		public virtual void setReturnPositionType(ASCIISearchReturnPositionType returnPositionType)
+		{
+			if (returnPositionType == null)
+				throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "returnPositionType" }));
+			this.returnPositionType = returnPositionType;
+		}
+
 		public virtual com.minonex.dim.ASCIISearchReturnPositionType getReturnPositionType()
 		{
 			return returnPositionType;
+		}
+
+		public virtual void setFailureReturnType(ASCIISearchFailureReturnType failureReturnType)
+		{
+			if (failureReturnType == null)
+				throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "failureReturnType" }));
+			this.failureReturnType = failureReturnType;
 		}
 
 		public virtual com.minonex.dim.ASCIISearchFailureReturnType getFailureReturnType()
@@ -226,6 +247,25 @@ namespace com.minonex.dim.impl
 		public virtual void setIgnoreCommentLines(bool ignoreCommentLines)
 		{
 			this.ignoreCommentLines = ignoreCommentLines;
+		}
+
+		public virtual void addToken(string token)
+		{
+			if (token == null || com.ms.vjsharp.lang.StringImpl.trim(token).Length == 0)
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "token" }));
+			if (!tokens.containsKey(token))
+				tokens.put(token, "");
+		}
+
+		public virtual void removeToken(string token)
+		{
+			if (token != null)
+				tokens.remove(token);
+		}
+
+		public virtual string[] getTokens()
+		{
+			return getTokensInternal();
 		}
 
 		private string[] getTokensInternal()

@@ -118,9 +118,34 @@ namespace com.minonex.dim.impl {
             }
             configureObject(idValue,operatorTypeImpl,commentsVal);
         }
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual void setId(string id)
+        {
+            try
+            {
+                if (id == null || com.ms.vjsharp.lang.StringImpl.trim(id).Length == 0)
+                    throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "id" }));
+                if (!com.minonex.dim.impl.DimUtils.isValidIdExpression(id))
+                    throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidIdExpression", new string[] { "id", id }));
+                getConditionSetCache().changeId(id, this.id, this);
+                this.id = id;
+            }
+            catch (System.Exception e)
+            {
+                handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+            }
+        }
+
         public virtual String getId(){
             return id;
         }
+        public virtual void setConditionOperatorType(ConditionOperatorType operatorType)
+        {
+            if (operatorType == null)
+                throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "operatorType" }));
+            this.operatorType = operatorType;
+        }
+
         public virtual ConditionOperatorType getConditionOperatorType(){
             return operatorType;
         }
@@ -129,6 +154,120 @@ namespace com.minonex.dim.impl {
         }
         public virtual void setComments(String comments){
             this.comments=comments;
+        }
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimTargetPathExistsCondition createTargetPathExistsCondition(String targetPath){
+            return createTargetPathExistsCondition(DimUtils.createId(),targetPath);
+        }
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimTargetPathExistsCondition createTargetPathExistsCondition(String id,String targetPath){
+            try {
+                validateConditionId(id);
+                if ((targetPath==null)||(StringImpl.length(StringImpl.trim(targetPath))==0)){
+                    throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources","invalidParameter.empty",new String[]{"targetPath"}));
+                }
+                return (IDimTargetPathExistsCondition)storeCondition(new DimTargetPathExistsConditionImpl(id,targetPath,getDimImpl(),this));
+            }
+            catch (System.Exception e) {
+                handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+                return null;
+            }
+        }
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimTargetLanguageCondition createTargetLanguageCondition(IDimLanguage language){
+            return createTargetLanguageCondition(DimUtils.createId(),language);
+        }
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimTargetLanguageCondition createTargetLanguageCondition(String id,IDimLanguage language){
+            try {
+                validateConditionId(id);
+                validateNotNull(language,"language");
+                return (IDimTargetLanguageCondition)storeCondition(new DimTargetLanguageConditionImpl(id,language,getDimImpl(),this));
+            }
+            catch (System.Exception e) {
+                handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+                return null;
+            }
+        }
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimTargetPlatformComparisonCondition createTargetPlatformComparisonCondition(IDimPlatform platform){
+            return createTargetPlatformComparisonCondition(DimUtils.createId(),platform);
+        }
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimTargetPlatformComparisonCondition createTargetPlatformComparisonCondition(String id,IDimPlatform platform){
+            try {
+                validateConditionId(id);
+                validateNotNull(platform,"platform");
+                return (IDimTargetPlatformComparisonCondition)storeCondition(new DimTargetPlatformComparisonConditionImpl(id,platform,getDimImpl(),this));
+            }
+            catch (System.Exception e) {
+                handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+                return null;
+            }
+        }
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimStringComparisonCondition createStringComparisonCondition(String sourceText,String compareText){
+            return createStringComparisonCondition(DimUtils.createId(),sourceText,compareText);
+        }
+        [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimStringComparisonCondition createStringComparisonCondition(String id,String sourceText,String compareText){
+            try {
+                validateConditionId(id);
+                validateNotNull(sourceText,"sourceText");
+                validateNotNull(compareText,"compareText");
+                return (IDimStringComparisonCondition)storeCondition(new DimStringComparisonConditionImpl(id,sourceText,compareText,getDimImpl(),this));
+            }
+            catch (System.Exception e) {
+                handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+                return null;
+            }
+        }
+        private void validateConditionId(String id){
+            if ((id==null)||(StringImpl.length(StringImpl.trim(id))==0)){
+                throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources","invalidParameter.empty",new String[]{"id"}));
+            }
+            if (!DimUtils.isValidIdExpression(id)){
+                throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources","invalidIdExpression",new String[]{"id",id}));
+            }
+            if (conditionCache.containsKey(id)){
+                throw new DuplicateKeyException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources","invalidParameter.duplicateId",new String[]{"id",id}));
+            }
+        }
+        private static void validateNotNull(Object value,String name){
+            if (value==null){
+                throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources","invalidParameter.null",new String[]{name}));
+            }
+        }
+        private IDimCondition storeCondition(AbstractDimCondition condition){
+            conditionCache.store(condition);
+            return (IDimCondition)condition;
+        }
+        public virtual IDimCondition getCondition(String id){
+            return (IDimCondition)conditionCache.retrieve(id);
+        }
+        [JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+        public virtual void deleteCondition(IDimCondition condition){
+            try {
+                deleteConditionInternal(condition);
+            }
+            catch (System.Exception e) {
+                handleAsDimException(java.lang.Throwable.wrap(e));
+            }
+        }
+        [JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+        public virtual void deleteAllConditions(){
+            try {
+                IDimCondition[] conditions=getConditionsInternal();
+                for (int i=0;i<conditions.Length;i++){
+                    deleteConditionInternal(conditions[i]);
+                }
+            }
+            catch (System.Exception e) {
+                handleAsDimException(java.lang.Throwable.wrap(e));
+            }
+        }
+        public virtual IDimCondition[] getConditions(){
+            return getConditionsInternal();
         }
         private IDimCondition[] getConditionsInternal(){
             int count=conditionCache.size();

@@ -42,6 +42,42 @@ namespace com.minonex.dim.impl {
                 }
             }
         }
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimSQLScriptSet createSQLScriptSet()
+        {
+            return createSQLScriptSet(DimUtils.createUuid());
+        }
+
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimSQLScriptSet createSQLScriptSet(string uuid)
+        {
+            try
+            {
+                return (IDimSQLScriptSet)storeConfigurationSet(new DimSQLScriptSetImpl(uuid, getDimImpl(), this), scriptSetCache);
+            }
+            catch (System.Exception e)
+            {
+                handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+                return null;
+            }
+        }
+
+        public virtual IDimSQLScriptSet getSQLScriptSet(string uuid)
+        {
+            return (IDimSQLScriptSet)scriptSetCache.retrieve(uuid);
+        }
+
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+        public virtual void deleteSQLScriptSet(IDimSQLScriptSet set)
+        {
+            deleteConfigurationSet(set, scriptSetCache);
+        }
+
+        public virtual IDimSQLScriptSet[] getSQLScriptSets()
+        {
+            return (IDimSQLScriptSet[])getConfigurationSets(scriptSetCache, new IDimSQLScriptSet[scriptSetCache.size()]);
+        }
+
         [JavaFlags(4)]
         public override bool shouldWrite(){
             int count=scriptSetCache.size();

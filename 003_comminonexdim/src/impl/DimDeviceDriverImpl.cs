@@ -76,6 +76,16 @@ namespace com.minonex.dim.impl {
             removeInfFileInternal();
             base.delete();
         }
+        public virtual void setInfFile(IDimFile infFile){
+            if (infFile==null){
+                throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources","invalidParameter.null",new String[]{"infFile"}));
+            }
+            removeInfFileInternal();
+            getFileCache().addReference(infFile,this);
+        }
+        public virtual IDimFile getInfFile(){
+            return getInfFileInternal();
+        }
         private IDimFile getInfFileInternal(){
             IDimFile infFile=null;
             IDimFile[] referencedFiles=getFileCache().getReferencedFiles(this);

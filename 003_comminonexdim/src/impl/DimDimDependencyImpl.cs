@@ -98,9 +98,31 @@ namespace com.minonex.dim.impl{
 					}
 			}
 
+		public virtual void setDimUuid(string dimUuid)
+		{
+			if (dimUuid == null || !com.minonex.dim.impl.DimUtils.isValidUuid(dimUuid))
+				throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidUuidType", new string[] { "dimUuid", dimUuid }));
+			this.dimUuid = dimUuid;
+		}
+
 		public virtual string getDimUuid()
 			{
 				return dimUuid;
+			}
+
+		public virtual void setMinimumDimVersion(string major, string minor)
+			{
+				minDimVersion=new DimVersionImpl(major, minor, getDimImpl(), (AbstractDimObject)this);
+			}
+
+		public virtual void setMinimumDimVersion(string major, string minor, string build)
+			{
+				minDimVersion=new DimVersionImpl(major, minor, build, getDimImpl(), (AbstractDimObject)this);
+			}
+
+		public virtual void setMinimumDimVersion(string major, string minor, string build, string revision)
+			{
+				minDimVersion=new DimVersionImpl(major, minor, build, revision, getDimImpl(), (AbstractDimObject)this);
 			}
 
 		public virtual IDimVersion getMinimumDimVersion()

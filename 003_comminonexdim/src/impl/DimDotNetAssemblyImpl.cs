@@ -131,6 +131,19 @@ namespace com.minonex.dim.impl{
 				base.delete();
 			}
 
+		public virtual void setAssemblyFile(IDimFile assemblyFile)
+			{
+				if(assemblyFile==null)
+					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[]{"assemblyFile"}));
+				removeAssemblyFileInternal();
+				getFileCache().addReference(assemblyFile, (IDimDotNetAssembly)this);
+			}
+
+		public virtual IDimFile getAssemblyFile()
+			{
+				return getAssemblyFileInternal();
+			}
+
 		private IDimFile getAssemblyFileInternal()
 			{
 				IDimFile dimfile=null;

@@ -106,14 +106,43 @@ namespace com.minonex.dim.impl{
 				dimdotnetassemblyinfoimpl.configureObject(dotNetScanAtBuildType, text, text1, dimversionimpl, flag, flag1);
 			}
 
+		public virtual void setScanAtBuildType(DotNetScanAtBuildType scanAtBuildType)
+		{
+			if (scanAtBuildType == null)
+				throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "scanAtBuildType" }));
+			this.scanAtBuildType = scanAtBuildType;
+		}
+
 		public virtual DotNetScanAtBuildType getScanAtBuildType()
 			{
 				return scanAtBuildType;
 			}
 
+		public virtual void setName(string name)
+		{
+			if (name == null || com.ms.vjsharp.lang.StringImpl.trim(name).Length == 0)
+				throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "name" }));
+			this.name = name;
+		}
+
 		public virtual string getName()
 			{
 				return name;
+			}
+
+		public virtual void setVersion(string major, string minor)
+			{
+				version=new DimVersionImpl(major, minor, getDimImpl(), (AbstractDimObject)this);
+			}
+
+		public virtual void setVersion(string major, string minor, string build)
+			{
+				version=new DimVersionImpl(major, minor, build, getDimImpl(), (AbstractDimObject)this);
+			}
+
+		public virtual void setVersion(string major, string minor, string build, string revision)
+			{
+				version=new DimVersionImpl(major, minor, build, revision, getDimImpl(), (AbstractDimObject)this);
 			}
 
 		public virtual IDimVersion getVersion()
@@ -145,6 +174,11 @@ namespace com.minonex.dim.impl{
 			{
 				this.precompileAssembly=precompileAssembly;
 			}
+
+		public virtual void setPublicKeyToken(string publicKeyToken)
+		{
+			this.publicKeyToken = publicKeyToken;
+		}
 
 		public virtual string getPublicKeyToken()
 			{

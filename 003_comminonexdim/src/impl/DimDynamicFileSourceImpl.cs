@@ -84,6 +84,118 @@ namespace com.minonex.dim.impl{
 				getUuidCache().removeUuid(uuid);
 			}
 
+		[JavaFlags(4), JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		public override void parse(com.minonex.dim.factory.IDimXmlNode node)
+			{
+				string uuid=null;
+				string sourcePath=null;
+				bool includeSubDirs=DEFAULT_INCLUDE_SUB_DIRS_VALUE;
+				bool selfRegisterAllFiles=DEFAULT_SELF_REGISTER_ALL_FILES_VALUE;
+				DimFileAttributesImpl fileAttribs=new DimFileAttributesImpl(getDimImpl(), (AbstractDimObject)this);
+				java.util.Enumeration attributes=node.attributes();
+				while(attributes.hasMoreElements())
+					{
+						com.minonex.dim.factory.IDimXmlAttribute attribute=(com.minonex.dim.factory.IDimXmlAttribute)attributes.nextElement();
+						string localname=attribute.getLocalName();
+						if(StringImpl.equals(localname, "uuid"))
+							uuid=attribute.getValue();
+						else if(StringImpl.equals(localname, "includeSubDirs"))
+							includeSubDirs=DimUtils.convertStringToBoolean(attribute.getValue());
+						else if(StringImpl.equals(localname, "selfRegisterAllFiles"))
+							selfRegisterAllFiles=DimUtils.convertStringToBoolean(attribute.getValue());
+					}
+				java.util.Enumeration children=node.children();
+				while(children.hasMoreElements())
+					{
+						com.minonex.dim.factory.IDimXmlNode child=(com.minonex.dim.factory.IDimXmlNode)children.nextElement();
+						string localname=child.getLocalName();
+						if(localname==null)
+							continue;
+						if(StringImpl.equals(localname, "sourcePath"))
+							sourcePath=child.getInnerText();
+						else if(StringImpl.equals(localname, "inclusionFilterExpressions"))
+							parseInclusionFilterExpressions(child);
+						else if(StringImpl.equals(localname, "exclusionFilterExpressions"))
+							parseExclusionFilterExpressions(child);
+						else if(StringImpl.equals(localname, "fileAttributes"))
+							fileAttribs.parse(child);
+					}
+				if(sourcePath==null||StringImpl.length(StringImpl.trim(sourcePath))==0)
+					throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new string[]{node.getLocalName(), "sourcePath"}));
+				registerParsedUuid(uuid, node);
+				configureObject(uuid, fileAttribs, sourcePath, includeSubDirs, selfRegisterAllFiles);
+			}
+
+		[JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+		public virtual void setUuid(string uuid)
+			{
+				try
+					{
+						changeUuid(uuid, this.uuid);
+						this.uuid=uuid;
+					}
+				catch(System.Exception e)
+					{
+						handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+					}
+			}
+
+		public virtual void setSourcePath(string sourcePath)
+			{
+				if(sourcePath==null||StringImpl.length(StringImpl.trim(sourcePath))==0)
+					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[]{"sourcePath"}));
+				this.sourcePath=sourcePath;
+			}
+
+		public virtual void addInclusionFilterExpression(string expression)
+			{
+				addFilterExpression(expression, inclusionFilterExpressions);
+			}
+
+		public virtual void removeInclusionFilterExpression(string expression)
+			{
+				if(expression!=null)
+					inclusionFilterExpressions.remove(expression);
+			}
+
+		public virtual string[] getInclusionFilterExpressions()
+			{
+				return getFilterExpressions(inclusionFilterExpressions);
+			}
+
+		public virtual void addExclusionFilterExpression(string expression)
+			{
+				addFilterExpression(expression, exclusionFilterExpressions);
+			}
+
+		public virtual void removeExclusionFilterExpression(string expression)
+			{
+				if(expression!=null)
+					exclusionFilterExpressions.remove(expression);
+			}
+
+		public virtual string[] getExclusionFilterExpressions()
+			{
+				return getFilterExpressions(exclusionFilterExpressions);
+			}
+
+		private void addFilterExpression(string expression, java.util.Hashtable filterExpressions)
+			{
+				if(expression==null||StringImpl.length(StringImpl.trim(expression))==0)
+					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[]{"expression"}));
+				if(!filterExpressions.containsKey(expression))
+					filterExpressions.put(expression, "");
+			}
+
+		private string[] getFilterExpressions(java.util.Hashtable filterExpressions)
+			{
+				string[] expressions=new string[filterExpressions.size()];
+				int index=0;
+				for(java.util.Enumeration enumeration=filterExpressions.keys();enumeration.hasMoreElements();)
+					expressions[index++]=(string)enumeration.nextElement();
+				return expressions;
+			}
+
 		public virtual string getUuid()
 			{
 				return uuid;

@@ -47,6 +47,53 @@ namespace com.minonex.dim.impl
 		
 		/// <returns> uuid 
 		/// </returns>
+		public override void  parse(IDimXmlNode node)
+		{
+			System.String uuid = null;
+			System.String name = null;
+			System.String comments = DEFAULT_COMMENTS_VALUE;
+			java.util.Enumeration atts = node.attributes();
+			while (atts.hasMoreElements())
+			{
+				IDimXmlAttribute attribute = (IDimXmlAttribute) atts.nextElement();
+				if (attribute.getLocalName().Equals("uuid"))
+					uuid = attribute.getValue();
+				else if (attribute.getLocalName().Equals("name"))
+					name = attribute.getValue();
+			}
+			java.util.Enumeration children = node.children();
+			while (children.hasMoreElements())
+			{
+				IDimXmlNode child = (IDimXmlNode) children.nextElement();
+				if ("comments".Equals(child.getLocalName()))
+					comments = child.getInnerText();
+			}
+			if (name == null || name.Trim().Length == 0)
+				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new System.String[]{node.getLocalName(), "name"}));
+			registerParsedUuid(uuid, node);
+			configureObject(uuid, name, comments);
+		}
+		
+		public virtual void  setUuid(System.String uuid)
+		{
+			try
+			{
+				changeUuid(uuid, this.uuid);
+				this.uuid = uuid;
+			}
+			catch (System.Exception e)
+			{
+				handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+			}
+		}
+		
+		public virtual void  setName(System.String name)
+		{
+			if (name == null || name.Trim().Length == 0)
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new System.String[]{"name"}));
+			this.name = name;
+		}
+		
 		public virtual System.String getUuid()
 		{
 			return uuid;

@@ -60,6 +60,42 @@ namespace com.minonex.dim.impl
 			}
 		}
 		
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+		public virtual IDimEnvironmentVariableSet createEnvironmentVariableSet()
+		{
+			return createEnvironmentVariableSet(DimUtils.createUuid());
+		}
+
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+		public virtual IDimEnvironmentVariableSet createEnvironmentVariableSet(string uuid)
+		{
+			try
+			{
+				return (IDimEnvironmentVariableSet)storeConfigurationSet(new DimEnvironmentVariableSetImpl(uuid, getDimImpl(), this), envVariableSetCache);
+			}
+			catch (System.Exception e)
+			{
+				handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+				return null;
+			}
+		}
+
+		public virtual IDimEnvironmentVariableSet getEnvironmentVariableSet(string uuid)
+		{
+			return (IDimEnvironmentVariableSet)envVariableSetCache.retrieve(uuid);
+		}
+
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+		public virtual void deleteEnvironmentVariableSet(IDimEnvironmentVariableSet set)
+		{
+			deleteConfigurationSet(set, envVariableSetCache);
+		}
+
+		public virtual IDimEnvironmentVariableSet[] getEnvironmentVariableSets()
+		{
+			return (IDimEnvironmentVariableSet[])getConfigurationSets(envVariableSetCache, new IDimEnvironmentVariableSet[envVariableSetCache.size()]);
+		}
+
 		public override bool shouldWrite()
 		{
 			

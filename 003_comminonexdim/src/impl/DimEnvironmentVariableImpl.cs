@@ -143,6 +143,22 @@ namespace com.minonex.dim.impl
 			configureObject(nodeName, value);
 		}
 		
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+		public virtual void setName(string name)
+		{
+			try
+			{
+				if (name == null || com.ms.vjsharp.lang.StringImpl.trim(name).Length == 0)
+					throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "name" }));
+				changeUniqueIdentifier(name, this.name, "name");
+				this.name = name;
+			}
+			catch (System.Exception e)
+			{
+				handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+			}
+		}
+
 		/// <returns> name of this option.
 		/// </returns>
 		public virtual System.String getName()
@@ -150,6 +166,13 @@ namespace com.minonex.dim.impl
 			return name;
 		}
 		
+		public virtual void setValue(string value)
+		{
+			if (value == null)
+				throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "value" }));
+			this.value = value;
+		}
+
 		/// <returns> value of this option.
 		/// </returns>
 		public virtual System.String getValue()
@@ -157,6 +180,13 @@ namespace com.minonex.dim.impl
 			return value;
 		}
 		
+		public virtual void setType(EnvironmentVariableType type)
+		{
+			if (type == null)
+				throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "type" }));
+			this.type = type;
+		}
+
 		/// <returns> type of this option.
 		/// </returns>
 		public virtual EnvironmentVariableType getType()
@@ -164,6 +194,13 @@ namespace com.minonex.dim.impl
 			return type;
 		}
 		
+		public virtual void setOperation(EnvironmentVariableOperationType operation)
+		{
+			if (operation == null)
+				throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "operation" }));
+			this.operation = operation;
+		}
+
 		/// <returns> get this operation.
 		/// </returns>
 		public virtual EnvironmentVariableOperationType getOperation()

@@ -115,6 +115,26 @@ namespace com.minonex.dim.impl
 			this.permanent = isPermanent;
 		}
 		
+		public virtual void setAssociatedFile(IDimFile file)
+		{
+			if (file == null)
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "file" }));
+			removeAssociatedFileInternal();
+			getFileCache().addReference(file, (IDimEnvironmentVariableSet)this);
+			associatedFileRefId = file.getRefId();
+			associatedFile = file;
+		}
+
+		public virtual IDimFile getAssociatedFile()
+		{
+			return getAssociatedFileInternal();
+		}
+
+		public virtual void removeAssociatedFile()
+		{
+			removeAssociatedFileInternal();
+		}
+
 		private IDimFile getAssociatedFileInternal()
 		{
 			if (associatedFile == null)
@@ -144,6 +164,86 @@ namespace com.minonex.dim.impl
 				getFileCache().removeReference(file, this);
 			}
 			associatedFile = null;
+		}
+		
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+		public virtual IDimEnvironmentVariable createEnvironmentVariable(string name, string value)
+		{
+			try
+			{
+				if (name == null || com.ms.vjsharp.lang.StringImpl.trim(name).Length == 0)
+					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "name" }));
+				if (value == null)
+					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "value" }));
+				DimEnvironmentVariableImpl obj = new DimEnvironmentVariableImpl(name, value, getDimImpl(), this);
+				variableCache.store(obj);
+				return obj;
+			}
+			catch (System.Exception e)
+			{
+				handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+				return null;
+			}
+		}
+		
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+		public virtual IDimEnvironmentVariable createEnvironmentVariable(string name, string value, EnvironmentVariableType type, EnvironmentVariableOperationType operation)
+		{
+			try
+			{
+				if (name == null || com.ms.vjsharp.lang.StringImpl.trim(name).Length == 0)
+					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "name" }));
+				if (value == null)
+					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "value" }));
+				if (type == null)
+					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "type" }));
+				if (operation == null)
+					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "operation" }));
+				DimEnvironmentVariableImpl obj = new DimEnvironmentVariableImpl(name, value, getDimImpl(), this);
+				obj.setType(type);
+				obj.setOperation(operation);
+				variableCache.store(obj);
+				return obj;
+			}
+			catch (System.Exception e)
+			{
+				handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+				return null;
+			}
+		}
+		
+		public virtual IDimEnvironmentVariable getEnvironmentVariable(string name)
+		{
+			return (IDimEnvironmentVariable)variableCache.retrieve(name);
+		}
+		
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+		public virtual void deleteEnvironmentVariable(IDimEnvironmentVariable variable)
+		{
+			try
+			{
+				if (variable != null)
+				{
+					if (!variableCache.contains(variable))
+						throw new DimException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "cache.deleteError.notOwner"));
+					((AbstractDimObject)variable).validateDeletion();
+					variableCache.remove(variable);
+					((AbstractDimObject)variable).delete();
+				}
+			}
+			catch (System.Exception e)
+			{
+				handleAsDimException(java.lang.Throwable.wrap(e));
+			}
+		}
+		
+		public virtual IDimEnvironmentVariable[] getEnvironmentVariables()
+		{
+			IDimEnvironmentVariable[] result = new IDimEnvironmentVariable[variableCache.size()];
+			int index = 0;
+			for (java.util.Enumeration en = variableCache.elements(); en.hasMoreElements(); )
+				result[index++] = (IDimEnvironmentVariable)en.nextElement();
+			return result;
 		}
 		
 		/// <param name="writer">parent writer to be used for serializing object.

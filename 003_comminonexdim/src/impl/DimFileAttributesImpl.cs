@@ -86,6 +86,13 @@ namespace com.minonex.dim.impl
 			}
 		}
 		
+		public virtual void setFileType(FileType fileType)
+		{
+			if (fileType == null)
+				throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "fileType" }));
+			this.fileType = fileType;
+		}
+
 		/// <returns> file type for this file. 
 		/// </returns>
 		public virtual FileType getFileType()
@@ -107,6 +114,16 @@ namespace com.minonex.dim.impl
 		/// <param name="unixPermissions">the *nix file permissions for this file.
 		/// 
 		/// </param>
+		public virtual void  setUnixPermissions(int mode)
+		{
+			setUnixPermissions(new DimUnixPermissionsImpl(mode, getDimImpl(), this));
+		}
+		
+		public virtual void  setWindowsPermissions(bool isReadOnly, bool isHidden, bool isSystem, bool isVital, bool isArchive)
+		{
+			setWindowsPermissions(new DimWindowsPermissionsImpl(isReadOnly, isHidden, isSystem, isVital, isArchive, getDimImpl(), this));
+		}
+		
 		public virtual void  setUnixPermissions(IDimUnixPermissions unixPermissions)
 		{
 			if (unixPermissions == null)

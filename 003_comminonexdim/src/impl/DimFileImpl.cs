@@ -79,6 +79,182 @@ namespace com.minonex.dim.impl
 			((AbstractDimObject)this).getUuidCache().removeUuid(this.uuid);
 		}
 
+		[JavaFlags(4)]
+		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		public override void parse(IDimXmlNode node)
+		{
+			String uuid = null;
+			String refId = DimFileImpl.DEFAULT_REF_ID_VALUE;
+			String sourcePath = null;
+			String comments = DimFileImpl.DEFAULT_COMMENTS_VALUE;
+			COMRegistrationType comRegType = DimFileImpl.DEFAULT_COM_REGISTRATION_VALUE;
+			DimFileAttributesImpl fileAttribs = this.fileAttribs;
+			DimRegistryFreeCOMInfoImpl regFreeCOMInfo = null;
+			DimVersionImpl version = null;
+			java.util.Enumeration attributes = node.attributes();
+			while (attributes.hasMoreElements())
+			{
+				IDimXmlAttribute attribute = (IDimXmlAttribute)attributes.nextElement();
+				String localName = attribute.getLocalName();
+				if (StringImpl.equals(localName, "uuid"))
+				{
+					uuid = attribute.getValue();
+				}
+				else if (StringImpl.equals(localName, "refID"))
+				{
+					refId = attribute.getValue();
+				}
+				else if (StringImpl.equals(localName, "COMRegistration"))
+				{
+					comRegType = DimFileImpl.parseCOMRegistrationType(localName, attribute.getValue());
+				}
+			}
+			java.util.Enumeration children = node.children();
+			while (children.hasMoreElements())
+			{
+				IDimXmlNode child = (IDimXmlNode)children.nextElement();
+				String localName = child.getLocalName();
+				if (localName == null)
+				{
+					continue;
+				}
+				if (StringImpl.equals(localName, "sourcePath"))
+				{
+					sourcePath = child.getInnerText();
+				}
+				else if (StringImpl.equals(localName, "fileAttributes"))
+				{
+					fileAttribs.parse(child);
+				}
+				else if (StringImpl.equals(localName, "regFreeCOM"))
+				{
+					regFreeCOMInfo = new DimRegistryFreeCOMInfoImpl(this.getDimImpl(), this);
+					regFreeCOMInfo.parse(child);
+				}
+				else if (StringImpl.equals(localName, "version"))
+				{
+					version = new DimVersionImpl(this.getDimImpl(), this);
+					version.parse(child);
+				}
+				else if (StringImpl.equals(localName, "comments"))
+				{
+					comments = child.getInnerText();
+				}
+			}
+			if (sourcePath == null || StringImpl.length(StringImpl.trim(sourcePath)) == 0)
+			{
+				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new String[] { node.getLocalName(), "sourcePath" }));
+			}
+			if (refId != null && !DimUtils.isValidIdExpression(refId))
+			{
+				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidIdExpression", new String[] { "refID", refId }));
+			}
+			this.registerParsedUuid(uuid, node);
+			this.configureObject(uuid, refId, fileAttribs, regFreeCOMInfo, sourcePath, version, comments, comRegType);
+		}
+
+		private static COMRegistrationType parseCOMRegistrationType(String localName, String value)
+		{
+			COMRegistrationType[] types = new COMRegistrationType[] { COMRegistrationType.NONE, COMRegistrationType.EXTRACT_AT_BUILD, COMRegistrationType.SELF_REGISTER, COMRegistrationType.REGISTRY_FREE };
+			for (int i = 0; i < types.Length; i++)
+			{
+				if (types[i].getXmlString().Equals(value))
+				{
+					return types[i];
+				}
+			}
+			throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new String[] { localName, value }));
+		}
+
+		[JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+		public virtual void setUuid(String uuid)
+		{
+			try
+			{
+				this.changeUuid(uuid, this.uuid);
+				this.uuid = uuid;
+			}
+			catch (System.Exception e)
+			{
+				this.handleAsDuplicateKeyException(Throwable.wrap(e));
+			}
+		}
+
+		[JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+		public virtual void setRefId(String refId)
+		{
+			try
+			{
+				this.getFileCache().changeRefId(refId, this.refId, this);
+				this.refId = refId;
+			}
+			catch (System.Exception e)
+			{
+				this.handleAsDimException(Throwable.wrap(e));
+			}
+		}
+
+		public virtual void setSourcePath(String sourcePath)
+		{
+			if (sourcePath == null || StringImpl.length(StringImpl.trim(sourcePath)) == 0)
+			{
+				throw new IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new String[] { "sourcePath" }));
+			}
+			this.sourcePath = sourcePath;
+		}
+
+		public virtual void setVersion(String major, String minor)
+		{
+			this.version = new DimVersionImpl(major, minor, this.getDimImpl(), this);
+		}
+
+		public virtual void setVersion(String major, String minor, String build)
+		{
+			this.version = new DimVersionImpl(major, minor, build, this.getDimImpl(), this);
+		}
+
+		public virtual void setVersion(String major, String minor, String build, String revision)
+		{
+			this.version = new DimVersionImpl(major, minor, build, revision, this.getDimImpl(), this);
+		}
+
+		public virtual void addRegistryFreeCOMInfo()
+		{
+			if (this.regFreeCOMInfo == null)
+			{
+				DimRegistryFreeCOMInfoImpl info = new DimRegistryFreeCOMInfoImpl(this.getDimImpl(), this);
+				info.setManifestFileUuid(DimUtils.createUuid());
+				this.regFreeCOMInfo = info;
+			}
+		}
+
+		[JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+		public virtual void removeRegistryFreeCOMInfo()
+		{
+			try
+			{
+				if (this.regFreeCOMInfo != null)
+				{
+					this.regFreeCOMInfo.validateDeletion();
+					this.regFreeCOMInfo.delete();
+					this.regFreeCOMInfo = null;
+				}
+			}
+			catch (System.Exception e)
+			{
+				this.handleAsDimException(Throwable.wrap(e));
+			}
+		}
+
+		public virtual void setCOMRegistrationType(COMRegistrationType type)
+		{
+			if (type == null)
+			{
+				throw new IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new String[] { "type" }));
+			}
+			this.comRegType = type;
+		}
+
 		public virtual String getUuid()
 		{
 			return this.uuid;

@@ -87,6 +87,67 @@ namespace com.minonex.dim.impl
 			base.delete();
 		}
 
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+		public virtual IDimUnixSymbolicLink createUnixSymbolicLink(string name, string target)
+		{
+			return createUnixSymbolicLink(name, target, false);
+		}
+		
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+		public virtual IDimUnixSymbolicLink createUnixSymbolicLink(string name, string target, bool forceLink)
+		{
+			try
+			{
+				if (name == null || com.ms.vjsharp.lang.StringImpl.trim(name).Length == 0)
+					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "name" }));
+				if (target == null || com.ms.vjsharp.lang.StringImpl.trim(target).Length == 0)
+					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "target" }));
+				DimUnixSymbolicLinkImpl obj = new DimUnixSymbolicLinkImpl(name, target, getDimImpl(), this);
+				obj.setForceLink(forceLink);
+				linkCache.store(obj);
+				return obj;
+			}
+			catch (System.Exception e)
+			{
+				handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+				return null;
+			}
+		}
+		
+		public virtual IDimUnixSymbolicLink getUnixSymbolicLink(string name)
+		{
+			return (IDimUnixSymbolicLink)linkCache.retrieve(name);
+		}
+		
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+		public virtual void deleteUnixSymbolicLink(IDimUnixSymbolicLink link)
+		{
+			try
+			{
+				if (link != null)
+				{
+					if (!linkCache.contains(link))
+						throw new DimException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "cache.deleteError.notOwner"));
+					((AbstractDimObject)link).validateDeletion();
+					linkCache.remove(link);
+					((AbstractDimObject)link).delete();
+				}
+			}
+			catch (System.Exception e)
+			{
+				handleAsDimException(java.lang.Throwable.wrap(e));
+			}
+		}
+		
+		public virtual IDimUnixSymbolicLink[] getUnixSymbolicLinks()
+		{
+			IDimUnixSymbolicLink[] result = new IDimUnixSymbolicLink[linkCache.size()];
+			int index = 0;
+			for (java.util.Enumeration en = linkCache.elements(); en.hasMoreElements(); )
+				result[index++] = (IDimUnixSymbolicLink)en.nextElement();
+			return result;
+		}
+		
 		[JavaFlags(4)]
 		[JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
 		public override void writeInternal(IDimXmlTextWriter writer)

@@ -3,8 +3,6 @@ using com.minonex.dim;
 using com.minonex.dim.impl;
 using com.minonex.dim.factory;
 using com.minonex.dim.i18n;
-using com.minonex.interfaces.comparisons;
-using com.minonex.util;
 using java.util;
 
 namespace com.minonex.dim.impl
@@ -75,6 +73,322 @@ public class DimFileSystemImpl : AbstractDimConfigurableEntity, IDimFileSystem {
     public virtual IDimFile getFileByRefID(String fileRefID)
     {
         return getFileCache().getFile(fileRefID);
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimFileSet createFileSet()
+    {
+        return createFileSet(DimUtils.createUuid());
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimFileSet createFileSet(String uuid)
+    {
+        try {
+            return (IDimFileSet)storeConfigurationSet(new DimFileSetImpl(uuid, getDimImpl(), this), fileSetCache);
+        }
+        catch (System.Exception e) {
+            handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+            return null;
+        }
+    }
+
+    // creates a file in a new file set and gives it its reference id
+    private IDimFile createReferencedFile(AbstractDimFileSet fileSet, String fileUuid, String fileRefId, String fileSourcePath)
+    {
+        IDimFile file = fileSet.createFile(fileUuid, fileSourcePath);
+        file.setRefId(fileRefId);
+        return file;
+    }
+
+    public virtual IDimFileSet getFileSet(String uuid)
+    {
+        return (IDimFileSet)fileSetCache.retrieve(uuid);
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+    public virtual void deleteFileSet(IDimFileSet fileSet)
+    {
+        deleteConfigurationSet(fileSet, fileSetCache);
+    }
+
+    public virtual IDimFileSet[] getFileSets()
+    {
+        return (IDimFileSet[])getConfigurationSets(fileSetCache, new IDimFileSet[fileSetCache.size()]);
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimDeviceDriver createDeviceDriver(String infFileSourcePath)
+    {
+        return createDeviceDriver(DimUtils.createUuid(), infFileSourcePath);
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimDeviceDriver createDeviceDriver(String uuid, String infFileSourcePath)
+    {
+        return createDeviceDriver(uuid, DimUtils.createUuid(), DimUtils.createId(), infFileSourcePath);
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimDeviceDriver createDeviceDriver(String uuid, String infFileUuid, String infFileRefId, String infFileSourcePath)
+    {
+        try {
+            DimDeviceDriverImpl driver = (DimDeviceDriverImpl)storeConfigurationSet(new DimDeviceDriverImpl(uuid, getDimImpl(), this), deviceDriverCache);
+            driver.setInfFile(createReferencedFile(driver, infFileUuid, infFileRefId, infFileSourcePath));
+            return driver;
+        }
+        catch (System.Exception e) {
+            handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+            return null;
+        }
+    }
+
+    public virtual IDimDeviceDriver getDeviceDriver(String uuid)
+    {
+        return (IDimDeviceDriver)deviceDriverCache.retrieve(uuid);
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+    public virtual void deleteDeviceDriver(IDimDeviceDriver deviceDriver)
+    {
+        deleteConfigurationSet(deviceDriver, deviceDriverCache);
+    }
+
+    public virtual IDimDeviceDriver[] getDeviceDrivers()
+    {
+        return (IDimDeviceDriver[])getConfigurationSets(deviceDriverCache, new IDimDeviceDriver[deviceDriverCache.size()]);
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimDotNetAssembly createDotNetAssembly(String appFileSourcePath)
+    {
+        return createDotNetAssembly(DimUtils.createUuid(), appFileSourcePath);
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimDotNetAssembly createDotNetAssembly(String uuid, String appFileSourcePath)
+    {
+        return createDotNetAssembly(uuid, DimUtils.createUuid(), DimUtils.createId(), appFileSourcePath);
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimDotNetAssembly createDotNetAssembly(String uuid, String appFileUuid, String appFileRefId, String appFileSourcePath)
+    {
+        try {
+            DimDotNetAssemblyImpl assembly = (DimDotNetAssemblyImpl)storeConfigurationSet(new DimDotNetAssemblyImpl(uuid, getDimImpl(), this), dotNetAssemblyCache);
+            assembly.setAssemblyFile(createReferencedFile(assembly, appFileUuid, appFileRefId, appFileSourcePath));
+            return assembly;
+        }
+        catch (System.Exception e) {
+            handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+            return null;
+        }
+    }
+
+    public virtual IDimDotNetAssembly getDotNetAssembly(String uuid)
+    {
+        return (IDimDotNetAssembly)dotNetAssemblyCache.retrieve(uuid);
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+    public virtual void deleteDotNetAssembly(IDimDotNetAssembly assembly)
+    {
+        deleteConfigurationSet(assembly, dotNetAssemblyCache);
+    }
+
+    public virtual IDimDotNetAssembly[] getDotNetAssemblies()
+    {
+        return (IDimDotNetAssembly[])getConfigurationSets(dotNetAssemblyCache, new IDimDotNetAssembly[dotNetAssemblyCache.size()]);
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimWindowsService createWindowsService(String serviceName, String serviceFileSourcePath)
+    {
+        return createWindowsService(DimUtils.createUuid(), serviceName, serviceFileSourcePath);
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimWindowsService createWindowsService(String uuid, String serviceName, String serviceFileSourcePath)
+    {
+        return createWindowsService(uuid, serviceName, DimUtils.createUuid(), DimUtils.createId(), serviceFileSourcePath);
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimWindowsService createWindowsService(String uuid, String serviceName, String serviceFileUuid, String serviceFileRefId, String serviceFileSourcePath)
+    {
+        try {
+            DimWindowsServiceImpl service = new DimWindowsServiceImpl(uuid, getDimImpl(), this);
+            service.setServiceName(serviceName);
+            storeConfigurationSet(service, windowsServiceCache);
+            service.setWindowsServiceFile(createReferencedFile(service, serviceFileUuid, serviceFileRefId, serviceFileSourcePath));
+            return service;
+        }
+        catch (System.Exception e) {
+            handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+            return null;
+        }
+    }
+
+    public virtual IDimWindowsService getWindowsService(String uuid)
+    {
+        return (IDimWindowsService)windowsServiceCache.retrieve(uuid);
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+    public virtual void deleteWindowsService(IDimWindowsService service)
+    {
+        deleteConfigurationSet(service, windowsServiceCache);
+    }
+
+    public virtual IDimWindowsService[] getWindowsServices()
+    {
+        return (IDimWindowsService[])getConfigurationSets(windowsServiceCache, new IDimWindowsService[windowsServiceCache.size()]);
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimFileTypeAssociationSet createFileTypeAssociationSet()
+    {
+        return createFileTypeAssociationSet(DimUtils.createUuid());
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimFileTypeAssociationSet createFileTypeAssociationSet(String uuid)
+    {
+        try {
+            return (IDimFileTypeAssociationSet)storeConfigurationSet(new DimFileTypeAssociationSetImpl(uuid, getDimImpl(), this), fileTypeAssociationSetCache);
+        }
+        catch (System.Exception e) {
+            handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+            return null;
+        }
+    }
+
+    public virtual IDimFileTypeAssociationSet getFileTypeAssociationSet(String uuid)
+    {
+        return (IDimFileTypeAssociationSet)fileTypeAssociationSetCache.retrieve(uuid);
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+    public virtual void deleteFileTypeAssociationSet(IDimFileTypeAssociationSet associationSet)
+    {
+        deleteConfigurationSet(associationSet, fileTypeAssociationSetCache);
+    }
+
+    public virtual IDimFileTypeAssociationSet[] getFileTypeAssociationSets()
+    {
+        return (IDimFileTypeAssociationSet[])getConfigurationSets(fileTypeAssociationSetCache, new IDimFileTypeAssociationSet[fileTypeAssociationSetCache.size()]);
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimASCIIFileUpdateSet createASCIIFileUpdateSet(IDimFile associatedFile)
+    {
+        return createASCIIFileUpdateSet(DimUtils.createUuid(), associatedFile);
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimASCIIFileUpdateSet createASCIIFileUpdateSet(String uuid, IDimFile associatedFile)
+    {
+        try {
+            IDimASCIIFileUpdateSet updateSet = createASCIIFileUpdateSetInternal(uuid);
+            updateSet.setAssociatedFile(associatedFile);
+            return updateSet;
+        }
+        catch (System.Exception e) {
+            handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+            return null;
+        }
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimASCIIFileUpdateSet createASCIIFileUpdateSet(String filePath)
+    {
+        return createASCIIFileUpdateSet(DimUtils.createUuid(), filePath);
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimASCIIFileUpdateSet createASCIIFileUpdateSet(String uuid, String filePath)
+    {
+        try {
+            IDimASCIIFileUpdateSet updateSet = createASCIIFileUpdateSetInternal(uuid);
+            updateSet.setFilePath(filePath);
+            return updateSet;
+        }
+        catch (System.Exception e) {
+            handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+            return null;
+        }
+    }
+
+    public virtual IDimASCIIFileUpdateSet getASCIIFileUpdateSet(String uuid)
+    {
+        return (IDimASCIIFileUpdateSet)asciiFileUpdateSetCache.retrieve(uuid);
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+    public virtual void deleteASCIIFileUpdateSet(IDimASCIIFileUpdateSet updateSet)
+    {
+        deleteConfigurationSet(updateSet, asciiFileUpdateSetCache);
+    }
+
+    public virtual IDimASCIIFileUpdateSet[] getASCIIFileUpdateSets()
+    {
+        return (IDimASCIIFileUpdateSet[])getConfigurationSets(asciiFileUpdateSetCache, new IDimASCIIFileUpdateSet[asciiFileUpdateSetCache.size()]);
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimXmlFileUpdateSet createXmlFileUpdateSet(IDimFile associatedFile)
+    {
+        return createXmlFileUpdateSet(DimUtils.createUuid(), associatedFile);
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimXmlFileUpdateSet createXmlFileUpdateSet(String uuid, IDimFile associatedFile)
+    {
+        try {
+            IDimXmlFileUpdateSet updateSet = createXmlFileUpdateSetInternal(uuid);
+            updateSet.setAssociatedFile(associatedFile);
+            return updateSet;
+        }
+        catch (System.Exception e) {
+            handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+            return null;
+        }
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimXmlFileUpdateSet createXmlFileUpdateSet(String filePath)
+    {
+        return createXmlFileUpdateSet(DimUtils.createUuid(), filePath);
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimXmlFileUpdateSet createXmlFileUpdateSet(String uuid, String filePath)
+    {
+        try {
+            IDimXmlFileUpdateSet updateSet = createXmlFileUpdateSetInternal(uuid);
+            updateSet.setFilePath(filePath);
+            return updateSet;
+        }
+        catch (System.Exception e) {
+            handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+            return null;
+        }
+    }
+
+    public virtual IDimXmlFileUpdateSet getXmlFileUpdateSet(String uuid)
+    {
+        return (IDimXmlFileUpdateSet)xmlFileUpdateSetCache.retrieve(uuid);
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+    public virtual void deleteXmlFileUpdateSet(IDimXmlFileUpdateSet updateSet)
+    {
+        deleteConfigurationSet(updateSet, xmlFileUpdateSetCache);
+    }
+
+    public virtual IDimXmlFileUpdateSet[] getXmlFileUpdateSets()
+    {
+        return (IDimXmlFileUpdateSet[])getConfigurationSets(xmlFileUpdateSetCache, new IDimXmlFileUpdateSet[xmlFileUpdateSetCache.size()]);
     }
 
     private IDimASCIIFileUpdateSet createASCIIFileUpdateSetInternal(String uuid)

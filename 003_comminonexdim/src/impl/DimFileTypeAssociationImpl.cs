@@ -3,8 +3,6 @@ using com.minonex.dim;
 using com.minonex.dim.impl;
 using com.minonex.dim.factory;
 using com.minonex.dim.i18n;
-using com.minonex.interfaces.comparisons;
-using com.minonex.util;
 using java.util;
 
 namespace com.minonex.dim.impl
@@ -91,9 +89,52 @@ public class DimFileTypeAssociationImpl : AbstractDimObject, IDimFileTypeAssocia
         
     }
 
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual void setFileExtension(string fileExtension)
+    {
+        try
+        {
+            if (fileExtension == null || com.ms.vjsharp.lang.StringImpl.trim(fileExtension).Length == 0)
+                throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "fileExtension" }));
+            changeUniqueIdentifier(fileExtension, this.fileExtension, "fileExtension");
+            this.fileExtension = fileExtension;
+        }
+        catch (System.Exception e)
+        {
+            handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+        }
+    }
+
     public virtual String getFileExtension()
     {
         return fileExtension;
+    }
+
+    public virtual void setMIMEType(String name)
+    {
+        setMIMEType(name, null);
+    }
+
+    public virtual void setMIMEType(String name, String classId)
+    {
+        if ((name == null) || (name.Trim().Length == 0)) {
+            String[] values = new String[1];
+            values[0] = "name";
+            throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", values));
+        }
+        DimMIMETypeImpl mimeType = new DimMIMETypeImpl(name, getDimImpl(), this);
+        mimeType.setClassId(classId);
+        this.mimeType = mimeType;
+    }
+
+    public virtual void setProgId(String name)
+    {
+        setProgIdInternal(name, null);
+    }
+
+    public virtual void setProgId(String name, String comClass)
+    {
+        setProgIdInternal(name, comClass);
     }
 
     public virtual IDimMIMEType getMIMEType()
@@ -111,10 +152,10 @@ public class DimFileTypeAssociationImpl : AbstractDimObject, IDimFileTypeAssocia
         if ((name == null) || (name.Trim().Length == 0)) {
             String[] values = new String[1];
             values[0] = "name";
-            throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", values));
+            throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", values));
         }
 
-        if (comClass.Trim().Length == 0) {
+        if (comClass != null && comClass.Trim().Length == 0) {
             String[] values = new String[1];
             values[0] = "comClass";
             throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.emptyString", values));
@@ -150,6 +191,73 @@ public class DimFileTypeAssociationImpl : AbstractDimObject, IDimFileTypeAssocia
         return retVal;
     }
 
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimFileTypeAssociationVerb createVerb(string name)
+    {
+        try
+        {
+            DimFileTypeAssociationVerbImpl obj = createVerbInternal(name);
+            return obj;
+        }
+        catch (System.Exception e)
+        {
+            handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+            return null;
+        }
+    }
+    
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimFileTypeAssociationVerb createVerb(string name, string displayName, string commandSequence, string argument)
+    {
+        try
+        {
+            DimFileTypeAssociationVerbImpl obj = createVerbInternal(name);
+            obj.setDisplayName(displayName);
+            obj.setCommandSequence(commandSequence);
+            obj.setArgument(argument);
+            return obj;
+        }
+        catch (System.Exception e)
+        {
+            handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+            return null;
+        }
+    }
+    
+    public virtual IDimFileTypeAssociationVerb getVerb(string name)
+    {
+        return (IDimFileTypeAssociationVerb)verbCache.retrieve(name);
+    }
+    
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+    public virtual void deleteVerb(IDimFileTypeAssociationVerb verb)
+    {
+        try
+        {
+            if (verb != null)
+            {
+                if (!verbCache.contains(verb))
+                    throw new DimException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "cache.deleteError.notOwner"));
+                ((AbstractDimObject)verb).validateDeletion();
+                verbCache.remove(verb);
+                ((AbstractDimObject)verb).delete();
+            }
+        }
+        catch (System.Exception e)
+        {
+            handleAsDimException(java.lang.Throwable.wrap(e));
+        }
+    }
+    
+    public virtual IDimFileTypeAssociationVerb[] getVerbs()
+    {
+        IDimFileTypeAssociationVerb[] result = new IDimFileTypeAssociationVerb[verbCache.size()];
+        int index = 0;
+        for (java.util.Enumeration en = verbCache.elements(); en.hasMoreElements(); )
+            result[index++] = (IDimFileTypeAssociationVerb)en.nextElement();
+        return result;
+    }
+    
     public override void write(IDimXmlTextWriter writer)
     {
         writer.writeRequiredAttributeString("fileExtension",fileExtension);

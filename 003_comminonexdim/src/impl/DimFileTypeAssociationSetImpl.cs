@@ -3,8 +3,6 @@ using com.minonex.dim;
 using com.minonex.dim.impl;
 using com.minonex.dim.factory;
 using com.minonex.dim.i18n;
-using com.minonex.interfaces.comparisons;
-using com.minonex.util;
 using java.util;
 
 namespace com.minonex.dim.impl
@@ -84,6 +82,26 @@ public class DimFileTypeAssociationSetImpl : AbstractDimConfigurationSet, IDimFi
         removeAssociatedFileInternal();
     }
 
+    public virtual void setAssociatedFile(IDimFile file)
+    {
+        if (file == null)
+            throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "file" }));
+        removeAssociatedFileInternal();
+        getFileCache().addReference(file, (IDimFileTypeAssociationSet)this);
+        associatedFileRefId = file.getRefId();
+        associatedFile = file;
+    }
+
+    public virtual IDimFile getAssociatedFile()
+    {
+        return getAssociatedFileInternal();
+    }
+
+    public virtual void removeAssociatedFile()
+    {
+        removeAssociatedFileInternal();
+    }
+
     private IDimFile getAssociatedFileInternal()
     {
         if (associatedFile == null) {
@@ -107,6 +125,58 @@ public class DimFileTypeAssociationSetImpl : AbstractDimConfigurationSet, IDimFi
         }
     }
 
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimFileTypeAssociation createFileTypeAssociation(string fileExtension)
+    {
+        try
+        {
+            if (fileExtension == null || com.ms.vjsharp.lang.StringImpl.trim(fileExtension).Length == 0)
+                throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "fileExtension" }));
+            DimFileTypeAssociationImpl obj = new DimFileTypeAssociationImpl(fileExtension, getDimImpl(), this);
+            associationCache.store(obj);
+            return obj;
+        }
+        catch (System.Exception e)
+        {
+            handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+            return null;
+        }
+    }
+    
+    public virtual IDimFileTypeAssociation getFileTypeAssociation(string fileExtension)
+    {
+        return (IDimFileTypeAssociation)associationCache.retrieve(fileExtension);
+    }
+    
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+    public virtual void deleteFileTypeAssociation(IDimFileTypeAssociation fileTypeAssociation)
+    {
+        try
+        {
+            if (fileTypeAssociation != null)
+            {
+                if (!associationCache.contains(fileTypeAssociation))
+                    throw new DimException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "cache.deleteError.notOwner"));
+                ((AbstractDimObject)fileTypeAssociation).validateDeletion();
+                associationCache.remove(fileTypeAssociation);
+                ((AbstractDimObject)fileTypeAssociation).delete();
+            }
+        }
+        catch (System.Exception e)
+        {
+            handleAsDimException(java.lang.Throwable.wrap(e));
+        }
+    }
+    
+    public virtual IDimFileTypeAssociation[] getFileTypeAssociations()
+    {
+        IDimFileTypeAssociation[] result = new IDimFileTypeAssociation[associationCache.size()];
+        int index = 0;
+        for (java.util.Enumeration en = associationCache.elements(); en.hasMoreElements(); )
+            result[index++] = (IDimFileTypeAssociation)en.nextElement();
+        return result;
+    }
+    
     public override void writeAttributes(IDimXmlTextWriter writer) 
     {
         base.writeAttributes(writer);    

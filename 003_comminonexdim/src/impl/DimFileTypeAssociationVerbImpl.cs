@@ -3,8 +3,6 @@ using com.minonex.dim;
 using com.minonex.dim.impl;
 using com.minonex.dim.factory;
 using com.minonex.dim.i18n;
-using com.minonex.interfaces.comparisons;
-using com.minonex.util;
 using java.util;
 
 namespace com.minonex.dim.impl
@@ -70,6 +68,22 @@ public class DimFileTypeAssociationVerbImpl : AbstractDimObject , IDimFileTypeAs
 
         configureObject(name, commandSequence, displayName, argument);
 
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual void setName(string name)
+    {
+        try
+        {
+            if (name == null || com.ms.vjsharp.lang.StringImpl.trim(name).Length == 0)
+                throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "name" }));
+            changeUniqueIdentifier(name, this.name, "name");
+            this.name = name;
+        }
+        catch (System.Exception e)
+        {
+            handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+        }
     }
 
     public virtual String getName()

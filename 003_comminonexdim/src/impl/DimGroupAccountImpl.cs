@@ -5,7 +5,6 @@ using com.minonex.dim.factory;
 using com.minonex.dim.impl;
 using com.minonex.dim.util;
 using com.minonex.dim.i18n;
-using com.minonex.dim.type;
 
 namespace com.minonex.dim.impl
 {
@@ -107,6 +106,25 @@ namespace com.minonex.dim.impl
 		}
 		
 		
+		public virtual void addMember(string member)
+		{
+			if (member == null || com.ms.vjsharp.lang.StringImpl.trim(member).Length == 0)
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "member" }));
+			if (!members.containsKey(member))
+				members.put(member, "");
+		}
+
+		public virtual void removeMember(string member)
+		{
+			if (member != null)
+				members.remove(member);
+		}
+
+		public virtual string[] getMembers()
+		{
+			return getMembersInternal();
+		}
+
 		private String[] getMembersInternal()
 		{
 			String[] result = new String[members.size()];

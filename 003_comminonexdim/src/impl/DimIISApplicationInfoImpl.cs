@@ -5,7 +5,6 @@ using com.minonex.dim.factory;
 using com.minonex.dim.impl;
 using com.minonex.dim.util;
 using com.minonex.dim.i18n;
-using com.minonex.dim.type;
 
 namespace com.minonex.dim.impl
 {
@@ -127,6 +126,20 @@ namespace com.minonex.dim.impl
 		/// </summary>
 		///
 		/// <returns>Returns the executePermissionsType.</returns>
+		public virtual void  setExecutePermissionsType(IISExecutePermissionsType executePermissionsType)
+		{
+			if (executePermissionsType == null)
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new System.String[]{"executePermissionsType"}));
+			this.executePermissionsType = executePermissionsType;
+		}
+		
+		public virtual void  setAppProtectionType(IISApplicationProtectionType appProtectionType)
+		{
+			if (appProtectionType == null)
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new System.String[]{"appProtectionType"}));
+			this.appProtectionType = appProtectionType;
+		}
+		
 		virtual public IISExecutePermissionsType getExecutePermissionsType()
 		{
 			return executePermissionsType;
@@ -171,6 +184,56 @@ namespace com.minonex.dim.impl
 			return true;
 		}
 		
+		
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+		public virtual IDimIISApplicationMapping createApplicationMapping(string extension, string exePath)
+		{
+			try
+			{
+				if (extension == null || com.ms.vjsharp.lang.StringImpl.trim(extension).Length == 0)
+					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "extension" }));
+				if (exePath == null || com.ms.vjsharp.lang.StringImpl.trim(exePath).Length == 0)
+					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "exePath" }));
+				DimIISApplicationMappingImpl obj = new DimIISApplicationMappingImpl(extension, exePath, getDimImpl(), this);
+				appMappingCache.store(obj);
+				return obj;
+			}
+			catch (System.Exception e)
+			{
+				handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+				return null;
+			}
+		}
+		
+		public virtual IDimIISApplicationMapping getApplicationMapping(string extension)
+		{
+			return (IDimIISApplicationMapping)appMappingCache.retrieve(extension);
+		}
+		
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+		public virtual void deleteApplicationMapping(IDimIISApplicationMapping appMapping)
+		{
+			try
+			{
+				if (appMapping != null)
+				{
+					if (!appMappingCache.contains(appMapping))
+						throw new DimException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "cache.deleteError.notOwner"));
+					((AbstractDimObject)appMapping).validateDeletion();
+					appMappingCache.remove(appMapping);
+					((AbstractDimObject)appMapping).delete();
+				}
+			}
+			catch (System.Exception e)
+			{
+				handleAsDimException(java.lang.Throwable.wrap(e));
+			}
+		}
+		
+		public virtual IDimIISApplicationMapping[] getApplicationMappings()
+		{
+			return getApplicationMappingsInternal();
+		}
 		
 		/// <summary>
 		/// Overridden to write out the attributes of this element.

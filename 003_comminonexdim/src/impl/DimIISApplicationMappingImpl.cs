@@ -5,7 +5,6 @@ using com.minonex.dim.factory;
 using com.minonex.dim.impl;
 using com.minonex.dim.util;
 using com.minonex.dim.i18n;
-using com.minonex.dim.type;
 
 namespace com.minonex.dim.impl
 {
@@ -72,6 +71,107 @@ namespace com.minonex.dim.impl
 			this.allowAllVerbs = allowAllVerbs;
 		}
 		
+		
+		public override void  parse(IDimXmlNode node)
+		{
+			String extension = null;
+			String exePath = null;
+			bool scriptEngine = DEFAULT_IS_SCRIPT_ENGINE_VALUE;
+			bool checkFileExists = DEFAULT_CHECK_FILE_EXISTS_VALUE;
+			int sessionTimeOutLength = DEFAULT_SESSION_TIME_OUT_LENGTH_VALUE;
+			int apsScriptTimeOutLength = DEFAULT_APS_SCRIPT_TIME_OUT_LENGTH_VALUE;
+			java.util.Enumeration attrEnum = node.attributes();
+			while (attrEnum.hasMoreElements())
+			{
+				IDimXmlAttribute attribute = (IDimXmlAttribute) attrEnum.nextElement();
+				String name = attribute.getLocalName();
+				if (name.Equals("extension"))
+					extension = attribute.getValue();
+				else if (name.Equals("scriptEngine"))
+					scriptEngine = DimUtils.convertStringToBoolean(attribute.getValue());
+				else if (name.Equals("checkFileExists"))
+					checkFileExists = DimUtils.convertStringToBoolean(attribute.getValue());
+				else if (name.Equals("sessionTimeOut"))
+					sessionTimeOutLength = parseInteger(name, attribute.getValue());
+				else if (name.Equals("APSScriptTimeOut"))
+					apsScriptTimeOutLength = parseInteger(name, attribute.getValue());
+			}
+			java.util.Enumeration nodeEnum = node.children();
+			while (nodeEnum.hasMoreElements())
+			{
+				IDimXmlNode child = (IDimXmlNode) nodeEnum.nextElement();
+				String nodeName = child.getLocalName();
+				if (nodeName == null)
+					continue;
+				if (nodeName.Equals("exePath"))
+					exePath = child.getInnerText();
+				else if (nodeName.Equals("verbs"))
+				{
+					java.util.Enumeration verbsAttrEnum = child.attributes();
+					while (verbsAttrEnum.hasMoreElements())
+					{
+						IDimXmlAttribute attribute = (IDimXmlAttribute) verbsAttrEnum.nextElement();
+						if (attribute.getLocalName().Equals("allowAllVerbs"))
+							this.allowAllVerbs = DimUtils.convertStringToBoolean(attribute.getValue());
+					}
+					this.parseVerbs(child);
+				}
+			}
+			if (extension == null || extension.Trim().Length == 0)
+				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new String[]{node.getLocalName(), "extension"}));
+			if (exePath == null || exePath.Trim().Length == 0)
+				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new String[]{node.getLocalName(), "exePath"}));
+			this.configureObject(extension, exePath, scriptEngine, checkFileExists, sessionTimeOutLength, apsScriptTimeOutLength, this.allowAllVerbs);
+		}
+		
+		private static int parseInteger(String name, String value)
+		{
+			try
+			{
+				return DimUtils.convertStringToInteger(value);
+			}
+			catch (java.lang.NumberFormatException)
+			{
+				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidIntegerValue", new String[]{name, value}));
+			}
+		}
+		
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+		public virtual void  setExtension(String extension)
+		{
+			try
+			{
+				if (extension == null || extension.Trim().Length == 0)
+					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new String[]{"extension"}));
+				changeUniqueIdentifier(extension, this.extension, "extension");
+				this.extension = extension;
+			}
+			catch (System.Exception e)
+			{
+				handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+			}
+		}
+		
+		public virtual void  setExecutablePath(String exePath)
+		{
+			if (exePath == null || exePath.Trim().Length == 0)
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new String[]{"exePath"}));
+			this.exePath = exePath;
+		}
+		
+		public virtual void  setSessionTimeOutLength(int sessionTimeOutLength)
+		{
+			if (sessionTimeOutLength < 0)
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.negativeValue", new String[]{"sessionTimeOutLength"}));
+			this.sessionTimeOutLength = sessionTimeOutLength;
+		}
+		
+		public virtual void  setAPSScriptTimeOutLength(int apsScriptTimeOutLength)
+		{
+			if (apsScriptTimeOutLength < 0)
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.negativeValue", new String[]{"apsScriptTimeOutLength"}));
+			this.apsScriptTimeOutLength = apsScriptTimeOutLength;
+		}
 		
 		private void  parseVerbs(IDimXmlNode node)
 		{
@@ -223,6 +323,25 @@ namespace com.minonex.dim.impl
 		}
 		
 		
+		public virtual void addVerb(string verb)
+		{
+			if (verb == null || com.ms.vjsharp.lang.StringImpl.trim(verb).Length == 0)
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "verb" }));
+			if (!verbs.containsKey(verb))
+				verbs.put(verb, "");
+		}
+
+		public virtual void removeVerb(string verb)
+		{
+			if (verb != null)
+				verbs.remove(verb);
+		}
+
+		public virtual string[] getVerbs()
+		{
+			return getVerbsInternal();
+		}
+
 		private String[] getVerbsInternal()
 		{
 			String[] result = new String[verbs.size()];

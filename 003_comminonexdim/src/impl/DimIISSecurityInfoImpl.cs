@@ -5,7 +5,6 @@ using com.minonex.dim.factory;
 using com.minonex.dim.impl;
 using com.minonex.dim.util;
 using com.minonex.dim.i18n;
-using com.minonex.dim.type;
 namespace com.minonex.dim.impl
 {
 	
@@ -155,6 +154,32 @@ namespace com.minonex.dim.impl
 		/// </summary>
 		///
 		/// <returns>Returns the userAccount.</returns>
+		public virtual void  setAccessAuthenticationType(IISAccessAuthenticationType authenticationType)
+		{
+			if (authenticationType == null)
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new System.String[]{"authenticationType"}));
+			this.authenticationType = authenticationType;
+		}
+		
+		public virtual void  setAccountForAnonymousAccess(System.String name)
+		{
+			setAccountForAnonymousAccess(name, null);
+		}
+		
+		public virtual void  setAccountForAnonymousAccess(System.String name, System.String password)
+		{
+			if (name == null || name.Trim().Length == 0)
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new System.String[]{"name"}));
+			DimIISUserAccountImpl account = new DimIISUserAccountImpl(name, getDimImpl(), this);
+			account.setPassword(password);
+			userAccount = account;
+		}
+		
+		public virtual void  removeAccountForAnonymousAccess()
+		{
+			userAccount = null;
+		}
+		
 		virtual public IDimIISUserAccount getAccountForAnonymousAccess()
 		{
 			return userAccount;

@@ -5,7 +5,6 @@ using com.minonex.dim.factory;
 using com.minonex.dim.impl;
 using com.minonex.dim.util;
 using com.minonex.dim.i18n;
-using com.minonex.dim.type;
 namespace com.minonex.dim.impl
 {
 	
@@ -57,6 +56,48 @@ namespace com.minonex.dim.impl
 		/// </summary>
 		///
 		/// <returns>Returns the filePath.</returns>
+		public override void  parse(IDimXmlNode node)
+		{
+			String filePath = null;
+			int iconIndex = DEFAULT_ICON_INDEX_VALUE;
+			java.util.Enumeration attributes = node.attributes();
+			while (attributes.hasMoreElements())
+			{
+				IDimXmlAttribute attribute = (IDimXmlAttribute) attributes.nextElement();
+				String name = attribute.getLocalName();
+				if (name.Equals("filePath"))
+					filePath = attribute.getValue();
+				else if (name.Equals("iconIndex"))
+				{
+					try
+					{
+						iconIndex = DimUtils.convertStringToInteger(attribute.getValue());
+					}
+					catch (java.lang.NumberFormatException)
+					{
+						throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidIntegerValue", new String[]{name, attribute.getValue()}));
+					}
+				}
+			}
+			if (filePath == null || filePath.Trim().Length == 0)
+				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new String[]{node.getLocalName(), "filePath"}));
+			configureObject(filePath, iconIndex);
+		}
+		
+		public virtual void  setFilePath(String filePath)
+		{
+			if (filePath == null || filePath.Trim().Length == 0)
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new String[]{"filePath"}));
+			this.filePath = filePath;
+		}
+		
+		public virtual void  setIconIndex(int iconIndex)
+		{
+			if (iconIndex < 0)
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.negativeValue", new String[]{"iconIndex"}));
+			this.iconIndex = iconIndex;
+		}
+		
 		virtual public String getFilePath()
 		{
 			return filePath;

@@ -182,6 +182,102 @@ namespace com.minonex.dim.impl
 		/// <exception cref="DimException">
 		/// If the element is still referenced by other objects.
 		/// </exception>
+		private IDimInstallerClassArgument createInstallerClassArgumentInternal(String name, String value, InstallerClassArgumentCache argumentCache)
+		{
+			return createInstallerClassArgumentInternal(name, value, null, argumentCache);
+		}
+
+		private IDimInstallerClassArgument createInstallerClassArgumentInternal(String name, String value, String description, InstallerClassArgumentCache argumentCache)
+		{
+			try
+			{
+				if(name == null || name.Trim().Length == 0)
+					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new String[] { "name" }));
+				if(!DimUtils.isValidIdExpression(name))
+					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidIdExpression", new String[] { "name", name }));
+				DimInstallerClassArgumentImpl argument = new DimInstallerClassArgumentImpl(name, getDimImpl(), this);
+				argument.setValue(value);
+				argument.setDescription(description);
+				argumentCache.store(argument);
+				return argument;
+			}
+			catch(System.Exception e)
+			{
+				handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+				return null;
+			}
+		}
+
+		private IDimInstallerClassArgument getInstallerClassArgumentInternal(String name, InstallerClassArgumentCache argumentCache)
+		{
+			return (IDimInstallerClassArgument)argumentCache.retrieve(name);
+		}
+
+		private void deleteInstallerClassArgument(IDimInstallerClassArgument argument, InstallerClassArgumentCache argumentCache)
+		{
+			try
+			{
+				if(argument != null && !argumentCache.contains(argument))
+					throw new DimException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "cache.deleteError.notOwner"));
+				deleteInstallerClassArgumentInternal(argument, argumentCache);
+			}
+			catch(System.Exception e)
+			{
+				handleAsDimException(java.lang.Throwable.wrap(e));
+			}
+		}
+
+		public virtual void deleteInstallArgument(IDimInstallerClassArgument argument)
+		{
+			deleteInstallerClassArgument(argument, installArguments);
+		}
+
+		public virtual void deleteCommitArgument(IDimInstallerClassArgument argument)
+		{
+			deleteInstallerClassArgument(argument, commitArguments);
+		}
+
+		public virtual void deleteUninstallArgument(IDimInstallerClassArgument argument)
+		{
+			deleteInstallerClassArgument(argument, uninstallArguments);
+		}
+
+		public virtual void deleteRollbackArgument(IDimInstallerClassArgument argument)
+		{
+			deleteInstallerClassArgument(argument, rollbackArguments);
+		}
+
+		public virtual void deleteAllArguments()
+		{
+			InstallerClassArgumentCache[] caches = new InstallerClassArgumentCache[] { installArguments, commitArguments, uninstallArguments, rollbackArguments };
+			for(int i = 0; i < caches.Length; i++)
+			{
+				IDimInstallerClassArgument[] arguments = getInstallerClassArgumentsInternal(caches[i]);
+				for(int j = 0; j < arguments.Length; j++)
+					deleteInstallerClassArgument(arguments[j], caches[i]);
+			}
+		}
+
+		public virtual IDimInstallerClassArgument[] getInstallArguments()
+		{
+			return getInstallerClassArgumentsInternal(installArguments);
+		}
+
+		public virtual IDimInstallerClassArgument[] getCommitArguments()
+		{
+			return getInstallerClassArgumentsInternal(commitArguments);
+		}
+
+		public virtual IDimInstallerClassArgument[] getUninstallArguments()
+		{
+			return getInstallerClassArgumentsInternal(uninstallArguments);
+		}
+
+		public virtual IDimInstallerClassArgument[] getRollbackArguments()
+		{
+			return getInstallerClassArgumentsInternal(rollbackArguments);
+		}
+
 		private void deleteInstallerClassArgumentInternal(IDimInstallerClassArgument argument, InstallerClassArgumentCache argumentCache)
 		{
 			if(argument != null)

@@ -158,11 +158,36 @@ namespace com.minonex.dim.impl
 
         #region IDimLanguage implementation
  
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+		public virtual void setId(string id)
+		{
+			try
+			{
+				if (id == null || com.ms.vjsharp.lang.StringImpl.trim(id).Length == 0)
+					throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "id" }));
+				if (!com.minonex.dim.impl.DimUtils.isValidIdExpression(id))
+					throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidIdExpression", new string[] { "id", id }));
+				getLanguageCache().changeId(id, this.id, this);
+				this.id = id;
+			}
+			catch (System.Exception e)
+			{
+				handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+			}
+		}
+
 		public virtual String getId()
 		{
 			return id;
 		}
  
+		public virtual void setName(string name)
+		{
+			if (name == null || com.ms.vjsharp.lang.StringImpl.trim(name).Length == 0)
+				throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "name" }));
+			this.name = name;
+		}
+
 		public virtual String getName()
 		{
 			return name;

@@ -61,9 +61,21 @@ namespace com.minonex.dim.impl
             configureObject(name, classID);
         }
 
+        public virtual void setName(string name)
+        {
+            if (name == null || com.ms.vjsharp.lang.StringImpl.trim(name).Length == 0)
+                throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "name" }));
+            this.name = name;
+        }
+
         public virtual System.String getName()
         {
             return name;
+        }
+
+        public virtual void setClassId(string classId)
+        {
+            this.classID = classId;
         }
 
         public virtual System.String getClassId()

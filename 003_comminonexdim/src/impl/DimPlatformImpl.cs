@@ -157,9 +157,34 @@ namespace com.minonex.dim.impl
             configureObject(id, os, osMajorVersion, osMinorVersion, osBuildNumber, osServicePack, architecture, displayName);
             setComments(comments);
         }
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual void setId(string id)
+        {
+            try
+            {
+                if (id == null || com.ms.vjsharp.lang.StringImpl.trim(id).Length == 0)
+                    throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "id" }));
+                if (!com.minonex.dim.impl.DimUtils.isValidIdExpression(id))
+                    throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidIdExpression", new string[] { "id", id }));
+                getPlatformCache().changeId(id, this.id, this);
+                this.id = id;
+            }
+            catch (System.Exception e)
+            {
+                handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+            }
+        }
+
         public virtual System.String getId()
         {
             return id;
+        }
+
+        public virtual void setOSType(PlatformOSType osType)
+        {
+            if (osType == null)
+                throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "osType" }));
+            this.osType = osType;
         }
 
         public virtual PlatformOSType getOSType()

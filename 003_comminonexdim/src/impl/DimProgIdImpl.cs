@@ -94,9 +94,21 @@ namespace com.minonex.dim.impl
 			this.configureObject(obj, obj2, dimIconImpl, obj3);
 		}
 
+		public virtual void setName(string name)
+		{
+			if (name == null || com.ms.vjsharp.lang.StringImpl.trim(name).Length == 0)
+				throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "name" }));
+			this.name = name;
+		}
+
 		public virtual string getName()
 		{
 			return name;
+		}
+
+		public virtual void setCOMClass(string comClass)
+		{
+			this.comClass = comClass;
 		}
 
 		public virtual string getCOMClass()
@@ -128,6 +140,16 @@ namespace com.minonex.dim.impl
 			DimIconImpl dimIconImpl = new DimIconImpl(filePath, this.getDimImpl(), this);
 			dimIconImpl.setIconIndex(iconIndex);
 			icon = dimIconImpl;
+		}
+
+		public virtual void setIcon(string filePath)
+		{
+			setIconInternal(filePath, 0);
+		}
+
+		public virtual void setIcon(string filePath, int iconIndex)
+		{
+			setIconInternal(filePath, iconIndex);
 		}
 
 		public virtual void removeIcon()

@@ -73,6 +73,20 @@ namespace com.minonex.dim.impl
 			return useRegFreeCom;
 		}
 
+		[JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+		public virtual void setManifestFileUuid(string manifestFileUuid)
+		{
+			try
+			{
+				this.changeUuid(manifestFileUuid, this.manifestFileUuid);
+				this.manifestFileUuid = manifestFileUuid;
+			}
+			catch (System.Exception e)
+			{
+				this.handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+			}
+		}
+
 		public virtual string getManifestFileUuid()
 		{
 			return manifestFileUuid;
@@ -86,6 +100,79 @@ namespace com.minonex.dim.impl
 		public virtual string getManifestFileSource()
 		{
 			return manifestFileSource;
+		}
+
+		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		[JavaFlags(4)]
+		public override void parse(IDimXmlNode node)
+		{
+			string uuid = null;
+			java.util.Enumeration attributes = node.attributes();
+			while (attributes.hasMoreElements())
+			{
+				IDimXmlAttribute attribute = (IDimXmlAttribute)attributes.nextElement();
+				string localName = attribute.getLocalName();
+				if (StringImpl.equals(localName, "useRegFreeCOM"))
+				{
+					useRegFreeCom = DimUtils.convertStringToBoolean(attribute.getValue());
+				}
+				else if (StringImpl.equals(localName, "manifestFileUuid"))
+				{
+					uuid = attribute.getValue();
+				}
+			}
+			java.util.Enumeration children = node.children();
+			while (children.hasMoreElements())
+			{
+				IDimXmlNode child = (IDimXmlNode)children.nextElement();
+				string localName = child.getLocalName();
+				if (localName == null)
+				{
+					continue;
+				}
+				if (StringImpl.equals(localName, "manifestFileSource"))
+				{
+					manifestFileSource = child.getInnerText();
+				}
+				else if (StringImpl.equals(localName, "associatedModules"))
+				{
+					this.parseAssociatedCOMModules(child);
+				}
+			}
+			this.registerParsedUuid(uuid, node);
+			this.configureObject(uuid);
+		}
+
+		public virtual void addAssociatedCOMModule(IDimFile file)
+		{
+			if (file == null)
+			{
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "file" }));
+			}
+			IDimFile[] modules = this.getAssociatedCOMModulesInternal();
+			for (int i = 0; i < modules.Length; i++)
+			{
+				if (modules[i] == file)
+				{
+					return;
+				}
+			}
+			this.getFileCache().addReference(file, this);
+		}
+
+		public virtual void removeAssociatedCOMModule(IDimFile file)
+		{
+			this.removeAssociatedCOMModuleInternal(file);
+		}
+
+		public virtual void removeAllAssociatedCOMModules()
+		{
+			this.removeAllAssociatedCOMModulesInternal();
+		}
+
+		public virtual IDimFile[] getAssociatedCOMModules()
+		{
+			return this.getAssociatedCOMModulesInternal();
 		}
 
 		private void removeAssociatedCOMModuleInternal(IDimFile file)

@@ -151,6 +151,89 @@ public class DimSQLScriptImpl : AbstractDimObject, IDimSQLScript {
     /// </summary>
     /// <param name="node">script operations node</param>
     /// <exception cref="com.minonex.dim.factory.DimParseException"></exception>
+    /// <summary>
+    /// Parse the Dim node
+    /// </summary>
+    /// <param name="node">script node</param>
+    /// <exception cref="com.minonex.dim.factory.DimParseException"></exception>
+    public override void parse(com.minonex.dim.factory.IDimXmlNode node) /* throws com.minonex.dim.factory.DimParseException */ {
+        String uuid = null;
+        String sourcePath = null;
+        SQLScriptErrorHandlingType errorHandling = DimSQLScriptImpl.DEFAULT_ERROR_HANDLING_VALUE;
+        bool executeOnInstall = DEFAULT_EXECUTE_ON_INSTALL_VALUE;
+        bool executeOnUninstall = DEFAULT_EXECUTE_ON_UNINSTALL_VALUE;
+        bool executeOnRollback = DEFAULT_EXECUTE_ON_ROLLBACK_VALUE;
+        bool executeOnLogin = DEFAULT_EXECUTE_ON_LOGIN_VALUE;
+        String schemaVersion = DimSQLScriptImpl.DEFAULT_SCHEMA_VERSION_VALUE;
+        java.util.Enumeration attributes = node.attributes();
+        while (attributes.hasMoreElements()) {
+            com.minonex.dim.factory.IDimXmlAttribute attribute = (com.minonex.dim.factory.IDimXmlAttribute)attributes.nextElement();
+            String name = attribute.getLocalName();
+            String value = attribute.getValue();
+            if (name.Equals("uuid")) {
+                uuid = value;
+            } else if (name.Equals("errorHandling")) {
+                errorHandling = (SQLScriptErrorHandlingType)DimUtils.parseConstant(new com.minonex.dim.util.XmlLinkedStringConstant[] { SQLScriptErrorHandlingType.NEXT_SCRIPT, SQLScriptErrorHandlingType.NEXT_LINE, SQLScriptErrorHandlingType.ABORT }, name, value);
+            } else if (name.Equals("executeOnInstall")) {
+                executeOnInstall = DimUtils.convertStringToBoolean(value);
+            } else if (name.Equals("executeOnUninstall")) {
+                executeOnUninstall = DimUtils.convertStringToBoolean(value);
+            } else if (name.Equals("executeOnRollback")) {
+                executeOnRollback = DimUtils.convertStringToBoolean(value);
+            } else if (name.Equals("executeOnLogin")) {
+                executeOnLogin = DimUtils.convertStringToBoolean(value);
+            } else if (name.Equals("schemaVersion")) {
+                schemaVersion = value;
+            }
+        }
+        java.util.Enumeration children = node.children();
+        while (children.hasMoreElements()) {
+            com.minonex.dim.factory.IDimXmlNode child = (com.minonex.dim.factory.IDimXmlNode)children.nextElement();
+            String childName = child.getLocalName();
+            if (childName != null) {
+                if (childName.Equals("sourcePath")) {
+                    sourcePath = child.getInnerText();
+                } else if (childName.Equals("scriptOperations")) {
+                    this.parseScriptOperations(child);
+                }
+            }
+        }
+        if (sourcePath == null || sourcePath.Trim().Length == 0) {
+            throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new String[] { node.getLocalName(), "sourcePath" }));
+        }
+        this.registerParsedUuid(uuid, node);
+        this.configureObject(uuid, sourcePath, errorHandling, executeOnInstall, executeOnUninstall, executeOnRollback, executeOnLogin, schemaVersion);
+    } //parse
+
+    /// <summary>
+    /// Set the uuid
+    /// </summary>
+    /// <param name="uuid">uuid</param>
+    /// <exception cref="com.minonex.dim.DuplicateKeyException"></exception>
+    public virtual void setUuid(String uuid) /* throws com.minonex.dim.DuplicateKeyException */ {
+        try {
+            this.changeUuid(uuid, this.uuid);
+            this.uuid = uuid;
+        } catch (Exception e) {
+            this.handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+        }
+    } //setUuid
+
+    /// <summary>
+    /// Delete all replace text operations
+    /// </summary>
+    /// <exception cref="com.minonex.dim.DimException"></exception>
+    public virtual void deleteAllReplaceTextOperations() /* throws com.minonex.dim.DimException */ {
+        try {
+            IDimSQLScriptReplaceTextOperation[] operations = this.getReplaceTextOperationsInternal();
+            for (int i = 0; i < operations.Length; i++) {
+                this.deleteReplaceTextOperationInternal(operations[i]);
+            }
+        } catch (Exception e) {
+            this.handleAsDimException(java.lang.Throwable.wrap(e));
+        }
+    } //deleteAllReplaceTextOperations
+
     private void parseScriptOperations(com.minonex.dim.factory.IDimXmlNode node) /* throws com.minonex.dim.factory.DimParseException */ {
         java.util.Enumeration enumeration = node.children();
         while (enumeration.hasMoreElements()) {
@@ -178,7 +261,7 @@ public class DimSQLScriptImpl : AbstractDimObject, IDimSQLScript {
     /// Delete the element
     /// </summary>
     /// <exception cref="com.minonex.dim.DimException"></exception>
-    protected internal override void delete() /* throws com.minonex.dim.DimException */ {
+    public override void delete() /* throws com.minonex.dim.DimException */ {
         base.delete();
         this.getUuidCache().removeUuid(uuid);
     }
@@ -192,6 +275,13 @@ public class DimSQLScriptImpl : AbstractDimObject, IDimSQLScript {
     public virtual String getUuid() {
         return this.uuid;
     } //getUuid
+
+    public virtual void setSourcePath(string sourcePath)
+    {
+        if (sourcePath == null || com.ms.vjsharp.lang.StringImpl.trim(sourcePath).Length == 0)
+            throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "sourcePath" }));
+        this.sourcePath = sourcePath;
+    }
 
     /// <summary>
     /// Get the path to the script
@@ -281,6 +371,11 @@ public class DimSQLScriptImpl : AbstractDimObject, IDimSQLScript {
         this.executeOnUninstall = executeOnUninstall;
     } //setExecuteOnUninstall
 
+    public virtual void setSchemaVersion(string schemaVersion)
+    {
+        this.schemaVersion = schemaVersion;
+    }
+
     /// <summary>
     /// Get the schema version
     /// </summary>
@@ -322,12 +417,65 @@ public class DimSQLScriptImpl : AbstractDimObject, IDimSQLScript {
     } //getReplaceTextOperations
 
     #endregion
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimSQLScriptReplaceTextOperation createReplaceTextOperation(string findText, string replaceText)
+    {
+        return createReplaceTextOperation(DimUtils.createId(), findText, replaceText);
+    }
+    
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimSQLScriptReplaceTextOperation createReplaceTextOperation(string id, string findText, string replaceText)
+    {
+        try
+        {
+            if (id == null || com.ms.vjsharp.lang.StringImpl.trim(id).Length == 0)
+                throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "id" }));
+            if (!DimUtils.isValidIdExpression(id))
+                throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidIdExpression", new string[] { "id", id }));
+            if (findText == null || com.ms.vjsharp.lang.StringImpl.trim(findText).Length == 0)
+                throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "findText" }));
+            if (replaceText == null)
+                throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "replaceText" }));
+            DimSQLScriptReplaceTextOperationImpl obj = new DimSQLScriptReplaceTextOperationImpl(id, findText, replaceText, getDimImpl(), this);
+            replaceOperationCache.store(obj);
+            return obj;
+        }
+        catch (System.Exception e)
+        {
+            handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+            return null;
+        }
+    }
+    
+    public virtual IDimSQLScriptReplaceTextOperation getReplaceTextOperation(string id)
+    {
+        return (IDimSQLScriptReplaceTextOperation)replaceOperationCache.retrieve(id);
+    }
+    
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+    public virtual void deleteReplaceTextOperation(IDimSQLScriptReplaceTextOperation operation)
+    {
+        try
+        {
+            deleteReplaceTextOperationInternal(operation);
+        }
+        catch (System.Exception e)
+        {
+            handleAsDimException(java.lang.Throwable.wrap(e));
+        }
+    }
+    
+    public virtual IDimSQLScriptReplaceTextOperation[] getReplaceTextOperations()
+    {
+        return getReplaceTextOperationsInternal();
+    }
+    
     /// <summary>
     /// Write the xml for this element
     /// </summary>
     /// <param name="writer">writer to use</param>
     /// <exception cref="com.minonex.dim.factory.DimWriteException"></exception>
-    protected internal override void write(com.minonex.dim.factory.IDimXmlTextWriter writer) /* throws com.minonex.dim.factory.DimWriteException */ {
+    public override void write(com.minonex.dim.factory.IDimXmlTextWriter writer) /* throws com.minonex.dim.factory.DimWriteException */ {
         writer.writeRequiredAttributeString("uuid", 
                                             this.uuid);
         writer.writeAttributeString("errorHandling",
@@ -383,21 +531,21 @@ public class DimSQLScriptImpl : AbstractDimObject, IDimSQLScript {
         /// <summary>
         /// Use the raw identifier itself as the key
         /// </summary>
-        protected internal override String generateKey(String rawIdentifier) {
+        public override String generateKey(String rawIdentifier) {
             return rawIdentifier;
         }
         
         /// <summary>
         /// Return the id
         /// </summary>
-        protected internal override String obtainRawIdentifier(Object obj) {
+        public override String obtainRawIdentifier(Object obj) {
             return ((DimSQLScriptReplaceTextOperationImpl)obj).getId();
         }
 
         /// <summary>
         /// Return the id
         /// </summary>
-        protected internal override String getRawIdentifierName() {
+        public override String getRawIdentifierName() {
             return "id";
         }
 

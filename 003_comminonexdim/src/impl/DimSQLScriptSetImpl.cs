@@ -121,6 +121,67 @@ namespace com.minonex.dim.impl
 			return serverDescription;
 		}
 
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+		public virtual IDimSQLScript createSQLScript(string sourcePath)
+		{
+			return createSQLScript(DimUtils.createUuid(), sourcePath);
+		}
+		
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+		public virtual IDimSQLScript createSQLScript(string uuid, string sourcePath)
+		{
+			try
+			{
+				if (sourcePath == null || com.ms.vjsharp.lang.StringImpl.trim(sourcePath).Length == 0)
+					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "sourcePath" }));
+				DimSQLScriptImpl obj = new DimSQLScriptImpl(uuid, sourcePath, getDimImpl(), this);
+				if (scriptCache.containsKey(uuid))
+					throw new DuplicateKeyException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.duplicateId", new string[] { "uuid", uuid }));
+				getUuidCache().addUuid(uuid, "uuid");
+				scriptCache.store(obj);
+				return obj;
+			}
+			catch (System.Exception e)
+			{
+				handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+				return null;
+			}
+		}
+		
+		public virtual IDimSQLScript getSQLScript(string uuid)
+		{
+			return (IDimSQLScript)scriptCache.retrieve(uuid);
+		}
+		
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+		public virtual void deleteSQLScript(IDimSQLScript script)
+		{
+			try
+			{
+				if (script != null)
+				{
+					if (!scriptCache.contains(script))
+						throw new DimException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "cache.deleteError.notOwner"));
+					((AbstractDimObject)script).validateDeletion();
+					scriptCache.remove(script);
+					((AbstractDimObject)script).delete();
+				}
+			}
+			catch (System.Exception e)
+			{
+				handleAsDimException(java.lang.Throwable.wrap(e));
+			}
+		}
+		
+		public virtual IDimSQLScript[] getSQLScripts()
+		{
+			IDimSQLScript[] result = new IDimSQLScript[scriptCache.size()];
+			int index = 0;
+			for (java.util.Enumeration en = scriptCache.elements(); en.hasMoreElements(); )
+				result[index++] = (IDimSQLScript)en.nextElement();
+			return result;
+		}
+		
 		[JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
 		[JavaFlags(0x4)]
 		public override void writeInternal(com.minonex.dim.factory.IDimXmlTextWriter writer)

@@ -30,7 +30,7 @@ public class DimSecurityImpl : AbstractDimConfigurableEntity, IDimSecurity {
     /// Get the element name
     /// </summary>
     /// <returns>com.minonex.dim.impl.DimSecurityImpl::getElementName: - String ELEMENT_NAME_</returns>
-    protected internal override String getElementName() {
+    public override String getElementName() {
         return DimSecurityImpl.ELEMENT_NAME;
     } //getElementName
 
@@ -39,7 +39,7 @@ public class DimSecurityImpl : AbstractDimConfigurableEntity, IDimSecurity {
     /// </summary>
     /// <param name="node">com.minonex.dim.factory.IDimXmlNode: - Dim node</param>
     /// <exception cref="com.minonex.dim.factory.DimParseException"></exception>
-    protected internal override void parse(com.minonex.dim.factory.IDimXmlNode node) /* throws com.minonex.dim.factory.DimParseException */ {
+    public override void parse(com.minonex.dim.factory.IDimXmlNode node) /* throws com.minonex.dim.factory.DimParseException */ {
         java.util.Enumeration enumeration = node.children();
         while (enumeration.hasMoreElements()) {
             com.minonex.dim.factory.IDimXmlNode childNode = (com.minonex.dim.factory.IDimXmlNode)enumeration.nextElement();
@@ -78,7 +78,43 @@ public class DimSecurityImpl : AbstractDimConfigurableEntity, IDimSecurity {
     /// Indicates if the DimObject requires writing
     /// </summary>
     /// <returns>true if write is required, false otherwise</returns>
-    protected internal override bool shouldWrite() {
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimSecurityUpdateSet createSecurityUpdateSet()
+    {
+        return createSecurityUpdateSet(DimUtils.createUuid());
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimSecurityUpdateSet createSecurityUpdateSet(string uuid)
+    {
+        try
+        {
+            return (IDimSecurityUpdateSet)storeConfigurationSet(new DimSecurityUpdateSetImpl(uuid, this.getDimImpl(), this), this.updateSetCache);
+        }
+        catch (System.Exception e)
+        {
+            handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+            return null;
+        }
+    }
+
+    public virtual IDimSecurityUpdateSet getSecurityUpdateSet(string uuid)
+    {
+        return (IDimSecurityUpdateSet)this.updateSetCache.retrieve(uuid);
+    }
+
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+    public virtual void deleteSecurityUpdateSet(IDimSecurityUpdateSet set)
+    {
+        deleteConfigurationSet(set, this.updateSetCache);
+    }
+
+    public virtual IDimSecurityUpdateSet[] getSecurityUpdateSets()
+    {
+        return (IDimSecurityUpdateSet[])getConfigurationSets(this.updateSetCache, new IDimSecurityUpdateSet[this.updateSetCache.size()]);
+    }
+
+    public override bool shouldWrite() {
         return !this.updateSetCache.isEmpty();
     }
 
@@ -87,7 +123,7 @@ public class DimSecurityImpl : AbstractDimConfigurableEntity, IDimSecurity {
     /// </summary>
     /// <param name="writer">com.minonex.dim.factory.IDimXmlTextWriter: - writer to use</param>
     /// <exception cref="com.minonex.dim.factory.DimWriteException"></exception>
-    protected internal override void write(com.minonex.dim.factory.IDimXmlTextWriter writer) /* throws com.minonex.dim.factory.DimWriteException */ {
+    public override void write(com.minonex.dim.factory.IDimXmlTextWriter writer) /* throws com.minonex.dim.factory.DimWriteException */ {
         java.util.Enumeration updateSetElements =this.updateSetCache.elements();
         while (updateSetElements.hasMoreElements()) {
             DimSecurityUpdateSetImpl updateSet = (DimSecurityUpdateSetImpl)updateSetElements.nextElement();

@@ -56,7 +56,7 @@ public class DimSecurityUpdateSetImpl : AbstractDimConfigurationSet, IDimSecurit
     /// Get the element name
     /// </summary>
     /// <returns>com.minonex.dim.impl.DimSecurityUpdateSetImpl::getElementName: - String ELEMENT_NAME_</returns>
-    protected internal override String getElementName() {
+    public override String getElementName() {
         return DimSecurityUpdateSetImpl.ELEMENT_NAME;
     } //getElementName
 
@@ -65,7 +65,7 @@ public class DimSecurityUpdateSetImpl : AbstractDimConfigurationSet, IDimSecurit
     /// </summary>
     /// <param name="attrib">com.minonex.dim.factory.IDimXmlAttribute: - attribute</param>
     /// <exception cref="com.minonex.dim.factory.DimParseException"></exception>
-    protected internal override void parseAttribute(com.minonex.dim.factory.IDimXmlAttribute attrib) /* throws com.minonex.dim.factory.DimParseException */ {
+    public override void parseAttribute(com.minonex.dim.factory.IDimXmlAttribute attrib) /* throws com.minonex.dim.factory.DimParseException */ {
         base.parseAttribute(attrib);
 
         String name = attrib.getLocalName();
@@ -85,7 +85,7 @@ public class DimSecurityUpdateSetImpl : AbstractDimConfigurationSet, IDimSecurit
     /// </summary>
     /// <param name="node">com.minonex.dim.factory.IDimXmlNode: - node</param>
     /// <exception cref="com.minonex.dim.factory.DimParseException"></exception>
-    protected internal override void parseChildNode(com.minonex.dim.factory.IDimXmlNode node) /* throws com.minonex.dim.factory.DimParseException */ {
+    public override void parseChildNode(com.minonex.dim.factory.IDimXmlNode node) /* throws com.minonex.dim.factory.DimParseException */ {
         base.parseChildNode(node);
 
         String nodeName = node.getLocalName();
@@ -128,7 +128,7 @@ public class DimSecurityUpdateSetImpl : AbstractDimConfigurationSet, IDimSecurit
     /// needs to remove this reference before being deleted
     /// </summary>
     /// <exception cref="com.minonex.dim.DimException"></exception>
-    protected internal override void delete() /* throws com.minonex.dim.DimException */ {
+    public override void delete() /* throws com.minonex.dim.DimException */ {
         base.delete();
         this.removeAssociatedFileInternal();
     } //delete
@@ -136,6 +136,26 @@ public class DimSecurityUpdateSetImpl : AbstractDimConfigurationSet, IDimSecurit
     /// <summary>
     /// get the File associated with this business rule block
     /// </summary>
+    public virtual void setAssociatedFile(IDimFile file)
+    {
+        if (file == null)
+            throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "file" }));
+        removeAssociatedFileInternal();
+        getFileCache().addReference(file, (IDimSecurityUpdateSet)this);
+        associatedFileRefId = file.getRefId();
+        associatedFile = file;
+    }
+
+    public virtual IDimFile getAssociatedFile()
+    {
+        return getAssociatedFileInternal();
+    }
+
+    public virtual void removeAssociatedFile()
+    {
+        removeAssociatedFileInternal();
+    }
+
     private IDimFile getAssociatedFileInternal() {
         if (this.associatedFile==null) {
             IDimFile[] files = this.getFileCache().getReferencedFiles(this);
@@ -203,12 +223,158 @@ public class DimSecurityUpdateSetImpl : AbstractDimConfigurationSet, IDimSecurit
         return privilegeUpdateAccounts;
     }
     
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimGroupAccount createGroupAccount(string name)
+    {
+        try
+        {
+            if (name == null || com.ms.vjsharp.lang.StringImpl.trim(name).Length == 0)
+                throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "name" }));
+            DimGroupAccountImpl obj = new DimGroupAccountImpl(name, getDimImpl(), this);
+            groupAccounts.store(obj);
+            return obj;
+        }
+        catch (System.Exception e)
+        {
+            handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+            return null;
+        }
+    }
+    
+    public virtual IDimGroupAccount getGroupAccount(string name)
+    {
+        return (IDimGroupAccount)groupAccounts.retrieve(name);
+    }
+    
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+    public virtual void deleteGroupAccount(IDimGroupAccount group)
+    {
+        try
+        {
+            if (group != null)
+            {
+                if (!groupAccounts.contains(group))
+                    throw new DimException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "cache.deleteError.notOwner"));
+                ((AbstractDimObject)group).validateDeletion();
+                groupAccounts.remove(group);
+                ((AbstractDimObject)group).delete();
+            }
+        }
+        catch (System.Exception e)
+        {
+            handleAsDimException(java.lang.Throwable.wrap(e));
+        }
+    }
+    
+    public virtual IDimGroupAccount[] getGroupAccounts()
+    {
+        return getGroupAccountsInternal();
+    }
+    
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimUserAccount createUserAccount(string name)
+    {
+        try
+        {
+            if (name == null || com.ms.vjsharp.lang.StringImpl.trim(name).Length == 0)
+                throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "name" }));
+            DimUserAccountImpl obj = new DimUserAccountImpl(name, getDimImpl(), this);
+            userAccounts.store(obj);
+            return obj;
+        }
+        catch (System.Exception e)
+        {
+            handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+            return null;
+        }
+    }
+    
+    public virtual IDimUserAccount getUserAccount(string name)
+    {
+        return (IDimUserAccount)userAccounts.retrieve(name);
+    }
+    
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+    public virtual void deleteUserAccount(IDimUserAccount user)
+    {
+        try
+        {
+            if (user != null)
+            {
+                if (!userAccounts.contains(user))
+                    throw new DimException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "cache.deleteError.notOwner"));
+                ((AbstractDimObject)user).validateDeletion();
+                userAccounts.remove(user);
+                ((AbstractDimObject)user).delete();
+            }
+        }
+        catch (System.Exception e)
+        {
+            handleAsDimException(java.lang.Throwable.wrap(e));
+        }
+    }
+    
+    public virtual IDimUserAccount[] getUserAccounts()
+    {
+        return getUserAccountsInternal();
+    }
+    
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+    public virtual IDimWindowsLSAPrivilegeUpdate createWindowsLSAPrivilegeUpdate(string name, WindowsLSAPrivilegeUpdateOperationType operationType)
+    {
+        try
+        {
+            if (name == null || com.ms.vjsharp.lang.StringImpl.trim(name).Length == 0)
+                throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "name" }));
+            if (operationType == null)
+                throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "operationType" }));
+            DimWindowsLSAPrivilegeUpdateImpl obj = new DimWindowsLSAPrivilegeUpdateImpl(name, operationType, getDimImpl(), this);
+            privilegeUpdateAccounts.store(obj);
+            return obj;
+        }
+        catch (System.Exception e)
+        {
+            handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+            return null;
+        }
+    }
+    
+    public virtual IDimWindowsLSAPrivilegeUpdate getWindowsLSAPrivilegeUpdate(string name)
+    {
+        return (IDimWindowsLSAPrivilegeUpdate)privilegeUpdateAccounts.retrieve(name);
+    }
+    
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+    public virtual void deleteWindowsLSAPrivilegeUpdate(IDimWindowsLSAPrivilegeUpdate update)
+    {
+        try
+        {
+            if (update != null)
+            {
+                if (!privilegeUpdateAccounts.contains(update))
+                    throw new DimException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "cache.deleteError.notOwner"));
+                ((AbstractDimObject)update).validateDeletion();
+                privilegeUpdateAccounts.remove(update);
+                ((AbstractDimObject)update).delete();
+            }
+        }
+        catch (System.Exception e)
+        {
+            handleAsDimException(java.lang.Throwable.wrap(e));
+        }
+    }
+    
+    public virtual IDimWindowsLSAPrivilegeUpdate[] getWindowsLSAPrivilegeUpdates()
+    {
+        return getWindowsLSAPrivilegeUpdatesInternal();
+    }
+    
     /// <summary>
     /// Write the attributes
     /// </summary>
     /// <param name="writer">writer to use</param>
     /// <exception cref="com.minonex.dim.factory.DimWriteException"></exception>
-    protected internal override void writeAttributes(com.minonex.dim.factory.IDimXmlTextWriter writer) /* throws com.minonex.dim.factory.DimWriteException */ {
+    public override void writeAttributes(com.minonex.dim.factory.IDimXmlTextWriter writer) /* throws com.minonex.dim.factory.DimWriteException */ {
         base.writeAttributes(writer);
         
         IDimFile file = this.getAssociatedFileInternal();
@@ -222,7 +388,7 @@ public class DimSecurityUpdateSetImpl : AbstractDimConfigurationSet, IDimSecurit
     /// </summary>
     /// <param name="writer">writer to use</param>
     /// <exception cref="com.minonex.dim.factory.DimWriteException"></exception>
-    protected internal override void writeInternal(com.minonex.dim.factory.IDimXmlTextWriter writer) /* throws com.minonex.dim.factory.DimWriteException */ {
+    public override void writeInternal(com.minonex.dim.factory.IDimXmlTextWriter writer) /* throws com.minonex.dim.factory.DimWriteException */ {
         base.writeInternal(writer);
         if (!this.groupAccounts.isEmpty()) {
             java.util.Enumeration groupAccounts = this.groupAccounts.elements();
@@ -271,21 +437,21 @@ public class DimSecurityUpdateSetImpl : AbstractDimConfigurationSet, IDimSecurit
         /// <summary>
         /// Use the identifier itself as the key
         /// </summary>
-        protected internal override String generateKey(String identifier) {
+        public override String generateKey(String identifier) {
             return identifier;
         }
         
         /// <summary>
         /// Return the name
         /// </summary>
-        protected internal override String obtainRawIdentifier(Object obj) {
+        public override String obtainRawIdentifier(Object obj) {
             return ((IDimSystemAccount)obj).getName();
         }
 
         /// <summary>
         /// Return the name
         /// </summary>
-        protected internal override String getRawIdentifierName() {
+        public override String getRawIdentifierName() {
             return "name";
         }
 

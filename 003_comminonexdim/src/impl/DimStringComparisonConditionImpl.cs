@@ -135,9 +135,23 @@ namespace com.minonex.dim.impl
 			}
 		}
 
+		public virtual void setSourceText(string sourceText)
+		{
+			if (sourceText == null)
+				throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "sourceText" }));
+			this.sourceText = sourceText;
+		}
+
 		public virtual System.String getSourceText()
 		{
 			return sourceText;
+		}
+
+		public virtual void setCompareText(string compareText)
+		{
+			if (compareText == null)
+				throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "compareText" }));
+			this.compareText = compareText;
 		}
 
 		public virtual System.String getCompareText()
@@ -153,6 +167,13 @@ namespace com.minonex.dim.impl
 		public virtual void setCaseSensitive(bool isCaseSensitive)
 		{
 			this.caseSensitive = isCaseSensitive;
+		}
+
+		public virtual void setOperatorType(StringComparisonOperatorType operatorType)
+		{
+			if (operatorType == null)
+				throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "operatorType" }));
+			this.operatorType = operatorType;
 		}
 
 		public virtual StringComparisonOperatorType getOperatorType()

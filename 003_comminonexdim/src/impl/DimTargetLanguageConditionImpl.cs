@@ -87,6 +87,30 @@ namespace com.minonex.dim.impl
 			}
 		}
 
+		public virtual IDimLanguage getLanguage()
+		{
+			return getLanguageInternal();
+		}
+		public virtual void setLanguage(IDimLanguage language)
+		{
+			if (language == null)
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new System.String[] { "language" }));
+			removeLanguageInternal();
+			getLanguageCache().addReference(language, (IDimTargetLanguageCondition)this);
+		}
+		private void removeLanguageInternal()
+		{
+			IDimLanguage language = getLanguageInternal();
+			if (language != null)
+				getLanguageCache().removeReference(language, (IDimTargetLanguageCondition)this);
+		}
+		[JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+		[JavaFlags(0x4)]
+		public override void delete()
+		{
+			base.delete();
+			removeLanguageInternal();
+		}
 		private IDimLanguage getLanguageInternal()
 		{
 			IDimLanguage language = null;

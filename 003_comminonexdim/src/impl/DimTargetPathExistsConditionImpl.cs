@@ -74,6 +74,13 @@ namespace com.minonex.dim.impl
 			}
 		}
 
+		public virtual void setTargetPath(string targetPath)
+		{
+			if (targetPath == null || com.ms.vjsharp.lang.StringImpl.trim(targetPath).Length == 0)
+				throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "targetPath" }));
+			this.targetPath = targetPath;
+		}
+
 		public virtual System.String getTargetPath()
 		{
 			return targetPath;

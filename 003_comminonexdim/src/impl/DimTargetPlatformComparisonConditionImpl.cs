@@ -99,6 +99,30 @@ namespace com.minonex.dim.impl
 			}
 		}
 		
+		public virtual IDimPlatform getPlatform()
+		{
+			return getPlatformInternal();
+		}
+		public virtual void setPlatform(IDimPlatform platform)
+		{
+			if (platform == null)
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new System.String[] { "platform" }));
+			removePlatformInternal();
+			getPlatformCache().addReference(platform, (IDimTargetPlatformComparisonCondition)this);
+		}
+		private void removePlatformInternal()
+		{
+			IDimPlatform platform = getPlatformInternal();
+			if (platform != null)
+				getPlatformCache().removeReference(platform, (IDimTargetPlatformComparisonCondition)this);
+		}
+		[JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+		[JavaFlags(0x4)]
+		public override void delete()
+		{
+			base.delete();
+			removePlatformInternal();
+		}
 		private IDimPlatform getPlatformInternal()
 		{
 			IDimPlatform platform = null;
@@ -112,6 +136,13 @@ namespace com.minonex.dim.impl
 		//--------------------------------------------------------
 		// methods specific to this class
 		//--------------------------------------------------------
+		public virtual void setOperatorType(PlatformComparisonOperatorType operatorType)
+		{
+			if (operatorType == null)
+				throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "operatorType" }));
+			this.operatorType = operatorType;
+		}
+
 		public virtual PlatformComparisonOperatorType getOperatorType()
 		{
 			return this.operatorType;

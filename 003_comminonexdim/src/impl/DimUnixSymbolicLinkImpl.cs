@@ -89,11 +89,34 @@ namespace com.minonex.dim.impl
 			configureObject(linkName, linkTarget);
 		}
 		
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+		public virtual void setName(string name)
+		{
+			try
+			{
+				if (name == null || com.ms.vjsharp.lang.StringImpl.trim(name).Length == 0)
+					throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "name" }));
+				changeUniqueIdentifier(name, this.name, "name");
+				this.name = name;
+			}
+			catch (System.Exception e)
+			{
+				handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+			}
+		}
+
 		public virtual System.String getName()
 		{
 			return this.name;
 		}
 		
+		public virtual void setTarget(string target)
+		{
+			if (target == null || com.ms.vjsharp.lang.StringImpl.trim(target).Length == 0)
+				throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "target" }));
+			this.target = target;
+		}
+
 		public virtual System.String getTarget()
 		{
 			return this.target;

@@ -191,6 +191,25 @@ namespace com.minonex.dim.impl
 			this.logonScript = logonScript;
 		}
 		
+		public virtual void addGroup(string group)
+		{
+			if (group == null || com.ms.vjsharp.lang.StringImpl.trim(group).Length == 0)
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "group" }));
+			if (!groups.containsKey(group))
+				groups.put(group, "");
+		}
+
+		public virtual void removeGroup(string group)
+		{
+			if (group != null)
+				groups.remove(group);
+		}
+
+		public virtual string[] getGroups()
+		{
+			return getGroupsInternal();
+		}
+
 		private System.String[] getGroupsInternal()
 		{
 			System.String[] outArray;

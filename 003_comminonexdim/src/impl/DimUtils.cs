@@ -3,14 +3,9 @@ using com.ms.vjsharp.cor;
 namespace com.minonex.dim.impl
 {
 	
-	using OutputStreamWriter = java.io.OutputStreamWriter;
-	using UnsupportedEncodingException = java.io.UnsupportedEncodingException;
-	using Character = java.lang.Character;
 	using Integer = java.lang.Integer;
 	using StringBuffer = java.lang.StringBuffer;
 
-	using DimXmlUtils = com.minonex.dim.factory.DimXmlUtils;
-	using DimFilePermissions = com.minonex.dim.util.DimFilePermissions;
 	
 	/// <summary> Provides utility methods for the other classes in this package.</summary>
 	[System.Runtime.InteropServices.ComVisible(false)]
@@ -44,6 +39,18 @@ namespace com.minonex.dim.impl
 			return false;
 		}
 		
+		/// <summary>A new uuid: 32 hex digits, as <code>isValidUuid</code> accepts.</summary>
+		public static System.String createUuid()
+		{
+			return System.Guid.NewGuid().ToString("N").ToUpper();
+		}
+		
+		/// <summary>A new unique id, for objects created without one.</summary>
+		public static System.String createId()
+		{
+			return "_" + createUuid();
+		}
+		
 		public static bool isValidIdExpression(System.String refId)
 		{
 			if (refId == null || refId.Length <= 0)
@@ -67,6 +74,16 @@ namespace com.minonex.dim.impl
 				i++;
 			}
 			return true;
+		}
+		
+		/// <summary>The constant whose XML string is <code>value</code>; a parse error names the attribute.</summary>
+		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		public static com.minonex.dim.util.XmlLinkedStringConstant parseConstant(com.minonex.dim.util.XmlLinkedStringConstant[] constants, System.String attributeName, System.String value)
+		{
+			for (int i = 0; i < constants.Length; i++)
+				if (constants[i].getXmlString().Equals(value))
+					return constants[i];
+			throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new System.String[]{attributeName, value}));
 		}
 		
 		public static bool convertStringToBoolean(System.String value_Renamed)

@@ -3,7 +3,6 @@ using com.ms.vjsharp.cor;
 namespace com.minonex.dim.impl
 {
 	
-	using DimXmlUtils = com.minonex.dim.factory.DimXmlUtils;
 	
 	/// <summary> The DimUuidCache class handles Uid checking for the DIM-related
 	/// objects. Although this class is in the com.minonex.dim.impl package,

@@ -104,6 +104,24 @@ namespace com.minonex.dim.impl
 			return (string)this.minor;
 		}
 
+		public virtual void setMajor( string major )
+		{
+			if( major == null || StringImpl.trim( major ).Length == 0 )
+			{
+				throw new java.lang.IllegalArgumentException( LocalizedStringResolver.resolve( "com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[]{ "major" } ) );
+			}
+			this.major = major;
+		}
+
+		public virtual void setMinor( string minor )
+		{
+			if( minor == null || StringImpl.trim( minor ).Length == 0 )
+			{
+				throw new java.lang.IllegalArgumentException( LocalizedStringResolver.resolve( "com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[]{ "minor" } ) );
+			}
+			this.minor = minor;
+		}
+
 		public virtual string getBuild()
 		{
 			return (string)this.build;

@@ -67,6 +67,42 @@ namespace com.minonex.dim.impl
 			}
 		}
 
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+		public virtual IDimIISVirtualDirectorySet createIISVirtualDirectorySet()
+		{
+			return createIISVirtualDirectorySet(DimUtils.createUuid());
+		}
+
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+		public virtual IDimIISVirtualDirectorySet createIISVirtualDirectorySet(string uuid)
+		{
+			try
+			{
+				return (IDimIISVirtualDirectorySet)storeConfigurationSet(new DimIISVirtualDirectorySetImpl(uuid, this.getDimImpl(), this), this.virtualDirectorySetCache);
+			}
+			catch (System.Exception e)
+			{
+				handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+				return null;
+			}
+		}
+
+		public virtual IDimIISVirtualDirectorySet getIISVirtualDirectorySet(string uuid)
+		{
+			return (IDimIISVirtualDirectorySet)this.virtualDirectorySetCache.retrieve(uuid);
+		}
+
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+		public virtual void deleteIISVirtualDirectorySet(IDimIISVirtualDirectorySet set)
+		{
+			deleteConfigurationSet(set, this.virtualDirectorySetCache);
+		}
+
+		public virtual IDimIISVirtualDirectorySet[] getIISVirtualDirectorySets()
+		{
+			return (IDimIISVirtualDirectorySet[])getConfigurationSets(this.virtualDirectorySetCache, new IDimIISVirtualDirectorySet[this.virtualDirectorySetCache.size()]);
+		}
+
 		[JavaFlags( 0x4 )]
 		public override bool shouldWrite()
 		{

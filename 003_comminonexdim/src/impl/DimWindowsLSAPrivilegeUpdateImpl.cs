@@ -70,6 +70,13 @@ namespace com.minonex.dim.impl
 			}
 		}
 
+		public virtual void setOperationType(WindowsLSAPrivilegeUpdateOperationType operationType)
+		{
+			if (operationType == null)
+				throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "operationType" }));
+			this.operationType = operationType;
+		}
+
 		public virtual WindowsLSAPrivilegeUpdateOperationType getOperationType()
 		{
 			return (WindowsLSAPrivilegeUpdateOperationType)this.operationType;

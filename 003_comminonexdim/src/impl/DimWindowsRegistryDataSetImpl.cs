@@ -96,6 +96,40 @@ namespace com.minonex.dim.impl
 			@this.removeAssociatedFileInternal();
 		}
 
+		public virtual void setAssociatedFile(IDimFile file)
+		{
+			if (file == null)
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "file" }));
+			removeAssociatedFileInternal();
+			getFileCache().addReference(file, (IDimWindowsRegistryDataSet)this);
+			associatedFileRefId = file.getRefId();
+			associatedFile = file;
+		}
+
+		public virtual IDimFile getAssociatedFile()
+		{
+			return getAssociatedFileInternal();
+		}
+
+		public virtual void removeAssociatedFile()
+		{
+			removeAssociatedFileInternal();
+		}
+
+		public virtual void setSourceRegFile( string sourceRegFile )
+		{
+			if( sourceRegFile == null || StringImpl.trim( sourceRegFile ).Length == 0 )
+			{
+				throw new java.lang.IllegalArgumentException( LocalizedStringResolver.resolve( "com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[]{ "sourceRegFile" } ) );
+			}
+			this.sourceRegFile = sourceRegFile;
+		}
+
+		public virtual string getSourceRegFile()
+		{
+			return this.sourceRegFile;
+		}
+
 		private IDimFile getAssociatedFileInternal()
 		{
 			if( this.associatedFile == null )

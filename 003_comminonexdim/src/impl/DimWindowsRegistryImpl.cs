@@ -67,6 +67,42 @@ namespace com.minonex.dim.impl
 			}
 		}
 
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+		public virtual IDimWindowsRegistryDataSet createWindowsRegistryDataSet(string sourceRegFile)
+		{
+			return createWindowsRegistryDataSet(DimUtils.createUuid(), sourceRegFile);
+		}
+
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+		public virtual IDimWindowsRegistryDataSet createWindowsRegistryDataSet(string uuid, string sourceRegFile)
+		{
+			try
+			{
+				return (IDimWindowsRegistryDataSet)storeConfigurationSet(new DimWindowsRegistryDataSetImpl(uuid, sourceRegFile, this.getDimImpl(), this), this.dataSetCache);
+			}
+			catch (System.Exception e)
+			{
+				handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+				return null;
+			}
+		}
+
+		public virtual IDimWindowsRegistryDataSet getWindowsRegistryDataSet(string uuid)
+		{
+			return (IDimWindowsRegistryDataSet)this.dataSetCache.retrieve(uuid);
+		}
+
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+		public virtual void deleteWindowsRegistryDataSet(IDimWindowsRegistryDataSet set)
+		{
+			deleteConfigurationSet(set, this.dataSetCache);
+		}
+
+		public virtual IDimWindowsRegistryDataSet[] getWindowsRegistryDataSets()
+		{
+			return (IDimWindowsRegistryDataSet[])getConfigurationSets(this.dataSetCache, new IDimWindowsRegistryDataSet[this.dataSetCache.size()]);
+		}
+
 		[JavaFlags( 0x4 )]
 		public override bool shouldWrite()
 		{

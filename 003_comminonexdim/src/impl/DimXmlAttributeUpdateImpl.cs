@@ -144,9 +144,32 @@ namespace com.minonex.dim.impl
             configureObject(data, data1, data2, data3);
         }
 
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual void setName(string name)
+        {
+            try
+            {
+                if (name == null || com.ms.vjsharp.lang.StringImpl.trim(name).Length == 0)
+                    throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "name" }));
+                changeUniqueIdentifier(name, this.name, "name");
+                this.name = name;
+            }
+            catch (System.Exception e)
+            {
+                handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+            }
+        }
+
         public virtual System.String getName()
         {
             return name;
+        }
+
+        public virtual void setValue(string value)
+        {
+            if (value == null)
+                throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "value" }));
+            this.value = value;
         }
 
         public virtual System.String getValue()
@@ -154,9 +177,23 @@ namespace com.minonex.dim.impl
             return value;
         }
 
+        public virtual void setInstallOperationType(XmlAttributeUpdateOperationType installOperationType)
+        {
+            if (installOperationType == null)
+                throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "installOperationType" }));
+            this.installOperationType = installOperationType;
+        }
+
         public virtual XmlAttributeUpdateOperationType getInstallOperationType()
         {
             return installOperationType;
+        }
+
+        public virtual void setUninstallOperationType(XmlAttributeUpdateOperationType uninstallOperationType)
+        {
+            if (uninstallOperationType == null)
+                throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "uninstallOperationType" }));
+            this.uninstallOperationType = uninstallOperationType;
         }
 
         public virtual XmlAttributeUpdateOperationType getUninstallOperationType()

@@ -149,6 +149,22 @@ namespace com.minonex.dim.impl
             attribUpdateCache.clear();
         }
 
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual void setXPath(string xPath)
+        {
+            try
+            {
+                if (xPath == null || com.ms.vjsharp.lang.StringImpl.trim(xPath).Length == 0)
+                    throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "xPath" }));
+                changeUniqueIdentifier(xPath, this.xPath, "xPath");
+                this.xPath = xPath;
+            }
+            catch (System.Exception e)
+            {
+                handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+            }
+        }
+
         public virtual System.String getXPath()
         {
             return xPath;
@@ -185,6 +201,21 @@ namespace com.minonex.dim.impl
         }
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+        public virtual void deleteAllXmlAttributeUpdates()
+        {
+            try
+            {
+                IDimXmlAttributeUpdate[] attribUpdates = getXmlAttributeUpdatesInternal();
+                for (int i = 0; i < attribUpdates.Length; i++)
+                    deleteXmlAttributeUpdateInternal(attribUpdates[i]);
+            }
+            catch (System.Exception e)
+            {
+                handleAsDimException(java.lang.Throwable.wrap(e));
+            }
+        }
+
         private void  deleteXmlAttributeUpdateInternal(IDimXmlAttributeUpdate attribUpdate)
         {
             if(attribUpdate != null && attribUpdateCache.contains(attribUpdate))
@@ -211,6 +242,49 @@ namespace com.minonex.dim.impl
 	        return array;
         }
 
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimXmlAttributeUpdate createXmlAttributeUpdate(string name, string value)
+        {
+            try
+            {
+                if (name == null || com.ms.vjsharp.lang.StringImpl.trim(name).Length == 0)
+                    throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "name" }));
+                if (value == null)
+                    throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "value" }));
+                DimXmlAttributeUpdateImpl obj = new DimXmlAttributeUpdateImpl(name, value, getDimImpl(), this);
+                attribUpdateCache.store(obj);
+                return obj;
+            }
+            catch (System.Exception e)
+            {
+                handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+                return null;
+            }
+        }
+        
+        public virtual IDimXmlAttributeUpdate getXmlAttributeUpdate(string name)
+        {
+            return (IDimXmlAttributeUpdate)attribUpdateCache.retrieve(name);
+        }
+        
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+        public virtual void deleteXmlAttributeUpdate(IDimXmlAttributeUpdate attribUpdate)
+        {
+            try
+            {
+                deleteXmlAttributeUpdateInternal(attribUpdate);
+            }
+            catch (System.Exception e)
+            {
+                handleAsDimException(java.lang.Throwable.wrap(e));
+            }
+        }
+        
+        public virtual IDimXmlAttributeUpdate[] getXmlAttributeUpdates()
+        {
+            return getXmlAttributeUpdatesInternal();
+        }
+        
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
         [com.ms.vjsharp.cor.JavaFlags(0x4)]
         public override void  write(IDimXmlTextWriter writer)

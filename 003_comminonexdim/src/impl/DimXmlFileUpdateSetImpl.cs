@@ -159,6 +159,33 @@ namespace com.minonex.dim.impl
             elementUpdateCache.clear();
         }
 
+		public virtual void setAssociatedFile(IDimFile file)
+		{
+			if (file == null)
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "file" }));
+			removeAssociatedFileInternal();
+			getFileCache().addReference(file, (IDimXmlFileUpdateSet)this);
+			filePath = null;
+		}
+
+		public virtual IDimFile getAssociatedFile()
+		{
+			return getAssociatedFileInternal();
+		}
+
+		public virtual void removeAssociatedFile()
+		{
+			removeAssociatedFileInternal();
+		}
+
+		public virtual void setFilePath(string filePath)
+		{
+			if (filePath == null || filePath.Trim().Length == 0)
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "filePath" }));
+			removeAssociatedFileInternal();
+			this.filePath = filePath;
+		}
+
 		private IDimFile getAssociatedFileInternal()
 		{
 			IDimFile result = null;
@@ -205,6 +232,58 @@ namespace com.minonex.dim.impl
 			this.removeOnUninstall = removeOnUninstall;
 		}
 
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+        public virtual IDimXmlElementUpdate createXmlElementUpdate(string xPath)
+        {
+            try
+            {
+                if (xPath == null || com.ms.vjsharp.lang.StringImpl.trim(xPath).Length == 0)
+                    throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "xPath" }));
+                DimXmlElementUpdateImpl obj = new DimXmlElementUpdateImpl(xPath, getDimImpl(), this);
+                elementUpdateCache.store(obj);
+                return obj;
+            }
+            catch (System.Exception e)
+            {
+                handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+                return null;
+            }
+        }
+        
+        public virtual IDimXmlElementUpdate getXmlElementUpdate(string xPath)
+        {
+            return (IDimXmlElementUpdate)elementUpdateCache.retrieve(xPath);
+        }
+        
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+        public virtual void deleteXmlElementUpdate(IDimXmlElementUpdate elementUpdate)
+        {
+            try
+            {
+                if (elementUpdate != null)
+                {
+                    if (!elementUpdateCache.contains(elementUpdate))
+                        throw new DimException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "cache.deleteError.notOwner"));
+                    ((AbstractDimObject)elementUpdate).validateDeletion();
+                    elementUpdateCache.remove(elementUpdate);
+                    ((AbstractDimObject)elementUpdate).delete();
+                }
+            }
+            catch (System.Exception e)
+            {
+                handleAsDimException(java.lang.Throwable.wrap(e));
+            }
+        }
+        
+        public virtual IDimXmlElementUpdate[] getXmlElementUpdates()
+        {
+            IDimXmlElementUpdate[] result = new IDimXmlElementUpdate[elementUpdateCache.size()];
+            int index = 0;
+            for (java.util.Enumeration en = elementUpdateCache.elements(); en.hasMoreElements(); )
+                result[index++] = (IDimXmlElementUpdate)en.nextElement();
+            return result;
+        }
+        
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
         [com.ms.vjsharp.cor.JavaFlags(0x4)]
         public override void  writeAttributes(IDimXmlTextWriter writer)

@@ -137,6 +137,14 @@ namespace com.minonex.dim.impl
 			return (val.Length > 0) ? val[0] : '\uFFFF';
 		}
 
+		// <p>Formats a resolved pattern with its arguments through
+		// <code>LocalizedFormatter</code>, so that single quotes in the
+		// bundle text need no doubling.
+		private static string formatString(string pattern, string[] args)
+		{
+			return LocalizedFormatter.format(pattern, args);
+		}
+
 		public LocalizedStringResolver()
 		{
 		}

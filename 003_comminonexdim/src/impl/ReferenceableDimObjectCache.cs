@@ -8,7 +8,6 @@ namespace com.minonex.dim.impl
 	
 	using com.minonex.dim.factory;
 	using com.minonex.dim.i18n;
-	using com.minonex.util;
 	using java.util;
 	
 	[ComVisible(false)]
@@ -365,7 +364,7 @@ namespace com.minonex.dim.impl
 			{
 				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.emptyString", new System.String[] {uniqueIdName}));
 			}
-			if (!DimUtils.isValidIdExpression(newUniqueId))
+			if (newUniqueId != null && !DimUtils.isValidIdExpression(newUniqueId))
 			{
 				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidIdExpression", new System.String[] {uniqueIdName, newUniqueId}));
 			}
@@ -386,6 +385,10 @@ namespace com.minonex.dim.impl
 				if (wrapper == null)
 				{
 					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "cache.identifierNotInCache", new System.String[] {oldUniqueId}));
+				}
+				if (objects.containsKey(newUniqueId))
+				{
+					throw new DuplicateKeyException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.duplicateId", new System.String[] {uniqueIdName, newUniqueId}));
 				}
 				objects.remove(oldUniqueId);
 				objects.put(newUniqueId, wrapper);

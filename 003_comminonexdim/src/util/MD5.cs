@@ -38,6 +38,17 @@ namespace com.minonex.dim.util
 				}
 			}
 
+			object System.ICloneable.Clone()
+			{
+				return this.MemberwiseClone();
+			}
+
+			// the enclosing stream, one 64-byte input block, the bit count and the four hash words
+			private MD5 an;
+			private sbyte[] buffer;
+			private int[] count;
+			private int[] state;
+
 			[JavaFlags(32769)]
 			public override string ToString()
 			{

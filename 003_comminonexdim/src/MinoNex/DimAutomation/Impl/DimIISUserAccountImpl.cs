@@ -2,10 +2,11 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 
-using MinoNex.DimAutomation;
-using MinoNex.DimAutomation.Factory;
+using com.minonex.dim;
+using com.ms.vjsharp.lang;
+using com.minonex.dim.factory;
 
-namespace MinoNex.DimAutomation.Impl
+namespace com.minonex.dim.impl
 {
 	public class DimIISUserAccountImpl : AbstractDimObject, IDimIISUserAccount
 	{
@@ -35,27 +36,34 @@ namespace MinoNex.DimAutomation.Impl
 		{
 			string value = null;
 			string str = DimIISUserAccountImpl.DEFAULT_PASSWORD_VALUE;
-			IEnumerator enumerator = node.attributes().GetEnumerator();
+			java.util.Enumeration enumerator = node.attributes();
 			IDimXmlAttribute current;
-			while (enumerator.MoveNext())
+			while (enumerator.hasMoreElements())
 			{
-				current = (IDimXmlAttribute)enumerator.Current;
+				current = (IDimXmlAttribute)enumerator.nextElement();
 				string localName = current.getLocalName();
-				if (StringSupport.Equals(localName, "name"))
+				if (StringImpl.equals(localName, "name"))
 				{
 					value = current.getValue();
 				}
-				else if (StringSupport.Equals(localName, "password"))
+				else if (StringImpl.equals(localName, "password"))
 				{
 					str = current.getValue();
 				}
 			}
-			if (value == null || StringSupport.Trim(value).Length == 0)
+			if (value == null || StringImpl.trim(value).Length == 0)
 			{
 				string[] strArrays = new string[] { node.getLocalName(), "name" };
 				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", strArrays));
 			}
 			this.configureObject(value, str);
+		}
+
+		public virtual void setName(string name)
+		{
+			if (name == null || StringImpl.trim(name).Length == 0)
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "name" }));
+			this.name = name;
 		}
 
 		public virtual string getName()

@@ -2,10 +2,11 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 
-using MinoNex.DimAutomation;
-using MinoNex.DimAutomation.Factory;
+using com.minonex.dim;
+using com.ms.vjsharp.lang;
+using com.minonex.dim.factory;
 
-namespace MinoNex.DimAutomation.Impl
+namespace com.minonex.dim.impl
 {
 	public class DimIISVirtualDirectoryImpl : AbstractDimObject, IDimIISVirtualDirectory
 	{
@@ -79,72 +80,72 @@ namespace MinoNex.DimAutomation.Impl
 			bool flag3 = false;
 			bool flag4 = true;
 			bool flag5 = true;
-			IEnumerator enumerator = node.attributes().GetEnumerator();
+			java.util.Enumeration enumerator = node.attributes();
 			IDimXmlAttribute current;
-			while (enumerator.MoveNext())
+			while (enumerator.hasMoreElements())
 			{
-				current = (IDimXmlAttribute)enumerator.Current;
+				current = (IDimXmlAttribute)enumerator.nextElement();
 				string localName = current.getLocalName();
-				if (StringSupport.Equals(localName, "name"))
+				if (StringImpl.equals(localName, "name"))
 				{
 					value = current.getValue();
 				}
-				else if (StringSupport.Equals(localName, "allowScriptSourceAccess"))
+				else if (StringImpl.equals(localName, "allowScriptSourceAccess"))
 				{
 					flag = DimUtils.convertStringToBoolean(current.getValue());
 				}
-				else if (StringSupport.Equals(localName, "allowReadAccess"))
+				else if (StringImpl.equals(localName, "allowReadAccess"))
 				{
 					flag1 = DimUtils.convertStringToBoolean(current.getValue());
 				}
-				else if (StringSupport.Equals(localName, "allowWriteAccess"))
+				else if (StringImpl.equals(localName, "allowWriteAccess"))
 				{
 					flag2 = DimUtils.convertStringToBoolean(current.getValue());
 				}
-				else if (StringSupport.Equals(localName, "allowDirectoryBrowsing"))
+				else if (StringImpl.equals(localName, "allowDirectoryBrowsing"))
 				{
 					flag3 = DimUtils.convertStringToBoolean(current.getValue());
 				}
-				else if (StringSupport.Equals(localName, "logVisits"))
+				else if (StringImpl.equals(localName, "logVisits"))
 				{
 					flag4 = DimUtils.convertStringToBoolean(current.getValue());
 				}
-				else if (StringSupport.Equals(localName, "indexThisResource"))
+				else if (StringImpl.equals(localName, "indexThisResource"))
 				{
 					flag5 = DimUtils.convertStringToBoolean(current.getValue());
 				}
 			}
-			enumerator = node.children().GetEnumerator();
-			while (enumerator.MoveNext())
+			enumerator = node.children();
+			while (enumerator.hasMoreElements())
 			{
-				IDimXmlNode current1 = (IDimXmlNode)enumerator.Current;
+				IDimXmlNode current1 = (IDimXmlNode)enumerator.nextElement();
 				string str1 = current1.getLocalName();
 				if (str1 != null)
 				{
-					if (StringSupport.Equals(str1, "targetLocation"))
+					if (StringImpl.equals(str1, "targetLocation"))
 					{
 						str = current1.getInnerText();
 					}
-					else if (StringSupport.Equals(str1, "applicationInfo"))
+					else if (StringImpl.equals(str1, "applicationInfo"))
 					{
 						dimIISApplicationInfoImpl.parse(current1);
 					}
-					else if (StringSupport.Equals(str1, "securityInfo"))
+					else if (StringImpl.equals(str1, "securityInfo"))
 					{
 						dimIISSecurityInfoImpl.parse(current1);
 					}
-					else if (StringSupport.Equals(str1, "defaultDocuments"))
+					else if (StringImpl.equals(str1, "defaultDocuments"))
 					{
 						this.parseDefaultDocuments(current1);
 					}
 				}
 			}
-			if (value == null || StringSupport.Trim(value).Length == 0)
+			if (value == null || StringImpl.trim(value).Length == 0)
 			{
 				string[] localName1 = new string[] { node.getLocalName(), "name" };
 				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", localName1));
 			}
-			if (str == null || StringSupport.Trim(str).Length == 0)
+			if (str == null || StringImpl.trim(str).Length == 0)
 			{
 				string[] strArrays = new string[] { node.getLocalName(), "targetLocation" };
 				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", strArrays));
@@ -154,12 +155,12 @@ namespace MinoNex.DimAutomation.Impl
 
 		private void parseDefaultDocuments(IDimXmlNode node)
 		{
-			IEnumerator enumerator = node.children().GetEnumerator();
-			while (enumerator.MoveNext())
+			java.util.Enumeration enumerator = node.children();
+			while (enumerator.hasMoreElements())
 			{
-				IDimXmlNode current = (IDimXmlNode)enumerator.Current;
+				IDimXmlNode current = (IDimXmlNode)enumerator.nextElement();
 				string localName = current.getLocalName();
-				if (localName != null && StringSupport.Equals(localName, "document"))
+				if (localName != null && StringImpl.equals(localName, "document"))
 				{
 					this.parseDocument(current);
 				}
@@ -168,15 +169,15 @@ namespace MinoNex.DimAutomation.Impl
 
 		private void parseDocument(IDimXmlNode node)
 		{
-			IEnumerator enumerator = node.attributes().GetEnumerator();
-			while (enumerator.MoveNext())
+			java.util.Enumeration enumerator = node.attributes();
+			while (enumerator.hasMoreElements())
 			{
-				IDimXmlAttribute current = (IDimXmlAttribute)enumerator.Current;
+				IDimXmlAttribute current = (IDimXmlAttribute)enumerator.nextElement();
 				string localName = current.getLocalName();
-				if (localName != null && StringSupport.Equals(localName, "name"))
+				if (localName != null && StringImpl.equals(localName, "name"))
 				{
 					string value = current.getValue();
-					if (value == null || StringSupport.Trim(value).Length == 0)
+					if (value == null || StringImpl.trim(value).Length == 0)
 					{
 						string[] strArrays = new string[] { localName, "name" };
 						throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", strArrays));
@@ -187,6 +188,28 @@ namespace MinoNex.DimAutomation.Impl
 					}
 				}
 			}
+		}
+
+		public virtual void setName(string name)
+		{
+			try
+			{
+				if (name == null || StringImpl.trim(name).Length == 0)
+					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "name" }));
+				this.changeUniqueIdentifier(name, this.name, "name");
+				this.name = name;
+			}
+			catch (Exception e)
+			{
+				this.handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+			}
+		}
+
+		public virtual void setTargetLocation(string targetLocation)
+		{
+			if (targetLocation == null)
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "targetLocation" }));
+			this.targetLocation = targetLocation;
 		}
 
 		public virtual string getName()
@@ -267,6 +290,25 @@ namespace MinoNex.DimAutomation.Impl
 		public virtual IDimIISSecurityInfo getSecurityInfo()
 		{
 			return this.securityInfo;
+		}
+
+		public virtual void addDefaultDocument(string document)
+		{
+			if (document == null || com.ms.vjsharp.lang.StringImpl.trim(document).Length == 0)
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "document" }));
+			if (!this.defaultDocuments.ContainsKey(document))
+				this.defaultDocuments.Add(document, "");
+		}
+
+		public virtual void removeDefaultDocument(string document)
+		{
+			if (document != null)
+				this.defaultDocuments.Remove(document);
+		}
+
+		public virtual string[] getDefaultDocuments()
+		{
+			return getDefaultDocumentsInternal();
 		}
 
 		private string[] getDefaultDocumentsInternal()

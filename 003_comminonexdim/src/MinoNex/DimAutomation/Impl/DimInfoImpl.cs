@@ -2,10 +2,11 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 
-using MinoNex.DimAutomation;
-using MinoNex.DimAutomation.Factory;
+using com.minonex.dim;
+using com.ms.vjsharp.lang;
+using com.minonex.dim.factory;
 
-namespace MinoNex.DimAutomation.Impl
+namespace com.minonex.dim.impl
 {
 	public class DimInfoImpl : AbstractDimObject, IDimInfo
 	{
@@ -51,26 +52,26 @@ namespace MinoNex.DimAutomation.Impl
 		{
 			string innerText = null;
 			IDimVersion dimVersionImpl = null;
-			IEnumerator enumerator = node.children().GetEnumerator();
+			java.util.Enumeration enumerator = node.children();
 			IDimXmlNode current = null;
-			if (enumerator.MoveNext())
+			if (enumerator.hasMoreElements())
 			{
-				current = (IDimXmlNode)enumerator.Current;
-				if (StringSupport.Equals(current.getLocalName(), "name"))
+				current = (IDimXmlNode)enumerator.nextElement();
+				if (StringImpl.equals(current.getLocalName(), "name"))
 				{
 					innerText = current.getInnerText();
 				}
 			}
-			if (enumerator.MoveNext())
+			if (enumerator.hasMoreElements())
 			{
-				current = (IDimXmlNode)enumerator.Current;
-				if (StringSupport.Equals(current.getLocalName(), "version"))
+				current = (IDimXmlNode)enumerator.nextElement();
+				if (StringImpl.equals(current.getLocalName(), "version"))
 				{
 					dimVersionImpl = new DimVersionImpl(base.getDimImpl(), this);
 					((DimVersionImpl)dimVersionImpl).parse(current);
 				}
 			}
-			if (innerText == null || StringSupport.Trim(innerText).Length == 0)
+			if (innerText == null || StringImpl.trim(innerText).Length == 0)
 			{
 				string[] localName = new string[] { node.getLocalName(), "name" };
 				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", localName));
@@ -81,29 +82,29 @@ namespace MinoNex.DimAutomation.Impl
 				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", strArrays));
 			}
 			this.configureObject(innerText, dimVersionImpl);
-			while (enumerator.MoveNext())
+			while (enumerator.hasMoreElements())
 			{
-				current = (IDimXmlNode)enumerator.Current;
+				current = (IDimXmlNode)enumerator.nextElement();
 				string localName1 = current.getLocalName();
 				if (localName1 != null)
 				{
-					if (StringSupport.Equals(localName1, "author"))
+					if (StringImpl.equals(localName1, "author"))
 					{
 						this.setAuthor(current.getInnerText());
 					}
-					else if (StringSupport.Equals(localName1, "company"))
+					else if (StringImpl.equals(localName1, "company"))
 					{
 						this.setCompany(current.getInnerText());
 					}
-					else if (StringSupport.Equals(localName1, "description"))
+					else if (StringImpl.equals(localName1, "description"))
 					{
 						this.setDescription(current.getInnerText());
 					}
-					else if (StringSupport.Equals(localName1, "comments"))
+					else if (StringImpl.equals(localName1, "comments"))
 					{
 						this.setComments(current.getInnerText());
 					}
-					else if (StringSupport.Equals(localName1, "metaInfo"))
+					else if (StringImpl.equals(localName1, "metaInfo"))
 					{
 						this.parseMetaInfo(current);
 					}
@@ -113,12 +114,12 @@ namespace MinoNex.DimAutomation.Impl
 
 		private void parseMetaInfo(IDimXmlNode node)
 		{
-			IEnumerator enumerator = node.children().GetEnumerator();
-			while (enumerator.MoveNext())
+			java.util.Enumeration enumerator = node.children();
+			while (enumerator.hasMoreElements())
 			{
-				IDimXmlNode current = (IDimXmlNode)enumerator.Current;
+				IDimXmlNode current = (IDimXmlNode)enumerator.nextElement();
 				string localName = current.getLocalName();
-				if (localName != null && StringSupport.Equals(localName, "metaTag"))
+				if (localName != null && StringImpl.equals(localName, "metaTag"))
 				{
 					IDimMetaInfo dimMetaInfoImpl = new DimMetaInfoImpl(base.getDimImpl(), this);
 					((DimMetaInfoImpl)dimMetaInfoImpl).parse(current);
@@ -137,6 +138,30 @@ namespace MinoNex.DimAutomation.Impl
 		public virtual string getName()
 		{
 			return this.name;
+		}
+
+		public virtual void setName(string name)
+		{
+			if (name == null || StringImpl.trim(name).Length == 0)
+			{
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "name" }));
+			}
+			this.name = name;
+		}
+
+		public virtual void setVersion(string major, string minor)
+		{
+			this.version = new DimVersionImpl(major, minor, this.getDimImpl(), this);
+		}
+
+		public virtual void setVersion(string major, string minor, string build)
+		{
+			this.version = new DimVersionImpl(major, minor, build, this.getDimImpl(), this);
+		}
+
+		public virtual void setVersion(string major, string minor, string build, string revision)
+		{
+			this.version = new DimVersionImpl(major, minor, build, revision, this.getDimImpl(), this);
 		}
 
 		public virtual IDimVersion getVersion()
@@ -184,6 +209,70 @@ namespace MinoNex.DimAutomation.Impl
 			return this.comments;
 		}
 
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+		public virtual IDimMetaInfo createMetaInfo(string name, string value)
+		{
+			return createMetaInfo(name, value, null);
+		}
+		
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
+		public virtual IDimMetaInfo createMetaInfo(string name, string value, string description)
+		{
+			try
+			{
+				if (name == null || com.ms.vjsharp.lang.StringImpl.trim(name).Length == 0)
+					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "name" }));
+				if (!DimUtils.isValidIdExpression(name))
+					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidIdExpression", new string[] { "name", name }));
+				if (value == null)
+					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "value" }));
+				DimMetaInfoImpl obj = new DimMetaInfoImpl(name, getDimImpl(), this);
+				obj.setValue(value);
+				obj.setDescription(description);
+				metaInfoCache.store(obj);
+				return obj;
+			}
+			catch (System.Exception e)
+			{
+				handleAsDuplicateKeyException(java.lang.Throwable.wrap(e));
+				return null;
+			}
+		}
+		
+		public virtual IDimMetaInfo getMetaInfo(string name)
+		{
+			return (IDimMetaInfo)metaInfoCache.retrieve(name);
+		}
+		
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+		public virtual void deleteMetaInfo(IDimMetaInfo metaInfo)
+		{
+			try
+			{
+				if (metaInfo != null)
+				{
+					if (!metaInfoCache.contains(metaInfo))
+						throw new DimException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "cache.deleteError.notOwner"));
+					((AbstractDimObject)metaInfo).validateDeletion();
+					metaInfoCache.remove(metaInfo);
+					((AbstractDimObject)metaInfo).delete();
+				}
+			}
+			catch (System.Exception e)
+			{
+				handleAsDimException(java.lang.Throwable.wrap(e));
+			}
+		}
+		
+		public virtual IDimMetaInfo[] getMetaInfos()
+		{
+			IDimMetaInfo[] result = new IDimMetaInfo[metaInfoCache.size()];
+			int index = 0;
+			for (java.util.Enumeration en = metaInfoCache.elements(); en.hasMoreElements(); )
+				result[index++] = (IDimMetaInfo)en.nextElement();
+			return result;
+		}
+		
 		public override void write(IDimXmlTextWriter writer)
 		{
 			writer.writeStartElement("name");
@@ -219,11 +308,11 @@ namespace MinoNex.DimAutomation.Impl
 			if (!this.metaInfoCache.isEmpty())
 			{
 				writer.writeStartElement("metaInfo");
-				IEnumerator enumerator = this.metaInfoCache.elements();
-				while (enumerator.MoveNext())
+				java.util.Enumeration enumerator = this.metaInfoCache.elements();
+				while (enumerator.hasMoreElements())
 				{
 					writer.writeStartElement("metaTag");
-					((DimMetaInfoImpl)enumerator.Current).write(writer);
+					((DimMetaInfoImpl)enumerator.nextElement()).write(writer);
 					writer.writeEndElement();
 				}
 				writer.writeEndElement();

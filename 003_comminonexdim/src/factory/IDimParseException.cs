@@ -1,0 +1,13 @@
+namespace com.minonex.dim.factory
+{
+	using System.Runtime.InteropServices;
+
+	/// <summary>
+	/// Marks the exception thrown when a DIM cannot be parsed.
+	/// </summary>
+	[com.ms.vjsharp.cor.JavaInterface]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	public interface IDimParseException : com.minonex.dim.IDimException
+	{
+	}
+}
