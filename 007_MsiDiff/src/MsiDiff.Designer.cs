@@ -140,6 +140,7 @@ namespace MsiDiff
 			// splitContainer1
 			// 
 			resources.ApplyResources(this.splitContainer1, "splitContainer1");
+			this.splitContainer1.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
 			this.splitContainer1.Name = "splitContainer1";
 			// 
 			// splitContainer1.Panel1
