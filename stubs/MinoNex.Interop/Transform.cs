@@ -210,8 +210,11 @@ namespace MinoNex.Interop.Msi
 			}
 		}
 
+		// A later transform's row replaces an earlier one's for the same cell, so the table shows their
+		// cumulative effect.
 		void AddTransformView(string table, string column, string row, string data, string current)
 		{
+			TransformExecute("DELETE FROM `_TransformView` WHERE `Table` = ? AND `Column` = ? AND `Row` " + (row == null ? "IS NULL" : "= ?"), new List<object> { table, column, row });
 			TransformExecute("INSERT INTO `_TransformView` (`Table`, `Column`, `Row`, `Data`, `Current`) VALUES (?, ?, ?, ?, ?) TEMPORARY",
 				new List<object> { table, column, row, data, current });
 		}
