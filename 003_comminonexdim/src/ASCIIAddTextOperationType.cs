@@ -6,13 +6,13 @@ namespace com.minonex.dim
 	[ClassInterface(ClassInterfaceType.AutoDispatch)]
 	public class ASCIIAddTextOperationType : com.minonex.dim.util.XmlLinkedStringConstant
 	{
-		public static com.minonex.dim.ASCIIAddTextOperationType ADD_LINE;
+		public static com.minonex.dim.ASCIIAddTextOperationType ADD_LINE = new com.minonex.dim.ASCIIAddTextOperationType("addLine");
 
-		public static com.minonex.dim.ASCIIAddTextOperationType ADD_TOKEN;
+		public static com.minonex.dim.ASCIIAddTextOperationType ADD_TOKEN = new com.minonex.dim.ASCIIAddTextOperationType("addToken");
 
-		public static com.minonex.dim.ASCIIAddTextOperationType ADD_COMMENT;
+		public static com.minonex.dim.ASCIIAddTextOperationType ADD_COMMENT = new com.minonex.dim.ASCIIAddTextOperationType("addComment");
 
-		public static com.minonex.dim.ASCIIAddTextOperationType ADD_COMMENT_LINE;
+		public static com.minonex.dim.ASCIIAddTextOperationType ADD_COMMENT_LINE = new com.minonex.dim.ASCIIAddTextOperationType("addCommentLine");
 
 		private ASCIIAddTextOperationType(System.String type) :
 			base(((System.String) type))

@@ -6,9 +6,9 @@ namespace com.minonex.dim
 	[ClassInterface(ClassInterfaceType.AutoDispatch)]
 	public class ASCIIDeleteTextOperationType : com.minonex.dim.util.XmlLinkedStringConstant
 	{
-		public static com.minonex.dim.ASCIIDeleteTextOperationType DELETE_LINE;
+		public static com.minonex.dim.ASCIIDeleteTextOperationType DELETE_LINE = new com.minonex.dim.ASCIIDeleteTextOperationType("deleteLine");
 
-		public static com.minonex.dim.ASCIIDeleteTextOperationType DELETE_TOKEN;
+		public static com.minonex.dim.ASCIIDeleteTextOperationType DELETE_TOKEN = new com.minonex.dim.ASCIIDeleteTextOperationType("deleteToken");
 
 		private ASCIIDeleteTextOperationType(System.String type) :
 			base(((System.String) type))

@@ -6,9 +6,9 @@ namespace com.minonex.dim
 	[ClassInterface(ClassInterfaceType.AutoDispatch)]
 	public class ASCIIReplaceTextOperationType : com.minonex.dim.util.XmlLinkedStringConstant
 	{
-		public static com.minonex.dim.ASCIIReplaceTextOperationType REPLACE_LINE;
+		public static com.minonex.dim.ASCIIReplaceTextOperationType REPLACE_LINE = new com.minonex.dim.ASCIIReplaceTextOperationType("replaceLine");
 
-		public static com.minonex.dim.ASCIIReplaceTextOperationType REPLACE_TOKEN;
+		public static com.minonex.dim.ASCIIReplaceTextOperationType REPLACE_TOKEN = new com.minonex.dim.ASCIIReplaceTextOperationType("replaceToken");
 
 		private ASCIIReplaceTextOperationType(System.String type) :
 			base(((System.String) type))

@@ -6,11 +6,11 @@ namespace com.minonex.dim
 	[ClassInterface(ClassInterfaceType.AutoDispatch)]
 	public class ASCIISearchOccurrenceFrequencyType : com.minonex.dim.util.XmlLinkedStringConstant
 	{
-		public static com.minonex.dim.ASCIISearchOccurrenceFrequencyType FIRST;
+		public static com.minonex.dim.ASCIISearchOccurrenceFrequencyType FIRST = new com.minonex.dim.ASCIISearchOccurrenceFrequencyType("first");
 
-		public static com.minonex.dim.ASCIISearchOccurrenceFrequencyType LAST;
+		public static com.minonex.dim.ASCIISearchOccurrenceFrequencyType LAST = new com.minonex.dim.ASCIISearchOccurrenceFrequencyType("last");
 
-		public static com.minonex.dim.ASCIISearchOccurrenceFrequencyType EVERY;
+		public static com.minonex.dim.ASCIISearchOccurrenceFrequencyType EVERY = new com.minonex.dim.ASCIISearchOccurrenceFrequencyType("every");
 
 		private ASCIISearchOccurrenceFrequencyType(System.String type) :
 			base(((System.String) type))

@@ -6,9 +6,9 @@ namespace com.minonex.dim
 	[ClassInterface(ClassInterfaceType.AutoDispatch)]
 	public class ConditionOperatorType : com.minonex.dim.util.XmlLinkedStringConstant
 	{
-		public static com.minonex.dim.ConditionOperatorType OR;
+		public static com.minonex.dim.ConditionOperatorType OR = new com.minonex.dim.ConditionOperatorType("or");
 
-		public static com.minonex.dim.ConditionOperatorType AND;
+		public static com.minonex.dim.ConditionOperatorType AND = new com.minonex.dim.ConditionOperatorType("and");
 
 		private ConditionOperatorType(System.String type) :
 			base(((System.String) type))

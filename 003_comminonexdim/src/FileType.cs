@@ -6,11 +6,11 @@ namespace com.minonex.dim
 	[ClassInterface(ClassInterfaceType.AutoDispatch)]
 	public class FileType : com.minonex.dim.util.XmlLinkedStringConstant
 	{
-		public static com.minonex.dim.FileType AUTOMATIC;
+		public static com.minonex.dim.FileType AUTOMATIC = new com.minonex.dim.FileType("automatic");
 
-		public static com.minonex.dim.FileType ASCII;
+		public static com.minonex.dim.FileType ASCII = new com.minonex.dim.FileType("ascii");
 
-		public static com.minonex.dim.FileType BINARY;
+		public static com.minonex.dim.FileType BINARY = new com.minonex.dim.FileType("binary");
 
 		private FileType(System.String type) :
 			base(((System.String) type))

@@ -6,13 +6,13 @@ namespace com.minonex.dim
 	[ClassInterface(ClassInterfaceType.AutoDispatch)]
 	public class IISAccessAuthenticationType : com.minonex.dim.util.XmlLinkedStringConstant
 	{
-		public static com.minonex.dim.IISAccessAuthenticationType NONE;
+		public static com.minonex.dim.IISAccessAuthenticationType NONE = new com.minonex.dim.IISAccessAuthenticationType("none");
 
-		public static com.minonex.dim.IISAccessAuthenticationType INTEGRATED_WINDOWS;
+		public static com.minonex.dim.IISAccessAuthenticationType INTEGRATED_WINDOWS = new com.minonex.dim.IISAccessAuthenticationType("integratedWindows");
 
-		public static com.minonex.dim.IISAccessAuthenticationType BASIC;
+		public static com.minonex.dim.IISAccessAuthenticationType BASIC = new com.minonex.dim.IISAccessAuthenticationType("basic");
 
-		public static com.minonex.dim.IISAccessAuthenticationType BASIC_AND_INTEGRATED_WINDOWS;
+		public static com.minonex.dim.IISAccessAuthenticationType BASIC_AND_INTEGRATED_WINDOWS = new com.minonex.dim.IISAccessAuthenticationType("basicAndIntegratedWindows");
 
 		private IISAccessAuthenticationType(System.String type) :
 			base(((System.String) type))

@@ -16,7 +16,7 @@ namespace com.minonex.dim.impl {
         private string name;
 
         [JavaFlags(26)]
-        private static SystemAccountScopeType DEFAULT_ACCOUNT_SCOPE_VALUE;
+        private static SystemAccountScopeType DEFAULT_ACCOUNT_SCOPE_VALUE = SystemAccountScopeType.LOCAL_MACHINE;
         
         private SystemAccountScopeType accountScopeType;
         

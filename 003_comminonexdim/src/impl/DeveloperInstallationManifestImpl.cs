@@ -63,7 +63,7 @@ namespace com.minonex.dim.impl {
             }
             if (uuid == (string) null || StringImpl.length(StringImpl.trim(uuid)) == 0) {
                 string key = "com.minonex.dim.i18n.DimResources";
-                string id = "parseError.missingChild";
+                string id = "parseError.missingAttribute";
                 string[] parms = new string[2];
                 (parms)[0] = node.getLocalName();
                 (parms)[1] = "uuid";

@@ -37,7 +37,7 @@ namespace com.minonex.dim.impl
 
 		public virtual bool idExists(string id, string errorContext)
 		{
-			return this.uniqueIdExists(id, "id");
+			return this.uniqueIdExists(id, errorContext);
 		}
 
 		[JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]

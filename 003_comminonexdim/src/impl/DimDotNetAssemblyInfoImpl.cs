@@ -6,7 +6,7 @@ namespace com.minonex.dim.impl{
 	[ComVisible(false), JavaFlags(32), JavaInterfaces("1;com/minonex/dim/IDimDotNetAssemblyInfo;")]
 	public class DimDotNetAssemblyInfoImpl:AbstractDimObject,IDimDotNetAssemblyInfo
 		{[JavaFlags(26)]
-		private static DotNetScanAtBuildType DEFAULT_SCAN_AT_BUILD_TYPE_VALUE;
+		private static DotNetScanAtBuildType DEFAULT_SCAN_AT_BUILD_TYPE_VALUE = DotNetScanAtBuildType.DEPENDENCIES_AND_PROPERTIES;
 		[JavaFlags(26)]
 		private static string DEFAULT_NAME_VALUE;
 		[JavaFlags(26)]

@@ -83,7 +83,7 @@ namespace com.minonex.dim.impl
 
 		public virtual bool refIdExists(String refId, String errorContext)
 		{
-			return this.uniqueIdExists(refId, "refId");
+			return this.uniqueIdExists(refId, errorContext);
 		}
 
 		[JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]

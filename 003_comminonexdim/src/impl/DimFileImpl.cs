@@ -24,7 +24,7 @@ namespace com.minonex.dim.impl
 		private static String DEFAULT_COMMENTS_VALUE;
 
 		[JavaFlags(26)]
-		private static COMRegistrationType DEFAULT_COM_REGISTRATION_VALUE;
+		private static COMRegistrationType DEFAULT_COM_REGISTRATION_VALUE = COMRegistrationType.NONE;
 
 		private String uuid;
 

@@ -16,12 +16,12 @@ namespace com.minonex.dim.impl
 		/// <summary>
 		/// Default execute permissions type.
 		/// </summary>
-		private static IISExecutePermissionsType DEFAULT_EXECUTE_PERMISSIONS_TYPE_VALUE;
+		private static IISExecutePermissionsType DEFAULT_EXECUTE_PERMISSIONS_TYPE_VALUE = IISExecutePermissionsType.SCRIPTS_ONLY;
 		
 		/// <summary>
 		/// Default application protection type.
 		/// </summary>
-		private static IISApplicationProtectionType DEFAULT_APPLICATION_PROTECTION_TYPE_VALUE;
+		private static IISApplicationProtectionType DEFAULT_APPLICATION_PROTECTION_TYPE_VALUE = IISApplicationProtectionType.MEDIUM;
 		
 		private IISExecutePermissionsType executePermissionsType;
 		private IISApplicationProtectionType appProtectionType;

@@ -15,7 +15,7 @@ namespace com.minonex.dim.impl
 		/// <summary>
 		/// Default code access authentication type.
 		/// </summary>
-		private static IISAccessAuthenticationType DEFAULT_ACCESS_AUTHENTICATION_TYPE_VALUE;
+		private static IISAccessAuthenticationType DEFAULT_ACCESS_AUTHENTICATION_TYPE_VALUE = IISAccessAuthenticationType.INTEGRATED_WINDOWS;
 		
 		/// <summary>
 		/// Default value of the "allow anonymous access" flag.

@@ -60,7 +60,7 @@ namespace com.minonex.dim.impl
 	    /// <param name="errorContext"> errorContext </param>
         public virtual bool idExists(String id, String errorContext)
         {
-            return uniqueIdExists(id, "id");
+            return uniqueIdExists(id, errorContext);
         }
 
         /// <summary>

@@ -70,7 +70,7 @@ namespace com.minonex.dim.impl
   /// <summary> Determines if a Platform has been created for the given id.</summary>
   public  virtual bool  idExists(System.String id, System.String errorContext)
   {
-   return this.uniqueIdExists(id, "id");
+   return this.uniqueIdExists(id, errorContext);
   }
   /// <summary> Creates a new <code>DimPlatformImpl</code> object using the
   /// specified unique identifier.

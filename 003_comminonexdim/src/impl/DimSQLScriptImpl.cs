@@ -10,7 +10,7 @@ public class DimSQLScriptImpl : AbstractDimObject, IDimSQLScript {
     /// <summary>
     /// Internal - do not use_
     /// </summary>
-    private static SQLScriptErrorHandlingType DEFAULT_ERROR_HANDLING_VALUE;
+    private static SQLScriptErrorHandlingType DEFAULT_ERROR_HANDLING_VALUE = SQLScriptErrorHandlingType.ABORT;
 
     /// <summary>
     /// Internal - do not use_

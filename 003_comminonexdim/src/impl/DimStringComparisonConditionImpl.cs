@@ -36,7 +36,7 @@ namespace com.minonex.dim.impl
 		public static System.String ELEMENT_NAME = "stringComparison";
 		private const bool DEFAULT_CASE_SENSITIVE_VALUE = false;
 		[JavaFlags(0x1A)]
-		private static StringComparisonOperatorType DEFAULT_OPERATOR_VALUE = null;
+		private static StringComparisonOperatorType DEFAULT_OPERATOR_VALUE = StringComparisonOperatorType.EQUAL;
 		private System.String sourceText;
 		private System.String compareText;
 		private bool caseSensitive;

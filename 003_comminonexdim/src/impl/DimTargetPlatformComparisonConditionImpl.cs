@@ -16,7 +16,7 @@ namespace com.minonex.dim.impl
         [JavaFlags(25)]
 		public static System.String ELEMENT_NAME;
         [JavaFlags(26)]
-		private static PlatformComparisonOperatorType DEFAULT_OPERATOR_VALUE;
+		private static PlatformComparisonOperatorType DEFAULT_OPERATOR_VALUE = PlatformComparisonOperatorType.EQUAL;
 		
 		private bool platformParsed;
 		private PlatformComparisonOperatorType operatorType;

@@ -10,10 +10,10 @@ namespace com.minonex.dim.impl
 	public class DimXmlAttributeUpdateImpl:AbstractDimObject, IDimXmlAttributeUpdate
 	{
 		[com.ms.vjsharp.cor.JavaFlags(0x1A)]
-		private static XmlAttributeUpdateOperationType DEFAULT_INSTALL_OPERATION_TYPE_VALUE;
+		private static XmlAttributeUpdateOperationType DEFAULT_INSTALL_OPERATION_TYPE_VALUE = XmlAttributeUpdateOperationType.CREATE;
 		
 		[com.ms.vjsharp.cor.JavaFlags(0x1A)]
-		private static XmlAttributeUpdateOperationType DEFAULT_UNINSTALL_OPERATION_TYPE_VALUE;
+		private static XmlAttributeUpdateOperationType DEFAULT_UNINSTALL_OPERATION_TYPE_VALUE = XmlAttributeUpdateOperationType.REMOVE;
 		
         private string name;
 		

@@ -56,7 +56,7 @@ namespace com.minonex.dim.impl
 					}
 				}
 				else
-					retVal = "\"" + resourceBundle + ", " + key + "\"";
+					retVal = "\"" + bundle + ", " + key + "\"";
 			}
 			
 			return (retVal == null) ? "" : retVal;

@@ -179,7 +179,7 @@ namespace com.minonex.dim.impl
 					string value = current.getValue();
 					if (value == null || StringImpl.trim(value).Length == 0)
 					{
-						string[] strArrays = new string[] { localName, "name" };
+						string[] strArrays = new string[] { node.getLocalName(), "name" };
 						throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", strArrays));
 					}
 					if (!this.defaultDocuments.ContainsKey(value))

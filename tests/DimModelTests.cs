@@ -1,0 +1,180 @@
+using System.IO;
+using System.Xml;
+using com.minonex.dim;
+using com.minonex.dim.factory;
+using com.minonex.dim.impl;
+using Xunit;
+
+namespace MinoNex.Tests
+{
+	// The DIM object model (003) as the factory drives it: create, store, load.
+	public class DimModelTests
+	{
+		const string Uuid = "0123456789ABCDEF0123456789ABCDEF";
+
+		// The factory's part over System.Xml, as 002's DimFactory/DimXmlTextWriterImpl/DimXmlNodeImpl do it.
+		class Factory : AbstractDimFactory
+		{
+			public override void validateDimInternal(string inputPath) { }
+
+			public override void storeDimInternal(DeveloperInstallationManifestImpl dim, string outputPath)
+			{
+				using (XmlTextWriter writer = new XmlTextWriter(outputPath, System.Text.Encoding.UTF8))
+				{
+					writer.Formatting = Formatting.Indented;
+					dim.write(new Writer(writer));
+				}
+			}
+
+			public override DeveloperInstallationManifestImpl loadDimInternal(string inputPath, bool validate)
+			{
+				XmlDocument document = new XmlDocument();
+				document.Load(inputPath);
+				return DeveloperInstallationManifestImpl.parse(new Node(document.DocumentElement));
+			}
+		}
+
+		class Writer : AbstractDimXmlTextWriter
+		{
+			readonly XmlTextWriter w;
+			public Writer(XmlTextWriter w) { this.w = w; }
+			public override void writeStartElementInternal(string localName) { w.WriteStartElement(localName); }
+			public override void writeAttributeStringInternal(string prefix, string localName, string ns, string value) { w.WriteAttributeString(prefix, localName, ns, value); }
+			public override void writeAttributeStringInternal(string localName, string ns, string value) { w.WriteAttributeString(localName, ns, value); }
+			public override void writeAttributeStringInternal(string localName, string value) { w.WriteAttributeString(localName, value); }
+			public override void writeStringInternal(string value) { w.WriteString(value); }
+			public override void writeEndElementInternal() { w.WriteEndElement(); }
+		}
+
+		class Node : IDimXmlNode, IDimXmlAttribute
+		{
+			readonly XmlNode n;
+			public Node(XmlNode n) { this.n = n; }
+			public string getLocalName() { return n.LocalName; }
+			public string getName() { return n.Name; }
+			public string getInnerText() { return n.InnerText; }
+			public string getValue() { return n.Value; }
+			public java.util.Enumeration attributes() { return Items(n.Attributes); }
+			public java.util.Enumeration children() { return Items(n.ChildNodes); }
+
+			static java.util.Enumeration Items(System.Collections.IEnumerable nodes)
+			{
+				java.util.Vector items = new java.util.Vector();
+				foreach (XmlNode node in nodes ?? new XmlNode[0])
+					items.addElement(new Node(node));
+				return items.elements();
+			}
+		}
+
+		static string Store(IDimFactory factory, IDeveloperInstallationManifest dim, string path)
+		{
+			factory.storeDim(dim, path);
+			return File.ReadAllText(path);
+		}
+
+		[Fact]
+		public void EveryKindOfObjectIsCreatedStoredAndLoadedBackEqual()
+		{
+			IDimFactory factory = new Factory();
+			IDeveloperInstallationManifest dim = factory.createDim(Uuid, "Example");
+			dim.getInfo().setVersion("1", "2", "3");
+			dim.getInfo().createMetaInfo("owner", "team", "who");
+			IDimLanguage en = dim.createLanguage("en", "English", "US", null);
+			IDimPlatform win = dim.createPlatform("win", PlatformOSType.WINDOWS, "6", "1", null, null, PlatformArchitectureType.X86, "Windows", null);
+			IDimConditionSet cs = dim.createConditionSet("cs", ConditionOperatorType.AND, "note");
+			cs.createTargetPathExistsCondition("c1", "C:/x");
+			cs.createTargetLanguageCondition("c2", en);
+			cs.createTargetPlatformComparisonCondition("c3", win);
+			cs.createStringComparisonCondition("c4", "a", "b");
+			dim.createDimDependency("dep", "FEDCBA9876543210FEDCBA9876543210").setMinimumDimVersion("1", "0");
+			dim.createBuildVariable("ROOT", "/src");
+			dim.createRuntimeVariable("RT", "1");
+			dim.createRuntimeVariable("GONE", "2");
+
+			IDimFileSystem fs = dim.getFileSystem();
+			IDimFileSet set = fs.createFileSet("11111111111111111111111111111111");
+			set.setTargetLocation("[INSTALLDIR]");
+			set.setConditionSet(cs);
+			set.addSupportedLanguage(en);
+			set.addSupportedPlatform(win);
+			IDimFile file = set.createFile("$(ROOT)/a.txt");
+			file.setRefId("a");
+			file.setVersion("1", "0");
+			file.addRegistryFreeCOMInfo();
+			file.getFileAttributes().setFileType(FileType.ASCII);
+			file.getFileAttributes().setUnixPermissions(420);
+			file.getFileAttributes().setWindowsPermissions(true, false, false, true, false);
+			set.createEmptyDirectory("logs");
+			set.createDynamicFileSource("$(ROOT)/lib").addInclusionFilterExpression("*.dll");
+			set.createUnixSymbolicLink("link", "a.txt", true);
+			fs.createDeviceDriver("$(ROOT)/d.inf");
+			fs.createDotNetAssembly("$(ROOT)/n.dll").getInstallerClassInfo().getInstallerClassArguments().createInstallArgument("arg", "1");
+			fs.createWindowsService("svc", "$(ROOT)/s.exe").addServiceDependency("other");
+			IDimFileTypeAssociation fta = fs.createFileTypeAssociationSet().createFileTypeAssociation("txt");
+			fta.setMIMEType("text/plain");
+			fta.setProgId("Example.Text", "{00000000-0000-0000-0000-000000000000}");
+			fta.createVerb("open", "Open", "1", "%1");
+			IDimASCIIFileUpdateSequence seq = fs.createASCIIFileUpdateSet(file).getInstallSequence();
+			seq.createSearchTextAction().addToken("key");
+			seq.createAddTextAction().addTextItem("line");
+			seq.createDeleteTextAction("old");
+			seq.createReplaceTextAction("from").addNewTextItem("to");
+			fs.createXmlFileUpdateSet("web.config").createXmlElementUpdate("/configuration").createXmlAttributeUpdate("a", "b");
+			dim.getWindowsRegistry().createWindowsRegistryDataSet("$(ROOT)/r.reg");
+			dim.getEnvironment().createEnvironmentVariableSet().createEnvironmentVariable("PATH", "/bin", EnvironmentVariableType.SYSTEM, EnvironmentVariableOperationType.APPEND);
+			IDimSecurityUpdateSet sec = dim.getSecurity().createSecurityUpdateSet();
+			IDimGroupAccount group = sec.createGroupAccount("staff");
+			group.setAuthority(".");
+			group.addMember("bob");
+			IDimUserAccount user = sec.createUserAccount("bob");
+			user.setAuthority(".");
+			user.addWindowsLSAPrivilege(WindowsLSAPrivilegeType.SERVICE_LOGON_RIGHT);
+			sec.createWindowsLSAPrivilegeUpdate("upd", WindowsLSAPrivilegeUpdateOperationType.ADD_PRIVILEGES).setAuthority(".");
+			dim.getDatabaseServers().createSQLScriptSet().createSQLScript("$(ROOT)/s.sql").createReplaceTextOperation("r1", "x", "y");
+			IDimIISVirtualDirectory vdir = dim.getWebServers().createIISVirtualDirectorySet().createIISVirtualDirectory("app", "[INSTALLDIR]");
+			vdir.addDefaultDocument("index.html");
+			vdir.getApplicationInfo().createApplicationMapping(".x", "x.exe");
+			vdir.getSecurityInfo().setAccountForAnonymousAccess("guest", "pw");
+
+			Assert.Same(en, dim.getLanguage("en"));
+			Assert.Same(file, fs.getFileByRefID("a"));
+			Assert.Equal(4, dim.getConditionSet("cs").getConditions().Length);
+			Assert.Equal(new[] { "en" }, System.Array.ConvertAll(set.getSupportedLanguages(), l => l.getId()));
+			Assert.Equal("/src/a.txt", dim.resolveRelativePath(file.getSourcePath()).Replace('\\', '/'));
+			dim.deleteRuntimeVariable(dim.getRuntimeVariable("GONE"));
+			Assert.Null(dim.getRuntimeVariable("GONE"));
+
+			string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+			Directory.CreateDirectory(dir);
+			try
+			{
+				string xml = Store(factory, dim, Path.Combine(dir, "a.xml"));
+				Assert.DoesNotContain("GONE", xml);
+				IDeveloperInstallationManifest loaded = factory.loadDim(Path.Combine(dir, "a.xml"), false);
+				Assert.Equal(xml, Store(factory, loaded, Path.Combine(dir, "b.xml")));
+			}
+			finally
+			{
+				Directory.Delete(dir, true);
+			}
+		}
+
+		[Fact]
+		public void IdsAreCheckedAndReferencedObjectsAreNotDeleted()
+		{
+			IDeveloperInstallationManifest dim = new Factory().createDim(Uuid, "Example");
+			IDimLanguage en = dim.createLanguage("en", "English", null, null);
+			Assert.Throws<DuplicateKeyException>(() => dim.createLanguage("en", "Again", null, null));
+			Assert.IsType<DuplicateKeyException>(dim.getLastError());
+			IDimLanguage de = dim.createLanguage("de", "German", null, null);
+			Assert.Throws<DuplicateKeyException>(() => de.setId("en"));
+			Assert.Same(en, dim.getLanguage("en"));
+			Assert.Throws<java.lang.IllegalArgumentException>(() => dim.createPlatform("1win", PlatformOSType.WINDOWS));
+			dim.getFileSystem().createFileSet().addSupportedLanguage(en);
+			Assert.Throws<OpenReferenceException>(() => dim.deleteLanguage(en));
+			Assert.Same(en, dim.getLanguage("en"));
+			dim.deleteLanguage(de);
+			Assert.Null(dim.getLanguage("de"));
+		}
+	}
+}
