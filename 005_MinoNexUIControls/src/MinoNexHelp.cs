@@ -12,7 +12,7 @@ namespace MinoNex.UI.Controls
 	using System.Reflection;
 	using System.ComponentModel;
     using System.IO;
-	using MinoNex.Interop;
+	using MinoNex.Interop.Msi;
 
     [Description("Provide a simple interface to showing help for the MSI Tools collection")]
 	public partial class MinoNexHelp : Component

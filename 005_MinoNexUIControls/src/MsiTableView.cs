@@ -13,6 +13,7 @@ namespace MinoNex.UI.Controls
 	using System.Windows.Forms;
 	using System.ComponentModel;
 	using MinoNex.Interop;
+	using Msi = MinoNex.Interop.Msi;
 
 	[DesignerCategory("code")]
 	public class MsiTableView : DataGridView
@@ -83,7 +84,7 @@ namespace MinoNex.UI.Controls
 			{
 				args.IncludeRow = true;
 				args.Record = rec;
-				for (int i = 0; i < rec.FieldCount; i++)
+				for (int i = 0; i < args.CellStyles.Length; i++)
 					args.CellStyles[i] = null;
 
 				OnRowLoaded(args);
