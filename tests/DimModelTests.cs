@@ -141,6 +141,7 @@ namespace MinoNex.Tests
 			Assert.Equal(4, dim.getConditionSet("cs").getConditions().Length);
 			Assert.Equal(new[] { "en" }, System.Array.ConvertAll(set.getSupportedLanguages(), l => l.getId()));
 			Assert.Equal("/src/a.txt", dim.resolveRelativePath(file.getSourcePath()).Replace('\\', '/'));
+			Assert.Equal("$(ROOT)/sub/b.txt", dim.generateRelativePath("/src/sub/b.txt", false, null));
 			dim.deleteRuntimeVariable(dim.getRuntimeVariable("GONE"));
 			Assert.Null(dim.getRuntimeVariable("GONE"));
 

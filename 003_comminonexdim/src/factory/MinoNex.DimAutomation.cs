@@ -193,6 +193,10 @@ namespace com.minonex.dim.factory
 				validationMessages.Add(System.Convert.ToString(com.minonex.dim.factory.AbstractDimFactory.formatValidationMessage(lineNumber, linePosition, msg, severity)));
 			}
 			
+			// handles one message of a schema validation
+			[JavaFlags(1028)]
+			public abstract void  onValidationEvent(object sender, System.Xml.Schema.ValidationEventArgs args);
+			
 			[JavaFlags(4)]
 			public virtual bool hasErrorOccurred()
 			{
