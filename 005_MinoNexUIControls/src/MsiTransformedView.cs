@@ -20,6 +20,11 @@ namespace MinoNex.UI.Controls
             {
                 LoadAddedTableInfo();
             }
+            else
+            {
+                ColumnNames = new string[0];
+                ColumnTypes = new string[0];
+            }
         }
 
         public MsiTransformedView(int keyColumns, IView tableView)
@@ -223,6 +228,7 @@ namespace MinoNex.UI.Controls
 
         public IEnumerator<IRecord> GetEnumerator()
         {
+            ColumnNames = GetColumnNames();
             if (TableView != null)
             {
                 using (IEnumerator<IRecord> enumerator = TableView.GetEnumerator())
@@ -346,7 +352,7 @@ namespace MinoNex.UI.Controls
 
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
         {
-            throw new NotImplementedException();
+            return GetEnumerator();
         }
 
         #endregion
