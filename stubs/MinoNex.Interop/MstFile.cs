@@ -216,15 +216,14 @@ namespace MinoNex.Interop.Msi
 
 		// Reads a transform. columnsOf gives a table's columns in the database the transform is read
 		// against (empty when it has none); the transform's own _Columns rows are laid over them.
-		public static List<MstTable> Read(string path, Func<string, List<MstColumn>> columnsOf, out int codepage)
+		public static List<MstTable> Read(string path, Func<string, List<MstColumn>> columnsOf)
 		{
 			using (RootStorage root = RootStorage.OpenRead(path))
 			{
 				byte[] pool = ReadAll(root, EncodeName("_StringPool", true)) ?? new byte[0];
 				byte[] data = ReadAll(root, EncodeName("_StringData", true)) ?? new byte[0];
 				int stringSize = pool.Length > 4 && (pool[3] & 0x80) != 0 ? 3 : 2;
-				codepage = pool.Length >= 4 ? ReadInt(pool, 0, 4) & 0x7FFFFFFF : 0;
-				Encoding encoding = TextEncoding(codepage);
+				Encoding encoding = TextEncoding(pool.Length >= 4 ? ReadInt(pool, 0, 4) & 0x7FFFFFFF : 0);
 				List<string> strings = new List<string> { null };
 				for (int i = 4, offset = 0; i + 4 <= pool.Length; i += 4)
 				{

@@ -16,8 +16,7 @@ namespace MinoNex.Interop.Msi
 	{
 		public void ApplyTransform(string file, TransformError errors)
 		{
-			int codepage;
-			List<MstTable> tables = MstFile.Read(file, TransformColumns, out codepage);
+			List<MstTable> tables = MstFile.Read(file, TransformColumns);
 			bool view = (errors & TransformError.ViewTransform) != 0;
 			List<string> existing = TransformTables();
 			if (view && !existing.Contains("_TransformView"))
@@ -76,7 +75,7 @@ namespace MinoNex.Interop.Msi
 			foreach (MstRow row in tables[1].Rows)
 			{
 				string table = (string)row.Values[0];
-				if (row.Mask == 0 || (!view && created.Contains(table)))
+				if (row.Mask == 0 || (!view && created.Contains(table)) || (existing.Contains(table) && (int)row.Values[1] <= TransformColumns(table).Count))
 				{
 					continue;
 				}
