@@ -125,6 +125,7 @@ namespace MsiDiff
 				if (e.MsiError!=MsiImportError.TableUnknownTable)
 					throw;
 			}
+			TableList.Items.Remove("_TransformView");
 		}
 
 		void UpdateCommands()
