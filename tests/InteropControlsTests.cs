@@ -58,5 +58,19 @@ namespace MinoNex.Tests
 				Assert.Empty(dialog.Folders);
 			}
 		}
+
+		[Fact]
+		public void OpeningAMissingFileOrANonDatabase_ThrowsOpenFailed()
+		{
+			string folder = MsiTestData.NewFolder();
+			string text = Path.Combine(folder, "text.msi");
+			File.WriteAllText(text, "not a database");
+			foreach (string path in new[] { Path.Combine(folder, "missing.msi"), text })
+			{
+				// MsiDiff's first step retries in patch mode, then gives up.
+				MsiException e = Assert.Throws<MsiException>(() => new MsiDiff.BaseDatabaseTransform(path).ApplyTo(null));
+				Assert.Equal(Error.OpenFailed, e.MsiError);
+			}
+		}
 	}
 }
