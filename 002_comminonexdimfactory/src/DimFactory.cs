@@ -90,7 +90,8 @@ namespace com.minonex.dim.factory {
 				
 				// wrap the reader in a validating reader
 				XmlValidatingReader vr = new XmlValidatingReader(xr);
-				vr.XmlResolver = null;
+				// the validator takes the schema from Schemas only while it has a resolver: give it one that resolves nothing
+				vr.XmlResolver = new System.Xml.Resolvers.XmlPreloadedResolver(System.Xml.Resolvers.XmlKnownDtds.None);
 				
 				if (validationHandler != null) {
 					ValidationEventHandler handler = new ValidationEventHandler(validationHandler.onValidationEvent);

@@ -1,0 +1,111 @@
+using System.IO;
+using com.minonex.dim;
+using com.minonex.dim.cominterop;
+using com.minonex.dim.factory;
+using Xunit;
+
+namespace MinoNex.Tests
+{
+	public class DimFactoryTests
+	{
+		const string Uuid = "0123456789abcdef0123456789abcdef";
+
+		static string TempPath(string name)
+		{
+			string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+			Directory.CreateDirectory(dir);
+			return Path.Combine(dir, name);
+		}
+
+		// a manifest with a file set holding one file, stored to a temporary file
+		static string StoreExample(IDimFactory factory)
+		{
+			IDeveloperInstallationManifest dim = factory.createDim(Uuid, "Example");
+			IDimFileSet fileSet = dim.getFileSystem().createFileSet("11111111111111111111111111111111");
+			fileSet.setTargetLocation("[INSTALLDIR]");
+			fileSet.createFile("22222222222222222222222222222222", "$(SRC)/bin/app.exe");
+			string path = TempPath("example.xml");
+			factory.storeDim(dim, path);
+			return path;
+		}
+
+		[Fact]
+		public void CreateStoreAndLoadBack()
+		{
+			IDimFactory factory = new DimFactory();
+			string path = StoreExample(factory);
+
+			IDeveloperInstallationManifest loaded = factory.loadDim(path, true);
+			Assert.Equal(Uuid, loaded.getUuid());
+			Assert.Equal("Example", loaded.getInfo().getName());
+			IDimFileSet[] fileSets = loaded.getFileSystem().getFileSets();
+			Assert.Single(fileSets);
+			Assert.Equal("[INSTALLDIR]", fileSets[0].getTargetLocation());
+			Assert.Equal("$(SRC)/bin/app.exe", Assert.Single(fileSets[0].getFiles()).getSourcePath());
+		}
+
+		[Fact]
+		public void ValidateDimTellsSchemaErrorsWithLineAndColumn()
+		{
+			IDimFactory factory = new DimFactory();
+			string path = StoreExample(factory);
+			IDimValidationResult valid = factory.validateDim(path);
+			Assert.True(valid.isValid());
+			Assert.Equal(0, valid.getValidationMessageCount());
+
+			string[] lines = File.ReadAllLines(path);
+			Assert.Contains("<name>Example</name>", lines[3]);
+			lines[3] = lines[3].Replace("<name>Example</name>", "<title>Example</title>");
+			File.WriteAllLines(path, lines);
+			IDimValidationResult invalid = factory.validateDim(path);
+			Assert.False(invalid.isValid());
+			Assert.StartsWith("Error at line 4, column 6: ", invalid.getValidationMessages()[0]);
+			Assert.Contains("title", invalid.getValidationMessages()[0]);
+
+			DimValidationException ex = Assert.Throws<DimValidationException>(() => factory.loadDim(path, true));
+			Assert.Equal("The DIM is not valid.", ex.getMessage());
+			Assert.Same(ex, factory.getLastError());
+		}
+
+		[Fact]
+		public void LoadingAnotherRootGivesParseException()
+		{
+			string path = TempPath("other.xml");
+			File.WriteAllText(path, "<Other/>");
+			IDimFactory factory = new DimFactory();
+			DimParseException ex = Assert.Throws<DimParseException>(() => factory.loadDim(path, false));
+			Assert.Equal("The root element <Other> is not a DIM root element <DIM>.", ex.getMessage());
+			Assert.Same(ex, factory.getLastError());
+		}
+
+		[Fact]
+		public void LoadingMissingFileGivesParseException()
+		{
+			string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "missing.xml");
+			IDimFactory factory = new DimFactory();
+			DimParseException ex = Assert.Throws<DimParseException>(() => factory.loadDim(path, false));
+			Assert.Equal("The file \"" + path + "\" does not exist.", ex.getMessage());
+			Assert.Same(ex, factory.getLastError());
+		}
+
+		[Fact]
+		public void ResolveRelativePathOfLoadedDim()
+		{
+			IDimFactory factory = new DimFactory();
+			string path = StoreExample(factory);
+			IDeveloperInstallationManifest loaded = factory.loadDim(path, false);
+			string sourcePath = loaded.getFileSystem().getFileSets()[0].getFiles()[0].getSourcePath();
+
+			string resolved = loaded.resolveRelativePath(sourcePath, new string[] { "SRC" }, new string[] { "build" });
+			Assert.Equal(Path.Combine(Path.GetDirectoryName(path), "build", "bin", "app.exe"), resolved);
+		}
+
+		[Fact]
+		public void ConstantFactoryGivesModelConstant()
+		{
+			IDimConstantFactory constants = new DimConstantFactory();
+			Assert.NotNull(FileType.ASCII);
+			Assert.Same(FileType.ASCII, constants.getFileTypeFactory().getASCIIType());
+		}
+	}
+}
