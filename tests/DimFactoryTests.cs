@@ -89,6 +89,27 @@ namespace MinoNex.Tests
 		}
 
 		[Fact]
+		public void LoadingMalformedXmlGivesParseExceptionNamingTheXmlError()
+		{
+			string path = TempPath("bad.xml");
+			File.WriteAllText(path, "<DIM uuid=\"x\"");
+			IDimFactory factory = new DimFactory();
+			DimParseException ex = Assert.Throws<DimParseException>(() => factory.loadDim(path, false));
+			Assert.StartsWith("Unexpected error System.Xml.XmlException: ", ex.getMessage());
+			Assert.Contains("Unexpected end of file", factory.getLastError().getMessage());
+		}
+
+		[Fact]
+		public void StoringWithoutUuidGivesWriteException()
+		{
+			IDimFactory factory = new DimFactory();
+			IDeveloperInstallationManifest dim = factory.createDim("Nameless");
+			DimWriteException ex = Assert.Throws<DimWriteException>(() => factory.storeDim(dim, TempPath("nameless.xml")));
+			Assert.Equal("The required attribute \"uuid\" has no value.", ex.getMessage());
+			Assert.Same(ex, factory.getLastError());
+		}
+
+		[Fact]
 		public void ResolveRelativePathOfLoadedDim()
 		{
 			IDimFactory factory = new DimFactory();
