@@ -45,6 +45,15 @@ namespace MinoNex.Tests
 		}
 
 		[Fact]
+		public void LoadingSkipsComments()
+		{
+			IDimFactory factory = new DimFactory();
+			string path = StoreExample(factory);
+			File.WriteAllText(path, File.ReadAllText(path).Replace("<DIMInfo>", "<!-- info --><DIMInfo><!-- name -->"));
+			Assert.Equal("Example", factory.loadDim(path, true).getInfo().getName());
+		}
+
+		[Fact]
 		public void ValidateDimTellsSchemaErrorsWithLineAndColumn()
 		{
 			IDimFactory factory = new DimFactory();

@@ -50,10 +50,11 @@ namespace com.minonex.dim.factory {
 		}
 		
 		/// <returns> an enumeration containing instances of DimXmlNode 
-		/// that correspond to the child XmlNode List of this node.
+		/// that correspond to the child elements of this node (comments and
+		/// processing instructions are not part of the DIM).
 		/// </returns>
 		public virtual Enumeration children() {
-			return new DimXmlNodeEnumeration(node.ChildNodes);
+			return new DimXmlNodeEnumeration(node.SelectNodes("*"));
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(32772)]
