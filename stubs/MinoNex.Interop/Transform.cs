@@ -14,12 +14,16 @@ namespace MinoNex.Interop.Msi
 {
 	public partial class Database
 	{
+		// Set while a view transform adds to the _TransformView of an earlier one.
+		bool cumulativeView;
+
 		public void ApplyTransform(string file, TransformError errors)
 		{
 			List<MstTable> tables = MstFile.Read(file, TransformColumns);
 			bool view = (errors & TransformError.ViewTransform) != 0;
 			List<string> existing = TransformTables();
-			if (view && !existing.Contains("_TransformView"))
+			cumulativeView = existing.Contains("_TransformView");
+			if (view && !cumulativeView)
 			{
 				TransformExecute("CREATE TABLE `_TransformView` (`Table` CHAR(0) NOT NULL, `Column` CHAR(0) NOT NULL, `Row` CHAR(0), `Data` CHAR(0), `Current` CHAR(0) PRIMARY KEY `Table`, `Column`, `Row`) HOLD");
 			}
@@ -213,7 +217,10 @@ namespace MinoNex.Interop.Msi
 		// cumulative effect.
 		void AddTransformView(string table, string column, string row, string data, string current)
 		{
-			TransformExecute("DELETE FROM `_TransformView` WHERE `Table` = ? AND `Column` = ? AND `Row` " + (row == null ? "IS NULL" : "= ?"), new List<object> { table, column, row });
+			if (cumulativeView)
+			{
+				TransformExecute("DELETE FROM `_TransformView` WHERE `Table` = ? AND `Column` = ? AND `Row` " + (row == null ? "IS NULL" : "= ?"), new List<object> { table, column, row });
+			}
 			TransformExecute("INSERT INTO `_TransformView` (`Table`, `Column`, `Row`, `Data`, `Current`) VALUES (?, ?, ?, ?, ?) TEMPORARY",
 				new List<object> { table, column, row, data, current });
 		}
