@@ -1,5 +1,4 @@
 using System.IO;
-using System.Xml;
 using com.minonex.dim;
 using com.minonex.dim.factory;
 using com.minonex.dim.impl;
@@ -12,60 +11,6 @@ namespace MinoNex.Tests
 	{
 		const string Uuid = "0123456789ABCDEF0123456789ABCDEF";
 
-		// The factory's part over System.Xml, as 002's DimFactory/DimXmlTextWriterImpl/DimXmlNodeImpl do it.
-		class Factory : AbstractDimFactory
-		{
-			public override void validateDimInternal(string inputPath) { }
-
-			public override void storeDimInternal(DeveloperInstallationManifestImpl dim, string outputPath)
-			{
-				using (XmlTextWriter writer = new XmlTextWriter(outputPath, System.Text.Encoding.UTF8))
-				{
-					writer.Formatting = Formatting.Indented;
-					dim.write(new Writer(writer));
-				}
-			}
-
-			public override DeveloperInstallationManifestImpl loadDimInternal(string inputPath, bool validate)
-			{
-				XmlDocument document = new XmlDocument();
-				document.Load(inputPath);
-				return DeveloperInstallationManifestImpl.parse(new Node(document.DocumentElement));
-			}
-		}
-
-		class Writer : AbstractDimXmlTextWriter
-		{
-			readonly XmlTextWriter w;
-			public Writer(XmlTextWriter w) { this.w = w; }
-			public override void writeStartElementInternal(string localName) { w.WriteStartElement(localName); }
-			public override void writeAttributeStringInternal(string prefix, string localName, string ns, string value) { w.WriteAttributeString(prefix, localName, ns, value); }
-			public override void writeAttributeStringInternal(string localName, string ns, string value) { w.WriteAttributeString(localName, ns, value); }
-			public override void writeAttributeStringInternal(string localName, string value) { w.WriteAttributeString(localName, value); }
-			public override void writeStringInternal(string value) { w.WriteString(value); }
-			public override void writeEndElementInternal() { w.WriteEndElement(); }
-		}
-
-		class Node : IDimXmlNode, IDimXmlAttribute
-		{
-			readonly XmlNode n;
-			public Node(XmlNode n) { this.n = n; }
-			public string getLocalName() { return n.LocalName; }
-			public string getName() { return n.Name; }
-			public string getInnerText() { return n.InnerText; }
-			public string getValue() { return n.Value; }
-			public java.util.Enumeration attributes() { return Items(n.Attributes); }
-			public java.util.Enumeration children() { return Items(n.ChildNodes); }
-
-			static java.util.Enumeration Items(System.Collections.IEnumerable nodes)
-			{
-				java.util.Vector items = new java.util.Vector();
-				foreach (XmlNode node in nodes ?? new XmlNode[0])
-					items.addElement(new Node(node));
-				return items.elements();
-			}
-		}
-
 		static string Store(IDimFactory factory, IDeveloperInstallationManifest dim, string path)
 		{
 			factory.storeDim(dim, path);
@@ -75,7 +20,7 @@ namespace MinoNex.Tests
 		[Fact]
 		public void EveryKindOfObjectIsCreatedStoredAndLoadedBackEqual()
 		{
-			IDimFactory factory = new Factory();
+			IDimFactory factory = new DimFactory();
 			IDeveloperInstallationManifest dim = factory.createDim(Uuid, "Example");
 			dim.getInfo().setVersion("1", "2", "3");
 			dim.getInfo().createMetaInfo("owner", "team", "who");
@@ -151,7 +96,7 @@ namespace MinoNex.Tests
 			{
 				string xml = Store(factory, dim, Path.Combine(dir, "a.xml"));
 				Assert.DoesNotContain("GONE", xml);
-				IDeveloperInstallationManifest loaded = factory.loadDim(Path.Combine(dir, "a.xml"), false);
+				IDeveloperInstallationManifest loaded = factory.loadDim(Path.Combine(dir, "a.xml"), true);
 				Assert.Equal(xml, Store(factory, loaded, Path.Combine(dir, "b.xml")));
 			}
 			finally
@@ -163,7 +108,7 @@ namespace MinoNex.Tests
 		[Fact]
 		public void IdsAreCheckedAndReferencedObjectsAreNotDeleted()
 		{
-			IDeveloperInstallationManifest dim = new Factory().createDim(Uuid, "Example");
+			IDeveloperInstallationManifest dim = new DimFactory().createDim(Uuid, "Example");
 			IDimLanguage en = dim.createLanguage("en", "English", null, null);
 			Assert.Throws<DuplicateKeyException>(() => dim.createLanguage("en", "Again", null, null));
 			Assert.IsType<DuplicateKeyException>(dim.getLastError());
