@@ -127,7 +127,7 @@ namespace MinoNex.Interop.Msi
 			{
 				using (View select = OpenView("SELECT * FROM `" + table.Name + "`" + where))
 				{
-					select.Execute(TransformRecord(keyValues));
+					select.Execute(TransformRecord(keyValues, new List<string>()));
 					current = select.Fetch();
 				}
 			}
@@ -227,13 +227,25 @@ namespace MinoNex.Interop.Msi
 
 		void TransformExecute(string sql, List<object> values = null)
 		{
-			using (View view = OpenView(sql))
+			List<string> files = new List<string>();
+			try
 			{
-				view.Execute(values == null ? null : TransformRecord(values));
+				using (View view = OpenView(sql))
+				{
+					view.Execute(values == null ? null : TransformRecord(values, files));
+				}
+			}
+			finally
+			{
+				foreach (string file in files)
+				{
+					File.Delete(file);
+				}
 			}
 		}
 
-		static Record TransformRecord(List<object> values)
+		// A binary value goes in through a temporary file, added to files.
+		static Record TransformRecord(List<object> values, List<string> files)
 		{
 			Record record = new Record(values.Count);
 			for (int i = 0; i < values.Count; i++)
@@ -249,6 +261,7 @@ namespace MinoNex.Interop.Msi
 				else if (values[i] is byte[])
 				{
 					string temp = Path.GetTempFileName();
+					files.Add(temp);
 					File.WriteAllBytes(temp, (byte[])values[i]);
 					record.SetStream(i + 1, temp);
 				}
