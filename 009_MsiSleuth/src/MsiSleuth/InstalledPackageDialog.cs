@@ -8,7 +8,7 @@
 namespace MsiSleuth
 {
     using MinoNex.Interop.Msi;
-    using MsiSleuth.Properties;
+    using global::MsiSleuth.Properties;
     using System;
     using System.Collections;
     using System.ComponentModel;
@@ -147,7 +147,7 @@ namespace MsiSleuth
                     // A product whose details can't be read still appears, with an empty path, so
                     // selecting it leaves OK disabled.
                     this.PackageList.Items.Add(new ListViewItem(new string[] { 
-					    MsiSleuth.Properties.Resources.ErrorReadingProductInformation,
+					    global::MsiSleuth.Properties.Resources.ErrorReadingProductInformation,
 					    product,
 					    "",
 					    product

@@ -439,7 +439,7 @@ namespace MsiSleuth
 			List<TreeNode> list = new List<TreeNode>();
 			try
 			{
-				using (View view = db.OpenView(string.Format("SELECT * FROM {0}", table)))
+				using (var view = db.OpenView(string.Format("SELECT * FROM {0}", table)))
 				{
 					foreach (Record record in view)
 						list.Add(new TreeNode(record.GetString(1)));
@@ -568,7 +568,14 @@ namespace MsiSleuth
 			TablePropertyGrid.SelectedObject = PopulateInfo(e.Node);
 			// Every object except the package summary is shown with all its grid items expanded.
 			if (!(TablePropertyGrid.SelectedObject is MsiPackageInfo))
-				TablePropertyGrid.ExpandAllGridItems();
+				try
+				{
+					TablePropertyGrid.ExpandAllGridItems();
+				}
+				catch (TargetInvocationException)
+				{
+					// Mono's grid lets a getter's exception out here, where .NET's shows it as the value.
+				}
 		}
 
 		private void systemPoliciesToolStripMenuItem_Click(object sender, EventArgs e)

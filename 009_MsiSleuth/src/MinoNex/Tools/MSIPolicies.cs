@@ -16,7 +16,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using MinoNex.Interop;
+using MinoNex.Interop.Msi;
 using MsiSleuth.Properties;
 
 namespace MinoNex.Tools
@@ -246,8 +246,7 @@ namespace MinoNex.Tools
             foreach (string policy in _changedKeys.Keys)
             {
                 // Both collections come from a parameterless NameValueCollection, whose key lookup
-                // ignores case, so a key stored as "DisableRollBack" and one looked up as
-                // "DisableRollback" refer to the same entry.
+                // ignores case.
                 if (_changedKeys[policy] != _policies[policy])
                 {
                     changedPolicies++;
@@ -267,13 +266,13 @@ namespace MinoNex.Tools
         {
             // CreateSubKey opens the key, or creates it if it does not exist yet, with write
             // access to the whole subtree.
-            RegistryKey rKey = Registry.LocalMachine
+            RegistryKey rKey = (this is MSI2UserPolicies ? Registry.CurrentUser : Registry.LocalMachine)
                                   .CreateSubKey(POLICY_KEY_PATH, RegistryKeyPermissionCheck.ReadWriteSubTree);
             foreach (string policy in _changedKeys.Keys)
             {
                 if (_changedKeys[policy] == _policies[policy])
                 {
-                    return;
+                    continue;
                 }
                 int regValue = 0;
                 // Values that parse as integers are stored as REG_DWORD; anything else, such as a
@@ -757,9 +756,7 @@ namespace MinoNex.Tools
             }
             set
             {
-                // The stored key differs from the getter's key only in letter case, and the
-                // case-insensitive NameValueCollection treats the two as one entry.
-                _changedKeys["DisableRollBack"] = value;
+                _changedKeys["DisableRollback"] = value;
             }
         }
         [Description("If this policy value is set to 1, the installer ignores products that are registered as per-user.")]
@@ -871,9 +868,7 @@ namespace MinoNex.Tools
             }
             set
             {
-                // This key also differs from its property name only in case, so the getter still
-                // finds the edit.
-                _changedKeys["MaxpatchCacheSize"] = value;
+                _changedKeys["MaxPatchCacheSize"] = value;
             }
         }
         [Description("If this policy value is set to 1, users are not prompted when scripts use installer automation within a Web page.")]
