@@ -41,7 +41,14 @@ namespace MsiGrep
         /// </summary>
         private DataGridViewCellStyle MatchingCell = new DataGridViewCellStyle();
 
-		public Search()
+		public Search() : this(Environment.GetCommandLineArgs())
+		{
+		}
+
+		/// <summary>
+		/// Takes the command line as Environment.GetCommandLineArgs gives it, program path first.
+		/// </summary>
+		internal Search(string[] commandline)
 		{
 			InitializeComponent();
 			
@@ -54,7 +61,7 @@ namespace MsiGrep
 			LoadSettings();
 
 			// process the commandline
-			List<string> commandlist = new List<string>(Environment.GetCommandLineArgs());
+			List<string> commandlist = new List<string>(commandline);
 			// Element 0 is the program path; removing it leaves only the user's arguments.
 			commandlist.RemoveAt(0);
 
@@ -75,7 +82,7 @@ namespace MsiGrep
 					{
 						this.findColumn.Text = command.Substring(8);
 					}
-					else if (command.ToLower() == "/i" && !this.CaseInsensitive)
+					else if (command.ToLower() == "/i")
 					{
 							// note that the GUI doesn't expose this
 							this.CaseInsensitive = true;
@@ -117,6 +124,8 @@ namespace MsiGrep
 					}
 				}
 
+				// A folder named by several arguments is searched once.
+				folders = new List<string>(System.Linq.Enumerable.Distinct(folders));
 				if (0 < folders.Count)
 				{
 					// The folder list is kept twice: joined with semicolons for display, and as an
@@ -362,6 +371,15 @@ namespace MsiGrep
 				return;
 			}
 
+			// Each searched entry joins its box's history, which SaveSettings keeps.
+			foreach (TextBox box in new TextBox[] { this.findText, this.findTable, this.findColumn, this.findFiles })
+			{
+				if (0 < box.Text.Length && !box.AutoCompleteCustomSource.Contains(box.Text))
+				{
+					box.AutoCompleteCustomSource.Add(box.Text);
+				}
+			}
+
 			// The view shown for the previous match is disposed before the grid is cleared.
 			if (this.TableView.TableView is System.IDisposable)
 			{
@@ -375,6 +393,7 @@ namespace MsiGrep
 			// File patterns are findFiles split on ';', so "*.msi;*.msm" gives two patterns and
 			// empty text gives one empty entry.
 			this.CurrentSearch = new Searcher(this.findText.Text, this.findTable.Text, this.findColumn.Text, this.findFolders.Tag as string[], this.findFiles.Text.Split(';'), this.SearchOption);
+			this.CurrentSearch.CaseInsensitive = this.CaseInsensitive;
 			// Handlers are attached before the thread starts, so SearchStarted reaches the form.
 			this.CurrentSearch.SearchStarted += new EventHandler(this.currentSearch_SearchStarted);
 			this.CurrentSearch.MatchFound += new Searcher.MatchFoundHandler(this.currentSearch_MatchFound);
@@ -401,6 +420,12 @@ namespace MsiGrep
 
 		private void currentSearch_StatusMessage(object sender, StatusMessageArgs e)
 		{
+			if (this.InvokeRequired)
+			{
+				this.BeginInvoke(new Searcher.StatusMessageHandler(this.currentSearch_StatusMessage), sender, e);
+				return;
+			}
+
 			// Shows the text that Searcher.OnStatusMessage formatted.
 			this.StatusLabel.Text = e.Message;
 		}
