@@ -9,6 +9,9 @@ using OpenMcdf;
 using Xunit;
 using R = MsiDiff.Properties.Resources;
 
+// libmsi is not safe to use from two threads at once, so no two test classes run in parallel.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace MinoNex.Tests
 {
 	public class MsiDiffTests
