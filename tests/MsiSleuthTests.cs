@@ -59,7 +59,7 @@ namespace MinoNex.Tests
 			return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
 		}
 
-		// Runs action; each form it opens goes in turn to the next handler, from a timer inside that form's loop.
+		// Runs action; each form it opens on this thread goes in turn to the next handler, from a timer inside that form's loop.
 		static void WithDialogs(Action action, params Action<Form>[] handlers)
 		{
 			HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
@@ -69,7 +69,7 @@ namespace MinoNex.Tests
 				timer.Interval = 200;
 				timer.Tick += delegate
 				{
-					Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !seen.Contains(f));
+					Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !f.InvokeRequired && !seen.Contains(f));
 					if (form != null && next < handlers.Length)
 					{
 						seen.Add(form);
@@ -167,6 +167,8 @@ namespace MinoNex.Tests
 			string xml = Path.Combine(Path.GetDirectoryName(path), "p.sleuth.xml");
 			using (Sleuth sleuth = new Sleuth())
 			{
+				// As under Application.Run, the worker's progress comes back through the form's message loop.
+				System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 				sleuth.Show();
 				Call(sleuth, "OpenPackage", path);
 				ProgressBar progress = Field<ProgressBar>(sleuth, "progressBar1");
