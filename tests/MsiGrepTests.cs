@@ -122,7 +122,7 @@ namespace MinoNex.Tests
 		}
 
 		[Fact]
-		public void Form_CommandLineSearch_GroupsRowsByFile_ShowsTheSelectedRow_KeepsSettings()
+		public void Form_CommandLineSearch_GroupsRowsByFile_ShowsAndCopiesTheSelectedRow_KeepsSettings()
 		{
 			string folder = Folder();
 			using (Search form = new Search(new[] { "MsiGrep.exe", "/i", "needle", "/table:Property", "/column:Value", "/r", folder }))
@@ -139,6 +139,8 @@ namespace MinoNex.Tests
 				Assert.Equal(1, grid.Rows.Count);
 				Assert.Equal(Color.Yellow, grid.Rows[0].Cells["Value"].Style.BackColor);
 				Assert.NotEqual(Color.Yellow, grid.Rows[0].Cells["Property"].Style.BackColor);
+				form.GetType().GetMethod("copyToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+				Assert.Contains("Needle App", Clipboard.GetText());
 				form.Close();
 			}
 
