@@ -73,6 +73,10 @@ namespace MinoNex.Interop.Msi
 		// Int32.MinValue for a null field.
 		public int GetInteger(int field)
 		{
+			if (IsNull(field))
+			{
+				return Int32.MinValue;
+			}
 			return Native.libmsi_record_get_int(Pointer, (uint)field);
 		}
 
