@@ -59,27 +59,46 @@ namespace MinoNex.Tests
 			return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
 		}
 
-		// Runs action; each form it opens on this thread goes in turn to the next handler, from a timer inside that form's loop.
+		// Runs action; each form it opens on this thread goes in turn to the next handler, from a timer inside that
+		// form's loop. A form that its handler fails on, or that no handler is left for, is closed; after 30 seconds
+		// every form still open is closed, so a test fails instead of waiting for ever.
 		static void WithDialogs(Action action, params Action<Form>[] handlers)
 		{
-			HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+			HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>()), seen = new HashSet<Form>(before);
+			List<string> errors = new List<string>();
+			DateTime deadline = DateTime.Now.AddSeconds(30);
 			int next = 0;
 			using (Timer timer = new Timer())
 			{
 				timer.Interval = 200;
 				timer.Tick += delegate
 				{
-					Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !f.InvokeRequired && !seen.Contains(f));
-					if (form != null && next < handlers.Length)
+					List<Form> open = Application.OpenForms.Cast<Form>().Where(f => f.Visible && !f.InvokeRequired).ToList();
+					if (DateTime.Now > deadline)
 					{
-						seen.Add(form);
-						handlers[next++](form);
+						errors.Add("timed out");
+						open.Where(f => !before.Contains(f)).Reverse().ToList().ForEach(f => f.Close());
+						return;
+					}
+					Form form = open.LastOrDefault(f => !seen.Contains(f));
+					if (form == null)
+						return;
+					seen.Add(form);
+					try
+					{
+						handlers[next](form);
+						next++;
+					}
+					catch (Exception e)
+					{
+						errors.Add(form.Text + ": " + e.Message);
+						form.Close();
 					}
 				};
 				timer.Start();
 				action();
 			}
-			Assert.Equal(handlers.Length, next);
+			Assert.True(handlers.Length == next && errors.Count == 0, string.Join("; ", errors));
 		}
 
 		static IEnumerable<Control> All(Control control)
@@ -91,7 +110,8 @@ namespace MinoNex.Tests
 		static void ChooseFile(Form dialog, string path)
 		{
 			All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-			All(dialog).OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+			Button accept = All(dialog).OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save");
+			dialog.BeginInvoke(new Action(accept.PerformClick));
 		}
 
 		static IEnumerable<string> Texts(TreeNodeCollection nodes)
@@ -167,19 +187,29 @@ namespace MinoNex.Tests
 			string xml = Path.Combine(Path.GetDirectoryName(path), "p.sleuth.xml");
 			using (Sleuth sleuth = new Sleuth())
 			{
-				// As under Application.Run, the worker's progress comes back through the form's message loop.
-				System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+				// Mono's file dialog falls back to the desktop folder when the one it used last is gone.
+				Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
 				sleuth.Show();
 				Call(sleuth, "OpenPackage", path);
 				ProgressBar progress = Field<ProgressBar>(sleuth, "progressBar1");
-				WithDialogs(() => Call(sleuth, "saveToXMLToolStripMenuItem_Click", null, EventArgs.Empty), f => ChooseFile(f, xml));
-				Assert.True(progress.Visible);
-				for (int i = 0; i < 100 && progress.Visible; i++)
+				// As under Application.Run, the worker's progress comes back through the form's message loop.
+				System.Threading.SynchronizationContext previous = System.Threading.SynchronizationContext.Current;
+				System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+				try
 				{
-					Application.DoEvents();
-					System.Threading.Thread.Sleep(50);
+					WithDialogs(() => Call(sleuth, "saveToXMLToolStripMenuItem_Click", null, EventArgs.Empty), f => ChooseFile(f, xml));
+					Assert.True(progress.Visible);
+					for (int i = 0; i < 100 && progress.Visible; i++)
+					{
+						Application.DoEvents();
+						System.Threading.Thread.Sleep(50);
+					}
+					Assert.False(progress.Visible);
 				}
-				Assert.False(progress.Visible);
+				finally
+				{
+					System.Threading.SynchronizationContext.SetSynchronizationContext(previous);
+				}
 
 				WithDialogs(() => Call(sleuth, "loadFromXMLToolStripMenuItem_Click", null, EventArgs.Empty), f => ChooseFile(f, xml));
 				TreeNodeCollection nodes = sleuth.TableList.Nodes;
