@@ -172,6 +172,8 @@ namespace MsiSleuth
             resources.ApplyResources(this.ComponentCodeTextBox, "ComponentCodeTextBox");
             this.ComponentCodeTextBox.Leave += new System.EventHandler(this.ComponentCodeTextBox_Leave);
             this.ComponentCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ComponentCodeTextBox_KeyDown);
+            // Mono's menu takes the Enter key down in a drop-down opened by the mouse; the key up still arrives.
+            this.ComponentCodeTextBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.ComponentCodeTextBox_KeyDown);
             this.ComponentCodeTextBox.Enter += new System.EventHandler(this.ComponentCodeTextBox_Enter);
             this.ComponentCodeTextBox.MouseEnter += new System.EventHandler(this.ComponentCodeTextBox_Enter);
             // 
