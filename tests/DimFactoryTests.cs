@@ -12,9 +12,7 @@ namespace MinoNex.Tests
 
 		static string TempPath(string name)
 		{
-			string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-			Directory.CreateDirectory(dir);
-			return Path.Combine(dir, name);
+			return Path.Combine(MsiTestData.NewFolder(), name);
 		}
 
 		// a manifest with a file set holding one file, stored to a temporary file

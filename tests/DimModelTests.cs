@@ -90,8 +90,7 @@ namespace MinoNex.Tests
 			dim.deleteRuntimeVariable(dim.getRuntimeVariable("GONE"));
 			Assert.Null(dim.getRuntimeVariable("GONE"));
 
-			string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-			Directory.CreateDirectory(dir);
+			string dir = MsiTestData.NewFolder();
 			try
 			{
 				string xml = Store(factory, dim, Path.Combine(dir, "a.xml"));

@@ -34,8 +34,7 @@ namespace MinoNex.Tests
 		// A task that builds a small project: the engine stand-in (IsWiBuild.dll) is beside the tests.
 		static MinoNexTask NewTask(LogEngine log, out string dir)
 		{
-			dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-			Directory.CreateDirectory(dir);
+			dir = MsiTestData.NewFolder();
 			File.WriteAllText(Path.Combine(dir, "a.txt"), "a");
 			File.WriteAllText(Path.Combine(dir, "app.exe"), "app");
 			File.WriteAllLines(Path.Combine(dir, "p.prj"), new[] {
