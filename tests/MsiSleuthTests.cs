@@ -161,6 +161,9 @@ namespace MinoNex.Tests
 					f => { first = f.Controls.OfType<DataGridView>().Single().Rows[0].Cells[0].Value; f.Close(); });
 				Assert.Equal("Main", first);
 
+				// Once shown, the tree moves a cleared selection to a sibling under Mono.
+				sleuth.Show();
+				sleuth.TableList.SelectedNode = nodes[0];
 				Call(sleuth, "closePackageToolStripMenuItem_Click", null, EventArgs.Empty);
 				Assert.Empty(nodes);
 				Assert.Equal(R.AppName, sleuth.Text);
@@ -266,9 +269,21 @@ namespace MinoNex.Tests
 				{
 					ToolStripTextBox box = Field<ToolStripTextBox>(sleuth, "ComponentCodeTextBox");
 					Assert.Equal(R.ComponentCode, box.Text);
+					// In the open menu Enter is an input key of the box and its drop-down, so Mono's menu leaves it to the box.
+					sleuth.Show();
+					ToolStripMenuItem file = Field<ToolStripMenuItem>(sleuth, "fileToolStripMenuItem"), open = Field<ToolStripMenuItem>(sleuth, "openComponentItem");
+					file.ShowDropDown();
+					open.ShowDropDown();
+					foreach (Control control in new Control[] { box.TextBox, open.DropDown })
+					{
+						PreviewKeyDownEventArgs enter = new PreviewKeyDownEventArgs(Keys.Enter);
+						Call(control, "OnPreviewKeyDown", enter);
+						Assert.True(enter.IsInputKey);
+					}
 					box.Text = Component;
 					WithDialogs(() => Call(sleuth, "ComponentCodeTextBox_KeyDown", box, new KeyEventArgs(Keys.Enter)), f =>
 					{
+						Assert.False(file.DropDown.Visible);
 						All(f).OfType<ListView>().Single().Items.Cast<ListViewItem>().First(i => i.Text == "Sleuth Client").Selected = true;
 						((Button)f.AcceptButton).PerformClick();
 					});
@@ -317,7 +332,7 @@ namespace MinoNex.Tests
 		}
 
 		[Fact]
-		public void UserPoliciesCommitToCurrentUser()
+		public void UserPolicyEditsSurviveALookAtTheDefaultsAndCommitToCurrentUser()
 		{
 			try
 			{
@@ -330,8 +345,16 @@ namespace MinoNex.Tests
 						f =>
 						{
 							policies = f;
-							object shown = Field<object>(f, "_msiPoliciesObject");
+							ComboBox display = Field<ComboBox>(f, "policyDisplay");
+							PropertyGrid grid = Field<PropertyGrid>(f, "policyGrid");
+							object shown = grid.SelectedObject;
 							shown.GetType().GetProperty("DisableMedia").SetValue(shown, "1");
+							// Mono's combo may report the Default Policies choice twice.
+							display.SelectedIndex = 1;
+							Call(f, "policyDisplay_SelectedIndexChanged", null, null);
+							display.SelectedIndex = 0;
+							Assert.Same(shown, grid.SelectedObject);
+							shown.GetType().GetProperty("AlwaysInstallElevated").SetValue(shown, "1");
 							Call(f, "policyGrid_PropertyValueChanged", null, null);
 							canCommit = Field<Button>(f, "commitChanges").Enabled;
 							f.BeginInvoke(new Action(() => Call(f, "commitChanges_Click", null, EventArgs.Empty)));
@@ -347,14 +370,15 @@ namespace MinoNex.Tests
 					Assert.Equal(R.AppName + " - " + R.UserPoliciesCaption, policies.Text);
 				}
 				using (RegistryKey key = Registry.CurrentUser.OpenSubKey(Policies))
-					Assert.Equal(1, key.GetValue("DisableMedia"));
+					Assert.Equal(new object[] { 1, 1 }, new[] { key.GetValue("DisableMedia"), key.GetValue("AlwaysInstallElevated") });
 				using (RegistryKey key = Registry.LocalMachine.OpenSubKey(Policies))
 					Assert.True(key == null || key.GetValue("DisableMedia") == null);
 			}
 			finally
 			{
 				using (RegistryKey key = Registry.CurrentUser.CreateSubKey(Policies))
-					key.DeleteValue("DisableMedia", false);
+					foreach (string name in key.GetValueNames())
+						key.DeleteValue(name);
 			}
 		}
 

@@ -172,8 +172,6 @@ namespace MsiSleuth
             resources.ApplyResources(this.ComponentCodeTextBox, "ComponentCodeTextBox");
             this.ComponentCodeTextBox.Leave += new System.EventHandler(this.ComponentCodeTextBox_Leave);
             this.ComponentCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ComponentCodeTextBox_KeyDown);
-            // Mono's menu takes the Enter key down in a drop-down opened by the mouse; the key up still arrives.
-            this.ComponentCodeTextBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.ComponentCodeTextBox_KeyDown);
             this.ComponentCodeTextBox.Enter += new System.EventHandler(this.ComponentCodeTextBox_Enter);
             this.ComponentCodeTextBox.MouseEnter += new System.EventHandler(this.ComponentCodeTextBox_Enter);
             // 
@@ -338,6 +336,10 @@ namespace MsiSleuth
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
+			// Under Mono the open menu takes Enter's key down before the box does; as an input key it reaches KeyDown.
+			PreviewKeyDownEventHandler enterIsInput = delegate(object sender, PreviewKeyDownEventArgs e) { e.IsInputKey |= e.KeyCode == Keys.Enter; };
+			openComponentItem.DropDown.PreviewKeyDown += enterIsInput;
+			ComponentCodeTextBox.TextBox.PreviewKeyDown += enterIsInput;
 			// Reading Handle forces the native window to exist now, so SetInternalUI receives a
 			// real window handle before the form is shown.
 			MsiUiHandle = this.Handle;
@@ -419,7 +421,7 @@ namespace MsiSleuth
 					return new MsiPackageInfo(db, packagePath);
 				}
 			}
-			else
+			else if (!string.IsNullOrEmpty(packagePath))
 			{
 				// construct xpath
 				string xpath = "/MsiSleuth/" + node.FullPath.Replace('\\', '/');
@@ -604,6 +606,8 @@ namespace MsiSleuth
 			{
 				InstalledPackageDialog ipd = new InstalledPackageDialog();
 				ipd.ComponentCode = ComponentCodeTextBox.Text;
+				// Mono leaves the menu open over a dialog, and the menu keeps the keyboard.
+				fileToolStripMenuItem.HideDropDown();
 				try
 				{
 					// The result is discarded; the call is there because it throws MsiException

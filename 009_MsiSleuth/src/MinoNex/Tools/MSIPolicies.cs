@@ -115,15 +115,17 @@ namespace MinoNex.Tools
                 // Policies after a commit reads fresh values from the registry.
                 if (_previousCustomProperties != null) {
                     policyGrid.SelectedObject = _previousCustomProperties;
+                    _msiPoliciesObject = _previousCustomProperties;
                     _previousCustomProperties = null;
                     return;
                 }
             }
             else {
                 pt = PolicyTypes.DefaultPolicyValues;
-                // The saved object is only replaced when the grid holds something, so a null
-                // selection never overwrites edits that were already saved.
-                if (policyGrid.SelectedObject != null) {
+                // The saved object is only replaced when the grid holds something and nothing is
+                // saved yet, so neither a null selection nor a repeated Default Policies event
+                // overwrites edits that were already saved.
+                if (policyGrid.SelectedObject != null && _previousCustomProperties == null) {
                     _previousCustomProperties = policyGrid.SelectedObject;
                 }
             }
