@@ -22,8 +22,6 @@ namespace com.minonex.dim
      * </blockquote>
      * <p>
      * ... is invalid.</p>
-     * <code>OWNER_FULL_ACCESS</code>, <code>GROUP_FULL_ACCESS</code>, <code>WORLD_FULL_ACCESS</code> and
-     * <code>FULL_ACCESS</code> are shortcuts for common combinations.
      * @version 1.0
      */
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]

@@ -13,6 +13,11 @@ namespace com.minonex.dim.impl
 	{
 		private const int DEFAULT_MODE_VALUE = 0;
 
+		/*
+		 * <code>OWNER_FULL_ACCESS</code>, <code>GROUP_FULL_ACCESS</code>, <code>WORLD_FULL_ACCESS</code> and
+		 * <code>FULL_ACCESS</code> are shortcuts for common combinations.
+		 */
+
 		/** Readable to the file owner. */
 		public const int OWNER_READABLE = 1;
 		/** Writeable to the file owner. */
