@@ -45,8 +45,6 @@ namespace com.minonex.dim.impl
 		}
 		
 		
-		/// <returns> uuid 
-		/// </returns>
 		public override void  parse(IDimXmlNode node)
 		{
 			System.String uuid = null;
@@ -94,6 +92,8 @@ namespace com.minonex.dim.impl
 			this.name = name;
 		}
 		
+		/// <returns> uuid 
+		/// </returns>
 		public virtual System.String getUuid()
 		{
 			return uuid;

@@ -108,12 +108,6 @@ namespace com.minonex.dim.impl
 			return unixPermissions;
 		}
 		
-		/// <summary> Sets the *nix file permissions for this file.
-		/// 
-		/// </summary>
-		/// <param name="unixPermissions">the *nix file permissions for this file.
-		/// 
-		/// </param>
 		public virtual void  setUnixPermissions(int mode)
 		{
 			setUnixPermissions(new DimUnixPermissionsImpl(mode, getDimImpl(), this));
@@ -124,6 +118,12 @@ namespace com.minonex.dim.impl
 			setWindowsPermissions(new DimWindowsPermissionsImpl(isReadOnly, isHidden, isSystem, isVital, isArchive, getDimImpl(), this));
 		}
 		
+		/// <summary> Sets the *nix file permissions for this file.
+		/// 
+		/// </summary>
+		/// <param name="unixPermissions">the *nix file permissions for this file.
+		/// 
+		/// </param>
 		public virtual void  setUnixPermissions(IDimUnixPermissions unixPermissions)
 		{
 			if (unixPermissions == null)

@@ -121,11 +121,6 @@ namespace com.minonex.dim.impl
 		}
 		
 		
-		/// <summary>
-		/// Accessor method for the execute permissions type.
-		/// </summary>
-		///
-		/// <returns>Returns the executePermissionsType.</returns>
 		public virtual void  setExecutePermissionsType(IISExecutePermissionsType executePermissionsType)
 		{
 			if (executePermissionsType == null)
@@ -140,6 +135,11 @@ namespace com.minonex.dim.impl
 			this.appProtectionType = appProtectionType;
 		}
 		
+		/// <summary>
+		/// Accessor method for the execute permissions type.
+		/// </summary>
+		///
+		/// <returns>Returns the executePermissionsType.</returns>
 		virtual public IISExecutePermissionsType getExecutePermissionsType()
 		{
 			return executePermissionsType;

@@ -149,11 +149,6 @@ namespace com.minonex.dim.impl
 		}
 		
 		
-		/// <summary>
-		/// Accessor method for the user account to use for anonymous code access.
-		/// </summary>
-		///
-		/// <returns>Returns the userAccount.</returns>
 		public virtual void  setAccessAuthenticationType(IISAccessAuthenticationType authenticationType)
 		{
 			if (authenticationType == null)
@@ -180,6 +175,11 @@ namespace com.minonex.dim.impl
 			userAccount = null;
 		}
 		
+		/// <summary>
+		/// Accessor method for the user account to use for anonymous code access.
+		/// </summary>
+		///
+		/// <returns>Returns the userAccount.</returns>
 		virtual public IDimIISUserAccount getAccountForAnonymousAccess()
 		{
 			return userAccount;

@@ -51,11 +51,6 @@ namespace com.minonex.dim.impl
 		}
 		
 		
-		/// <summary>
-		/// Accessor method for the file path.
-		/// </summary>
-		///
-		/// <returns>Returns the filePath.</returns>
 		public override void  parse(IDimXmlNode node)
 		{
 			String filePath = null;
@@ -98,6 +93,11 @@ namespace com.minonex.dim.impl
 			this.iconIndex = iconIndex;
 		}
 		
+		/// <summary>
+		/// Accessor method for the file path.
+		/// </summary>
+		///
+		/// <returns>Returns the filePath.</returns>
 		virtual public String getFilePath()
 		{
 			return filePath;

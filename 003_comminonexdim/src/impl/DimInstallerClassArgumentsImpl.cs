@@ -173,15 +173,6 @@ namespace com.minonex.dim.impl
 			}
 		}
 
-        /// <summary>
-		/// Deletes the argument.
-		/// </summary>
-		/// <param name="argument">
-		/// The argument which should be deleted.
-		/// </param>
-		/// <exception cref="DimException">
-		/// If the element is still referenced by other objects.
-		/// </exception>
 		private IDimInstallerClassArgument createInstallerClassArgumentInternal(String name, String value, InstallerClassArgumentCache argumentCache)
 		{
 			return createInstallerClassArgumentInternal(name, value, null, argumentCache);
@@ -278,6 +269,15 @@ namespace com.minonex.dim.impl
 			return getInstallerClassArgumentsInternal(rollbackArguments);
 		}
 
+        /// <summary>
+		/// Deletes the argument.
+		/// </summary>
+		/// <param name="argument">
+		/// The argument which should be deleted.
+		/// </param>
+		/// <exception cref="DimException">
+		/// If the element is still referenced by other objects.
+		/// </exception>
 		private void deleteInstallerClassArgumentInternal(IDimInstallerClassArgument argument, InstallerClassArgumentCache argumentCache)
 		{
 			if(argument != null)

@@ -147,11 +147,6 @@ public class DimSQLScriptImpl : AbstractDimObject, IDimSQLScript {
     } //configureObject
 
     /// <summary>
-    /// Parse the script operations
-    /// </summary>
-    /// <param name="node">script operations node</param>
-    /// <exception cref="com.minonex.dim.factory.DimParseException"></exception>
-    /// <summary>
     /// Parse the Dim node
     /// </summary>
     /// <param name="node">script node</param>
@@ -234,6 +229,11 @@ public class DimSQLScriptImpl : AbstractDimObject, IDimSQLScript {
         }
     } //deleteAllReplaceTextOperations
 
+    /// <summary>
+    /// Parse the script operations
+    /// </summary>
+    /// <param name="node">script operations node</param>
+    /// <exception cref="com.minonex.dim.factory.DimParseException"></exception>
     private void parseScriptOperations(com.minonex.dim.factory.IDimXmlNode node) /* throws com.minonex.dim.factory.DimParseException */ {
         java.util.Enumeration enumeration = node.children();
         while (enumeration.hasMoreElements()) {

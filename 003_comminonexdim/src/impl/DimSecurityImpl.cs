@@ -74,10 +74,6 @@ public class DimSecurityImpl : AbstractDimConfigurableEntity, IDimSecurity {
         return updateSets;
     }
 
-    /// <summary>
-    /// Indicates if the DimObject requires writing
-    /// </summary>
-    /// <returns>true if write is required, false otherwise</returns>
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
     public virtual IDimSecurityUpdateSet createSecurityUpdateSet()
     {
@@ -114,6 +110,10 @@ public class DimSecurityImpl : AbstractDimConfigurableEntity, IDimSecurity {
         return (IDimSecurityUpdateSet[])getConfigurationSets(this.updateSetCache, new IDimSecurityUpdateSet[this.updateSetCache.size()]);
     }
 
+    /// <summary>
+    /// Indicates if the DimObject requires writing
+    /// </summary>
+    /// <returns>true if write is required, false otherwise</returns>
     public override bool shouldWrite() {
         return !this.updateSetCache.isEmpty();
     }

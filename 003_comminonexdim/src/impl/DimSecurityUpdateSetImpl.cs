@@ -133,9 +133,6 @@ public class DimSecurityUpdateSetImpl : AbstractDimConfigurationSet, IDimSecurit
         this.removeAssociatedFileInternal();
     } //delete
 
-    /// <summary>
-    /// get the File associated with this business rule block
-    /// </summary>
     public virtual void setAssociatedFile(IDimFile file)
     {
         if (file == null)
@@ -156,6 +153,9 @@ public class DimSecurityUpdateSetImpl : AbstractDimConfigurationSet, IDimSecurit
         removeAssociatedFileInternal();
     }
 
+    /// <summary>
+    /// get the File associated with this business rule block
+    /// </summary>
     private IDimFile getAssociatedFileInternal() {
         if (this.associatedFile==null) {
             IDimFile[] files = this.getFileCache().getReferencedFiles(this);
