@@ -75,6 +75,18 @@ namespace MinoNex.Tests
 		}
 
 		[Fact]
+		public void ValidateDimRequiresTheConditionSetOperator()
+		{
+			IDimFactory factory = new DimFactory();
+			IDeveloperInstallationManifest dim = factory.createDim(Uuid, "Example");
+			dim.createConditionSet("cs", ConditionOperatorType.AND);
+			string path = TempPath("conditions.xml");
+			factory.storeDim(dim, path);
+			File.WriteAllText(path, File.ReadAllText(path).Replace(" operator=\"and\"", ""));
+			Assert.False(factory.validateDim(path).isValid());
+		}
+
+		[Fact]
 		public void LoadingAnotherRootGivesParseException()
 		{
 			string path = TempPath("other.xml");
