@@ -8,9 +8,6 @@ namespace MinoNex.Interop.Msi
 	{
 		ReadOnly = 0,
 		Transact = 1,
-		Direct = 2,
-		Create = 3,
-		CreateDirect = 4,
 		PatchFile = 16
 	}
 
@@ -31,7 +28,6 @@ namespace MinoNex.Interop.Msi
 		NoMoreItems = 259,
 		NotFound = 1168,
 		UnknownProduct = 1605,
-		UnknownFeature = 1606,
 		UnknownComponent = 1607,
 		UnknownProperty = 1608,
 		BadQuerySyntax = 1615,
@@ -57,7 +53,6 @@ namespace MinoNex.Interop.Msi
 	[Flags]
 	public enum TransformError
 	{
-		None = 0,
 		AddExistingRow = 0x1,
 		DeleteMissingRow = 0x2,
 		AddExistingTable = 0x4,
@@ -76,58 +71,24 @@ namespace MinoNex.Interop.Msi
 
 	public enum ModifyMode
 	{
-		Seek = -1,
-		Refresh = 0,
-		Insert = 1,
-		Update = 2,
-		Assign = 3,
-		Replace = 4,
-		Merge = 5,
-		Delete = 6,
-		InsertTemporary = 7,
-		Validate = 8,
-		ValidateNew = 9,
-		ValidateField = 10,
-		ValidateDelete = 11
 	}
 
 	public enum InstallState
 	{
-		NotUsed = -7,
-		BadConfig = -6,
-		Incomplete = -5,
-		SourceAbsent = -4,
-		MoreData = -3,
-		InvalidArg = -2,
 		Unknown = -1,
-		Broken = 0,
-		Advertised = 1,
-		Removed = 1,
-		Absent = 2,
-		Local = 3,
-		Source = 4,
 		Default = 5
 	}
 
 	[Flags]
 	public enum InstallUiLevel
 	{
-		NoChange = 0,
-		Default = 1,
 		None = 2,
 		Basic = 3,
-		Reduced = 4,
-		Full = 5,
-		HideCancel = 0x20,
-		ProgressOnly = 0x40,
-		EndDialog = 0x80,
 		SourceResOnly = 0x100
 	}
 
 	public enum InstallContext
 	{
-		USERMANAGED = 1,
-		USERUNMANAGED = 2,
 		MACHINE = 4
 	}
 
@@ -135,10 +96,7 @@ namespace MinoNex.Interop.Msi
 	public enum SourceListOption
 	{
 		PRODUCT = 0,
-		NETWORK = 1,
-		URL = 2,
-		MEDIA = 4,
-		PATCH = 0x40000000
+		NETWORK = 1
 	}
 
 	public enum SignatureOption
