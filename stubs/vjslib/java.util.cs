@@ -18,18 +18,9 @@ namespace java.util
 
 	public class MissingResourceException : java.lang.RuntimeException
 	{
-		private readonly string className;
-		private readonly string key;
-
 		public MissingResourceException(string message, string className, string key) : base(message)
 		{
-			this.className = className;
-			this.key = key;
 		}
-
-		public string getClassName() { return className; }
-
-		public string getKey() { return key; }
 	}
 
 	// enumerates a snapshot of a list
