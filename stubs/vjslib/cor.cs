@@ -1,5 +1,5 @@
 // Stand-in for the J# runtime (vjslib): the metadata attributes of com.ms.vjsharp.cor that the
-// decompiled J# code carries. Nothing reflects on them; they only have to accept the arguments written.
+// J# code carries. Nothing reflects on them; they only have to accept the arguments written.
 using System;
 
 namespace com.ms.vjsharp.cor
