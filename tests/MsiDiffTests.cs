@@ -78,6 +78,16 @@ namespace MinoNex.Tests
 			return transform;
 		}
 
+		// A transform from a database with a Directory table to one that adds a column to Directory and a table Notes.
+		static string AddingTransform(string folder)
+		{
+			string directory = "Directory\tDirectory_Parent\tDefaultDir";
+			return Transform(new string[] {
+				MsiTestData.CreateDatabase(Path.Combine(folder, "c.msi"), Property, directory + "\ns72\tS72\tl255\nDirectory\tDirectory\nTARGETDIR\t\tSourceDir\n"),
+				MsiTestData.CreateDatabase(Path.Combine(folder, "d.msi"), Property, directory + "\tNote\ns72\tS72\tl255\tS20\nDirectory\tDirectory\nTARGETDIR\t\tSourceDir\tx\n",
+					"Key\tText\ns72\tL255\nNotes\tKey\nn1\thello\n") });
+		}
+
 		static readonly string[] ChangedFruit = {
 			"apple 1", "pear 5 [" + R.RowUpdatedTip + "\n5\n(2)]", "plum 3 [" + R.RowDeletedTip + "] [" + R.RowDeletedTip + "]", "fig 4 [" + R.RowAddedTip + "] [" + R.RowAddedTip + "]" };
 
@@ -155,17 +165,71 @@ namespace MinoNex.Tests
 		}
 
 		[Fact]
-		public void ExportWritesSelectedTable()
+		public void ExportWritesSelectedTableWithItsStreams()
 		{
 			string[] files = Databases(MsiTestData.NewFolder());
-			string idt = Path.Combine(Path.GetDirectoryName(files[0]), "Fruit.idt");
+			string folder = Path.GetDirectoryName(files[0]);
+			string idt = Path.Combine(folder, "Fruit.idt");
+			byte[] icon = { 0, 1, 2, 255 };
+			File.WriteAllBytes(Path.Combine(folder, "icon"), icon);
+			using (Database database = Msi.OpenDatabase(files[0], PersistMode.Transact))
+			{
+				database.OpenExecute("CREATE TABLE `Binary` (`Name` CHAR(72) NOT NULL, `Data` OBJECT NOT NULL PRIMARY KEY `Name`)");
+				var record = MinoNex.Interop.Msi.Record.FromValues("Icon", null);
+				record.SetStream(2, Path.Combine(folder, "icon"));
+				database.OpenView("INSERT INTO `Binary` (`Name`, `Data`) VALUES (?, ?)").Execute(record).Dispose();
+				database.Commit();
+			}
 			using (Diff diff = new Diff())
 			{
 				diff.OpenBase(files[0]);
 				diff.Rows("Fruit");
 				diff.ExportTable(idt);
+				diff.Rows("Binary");
+				diff.ExportTable(Path.Combine(folder, "Binary.idt"));
 			}
 			Assert.Equal((Fruit + "apple\t1\npear\t2\nplum\t3\n").Split('\n'), File.ReadAllText(idt).Replace("\r\n", "\n").Split('\n'));
+			Assert.False(Directory.Exists(Path.Combine(folder, "Fruit")));
+			// The .idt names each stream, and the stream lies under that name in the table's folder beside it.
+			Assert.EndsWith("Icon\tBinary.Icon\n", File.ReadAllText(Path.Combine(folder, "Binary.idt")).Replace("\r\n", "\n"));
+			Assert.Equal(icon, File.ReadAllBytes(Path.Combine(folder, "Binary", "Binary.Icon")));
+		}
+
+		[Fact]
+		public void ExportAndSaveAsReportWhatTheyCannotWrite()
+		{
+			string[] files = Databases(MsiTestData.NewFolder());
+			string idt = Path.Combine(Path.GetDirectoryName(files[0]), "Notes.idt");
+			using (Diff diff = new Diff())
+			{
+				diff.OpenBase(files[0]);
+				diff.ApplyTransform(AddingTransform(Path.GetDirectoryName(files[0])));
+				// Notes stands only in the viewed transform; the base has no Directory table for the added column.
+				diff.Rows("Notes");
+				diff.ExportTable(idt);
+				diff.SaveAs(Path.Combine(Path.GetDirectoryName(files[0]), "saved.msi"));
+				Assert.Equal(new[] { R.DatabaseLockedError, R.DatabaseLockedError }, diff.Errors);
+			}
+			Assert.False(File.Exists(idt));
+		}
+
+		[Fact]
+		public void TransformViewLeavesOutColumnsOfMissingTablesAndMarksRowsWithNullKeys()
+		{
+			string folder = MsiTestData.NewFolder();
+			string[] files = Databases(folder);
+			string metadata = "Company\tProperty\tValue\nS72\ts72\tl0\nMsiPatchMetadata\tCompany\tProperty\n\tDisplayName\t";
+			using (Diff diff = new Diff())
+			{
+				diff.OpenBase(files[0]);
+				diff.ApplyTransform(AddingTransform(folder));
+				Assert.Equal(new[] { "Fruit", "Notes", "Property", "Shape" }, diff.Items("TableList"));
+
+				diff.OpenBase(MsiTestData.CreateDatabase(Path.Combine(folder, "e.msi"), Property, metadata + "First\n"));
+				diff.Compare(MsiTestData.CreateDatabase(Path.Combine(folder, "f.msi"), Property, metadata + "Second\n"));
+				Assert.Equal(new[] { " DisplayName Second [" + R.RowUpdatedTip + "\nSecond\n(First)]" }, diff.Rows("MsiPatchMetadata"));
+				Assert.Empty(diff.Errors);
+			}
 		}
 
 		[Fact]

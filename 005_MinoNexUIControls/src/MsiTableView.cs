@@ -21,6 +21,8 @@ namespace MinoNex.UI.Controls
 		const int MaxToolTip = 255; // not 0x100 because ellipsis is 3 chars
 
 		private Msi.IView myTableView = null;
+		// Mono's grid shows a tooltip only for a cell's ErrorText, so the cells' tooltips are shown from here.
+		private ToolTip cellToolTip = new ToolTip();
 
 		public event EventHandler<MsiRecordStyleEventArgs> RowLoaded;
 
@@ -33,6 +35,13 @@ namespace MinoNex.UI.Controls
 		public MsiTableView()
 		{
 			this.CellFormatting += new DataGridViewCellFormattingEventHandler(TableGrid_CellFormatting);
+			ShowCellToolTips = false;
+			CellMouseEnter += delegate(object sender, DataGridViewCellEventArgs e)
+			{
+				if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText.Length > 0)
+					cellToolTip.Show(Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText, this, PointToClient(MousePosition + new System.Drawing.Size(0, 20)));
+			};
+			CellMouseLeave += delegate { cellToolTip.Hide(this); };
 		}
 
 		public Msi.IView TableView

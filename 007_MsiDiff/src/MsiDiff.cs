@@ -147,7 +147,7 @@ namespace MsiDiff
 					database=step.SaveTo(database, file);
 				database.Commit();
 			}
-			catch (IOException e)
+			catch (Exception e) when (e is IOException || e is MsiException)
 			{
 				ReportError(Properties.Resources.DatabaseLockedError, file, e.Message);
 			}
@@ -160,7 +160,14 @@ namespace MsiDiff
 
 		internal void ExportTable(string file)
 		{
-			ShownDatabase.Export((string)TableList.SelectedItem, Path.GetDirectoryName(Path.GetFullPath(file)), Path.GetFileName(file));
+			try
+			{
+				ShownDatabase.Export((string)TableList.SelectedItem, Path.GetDirectoryName(Path.GetFullPath(file)), Path.GetFileName(file));
+			}
+			catch (Exception e) when (e is IOException || e is MsiException)
+			{
+				ReportError(Properties.Resources.DatabaseLockedError, file, e.Message);
+			}
 		}
 
 		void TableList_SelectedIndexChanged(object sender, EventArgs e)

@@ -76,14 +76,38 @@ namespace MinoNex.Interop.Msi
 			return new SummaryInformation(info);
 		}
 
-		// Writes one table as an .idt file.
+		// Writes one table as an .idt file; a failed export leaves no file. libmsi writes the table's streams, under
+		// the names the .idt gives, into a folder named after the table in the current directory if that folder
+		// exists, so the export runs in the .idt's folder with that folder made (and removed again if left empty).
 		public void Export(string tableName, string folderPath, string fileName)
 		{
-			using (FileStream file = new FileStream(Path.Combine(folderPath, fileName), FileMode.Create, FileAccess.Write))
+			string path = Path.GetFullPath(Path.Combine(folderPath, fileName));
+			string streams = Path.Combine(Path.GetDirectoryName(path), tableName);
+			bool made = !Directory.Exists(streams);
+			string current = Directory.GetCurrentDirectory();
+			try
 			{
-				IntPtr error;
-				int fd = (int)file.SafeFileHandle.DangerousGetHandle();
-				Native.Check(Native.libmsi_database_export(Pointer, Native.Utf8(tableName), fd, out error), error, tableName);
+				Directory.CreateDirectory(streams);
+				Directory.SetCurrentDirectory(Path.GetDirectoryName(path));
+				using (FileStream file = new FileStream(path, FileMode.Create, FileAccess.Write))
+				{
+					IntPtr error;
+					int fd = (int)file.SafeFileHandle.DangerousGetHandle();
+					Native.Check(Native.libmsi_database_export(Pointer, Native.Utf8(tableName), fd, out error), error, tableName);
+				}
+			}
+			catch (MsiException)
+			{
+				File.Delete(path);
+				throw;
+			}
+			finally
+			{
+				Directory.SetCurrentDirectory(current);
+				if (made && Directory.Exists(streams) && Directory.GetFileSystemEntries(streams).Length == 0)
+				{
+					Directory.Delete(streams);
+				}
 			}
 		}
 

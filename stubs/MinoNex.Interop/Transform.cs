@@ -79,7 +79,8 @@ namespace MinoNex.Interop.Msi
 			foreach (MstRow row in tables[1].Rows)
 			{
 				string table = (string)row.Values[0];
-				if (row.Mask == 0 || (!view && created.Contains(table)) || (existing.Contains(table) && (int)row.Values[1] <= TransformColumns(table).Count))
+				if (row.Mask == 0 || (!view && created.Contains(table)) || (existing.Contains(table) && (int)row.Values[1] <= TransformColumns(table).Count)
+					|| (view && !existing.Contains(table) && !created.Contains(table)))
 				{
 					continue;
 				}
@@ -117,7 +118,7 @@ namespace MinoNex.Interop.Msi
 				}
 				keyNames.Add("`" + columns[i].Name + "` = ?");
 				keyValues.Add(row.Values[i]);
-				keyText.Add(row.Values[i] == null ? " " : Convert.ToString(row.Values[i]));
+				keyText.Add(Convert.ToString(row.Values[i]));
 			}
 			string where = " WHERE " + string.Join(" AND ", keyNames.ToArray());
 			string rowKey = string.Join("\t", keyText.ToArray());
