@@ -139,7 +139,6 @@ namespace MinoNex.Tests
 				Assert.Equal(1, grid.Rows.Count);
 				Assert.Equal(Color.Yellow, grid.Rows[0].Cells["Value"].Style.BackColor);
 				Assert.NotEqual(Color.Yellow, grid.Rows[0].Cells["Property"].Style.BackColor);
-				grid.ClearSelection();
 				form.GetType().GetMethod("copyToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
 				Assert.Contains("Needle App", Clipboard.GetText());
 				form.Close();

@@ -565,8 +565,8 @@ namespace MsiGrep
 				// GetView returns a view filtered on the match's primary key, so the grid shows
 				// only that row.
 				this.TableView.TableView = this.CurrentMatch.GetView();
-				this.TableView.Rows[0].Selected = false;	// unselect the first row to de-emphasize the cell 
 				this.splitContainer1.Panel2Collapsed = false;
+				this.TableView.ClearSelection();	// unselect the first row to de-emphasize the cell (once shown: Mono selects the current cell then)
 			}
 			else
 			{
