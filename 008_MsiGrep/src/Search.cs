@@ -566,7 +566,7 @@ namespace MsiGrep
 				// only that row.
 				this.TableView.TableView = this.CurrentMatch.GetView();
 				this.splitContainer1.Panel2Collapsed = false;
-				this.TableView.ClearSelection();	// unselect the first row to de-emphasize the cell (once shown: Mono selects the current cell then)
+				this.TableView.ClearSelection();	// unselect the first row to de-emphasize the cell; after the panel opens, where Mono selects the current cell
 			}
 			else
 			{
