@@ -124,8 +124,6 @@ namespace MsiGrep
 					}
 				}
 
-				// A folder named by several arguments is searched once.
-				folders = new List<string>(System.Linq.Enumerable.Distinct(folders));
 				if (0 < folders.Count)
 				{
 					// The folder list is kept twice: joined with semicolons for display, and as an
