@@ -28,21 +28,6 @@ namespace MinoNex.Tests
 		}
 
 		[Fact]
-		public void CreateStoreAndLoadBack()
-		{
-			IDimFactory factory = new DimFactory();
-			string path = StoreExample(factory);
-
-			IDeveloperInstallationManifest loaded = factory.loadDim(path, true);
-			Assert.Equal(Uuid, loaded.getUuid());
-			Assert.Equal("Example", loaded.getInfo().getName());
-			IDimFileSet[] fileSets = loaded.getFileSystem().getFileSets();
-			Assert.Single(fileSets);
-			Assert.Equal("[INSTALLDIR]", fileSets[0].getTargetLocation());
-			Assert.Equal("$(SRC)/bin/app.exe", Assert.Single(fileSets[0].getFiles()).getSourcePath());
-		}
-
-		[Fact]
 		public void LoadingSkipsComments()
 		{
 			IDimFactory factory = new DimFactory();

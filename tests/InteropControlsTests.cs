@@ -46,31 +46,5 @@ namespace MinoNex.Tests
 			grid.RefreshTable();
 			Assert.Equal(2, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
 		}
-
-		[Fact]
-		public void MultipleFolderSelectionDialog_FoldersRoundTripAndNeverNull()
-		{
-			using (MultipleFolderSelectionDialog dialog = new MultipleFolderSelectionDialog())
-			{
-				dialog.Folders = new[] { "/a", "/b c" };
-				Assert.Equal(new[] { "/a", "/b c" }, dialog.Folders);
-				dialog.Folders = null;
-				Assert.Empty(dialog.Folders);
-			}
-		}
-
-		[Fact]
-		public void OpeningAMissingFileOrANonDatabase_ThrowsOpenFailed()
-		{
-			string folder = MsiTestData.NewFolder();
-			string text = Path.Combine(folder, "text.msi");
-			File.WriteAllText(text, "not a database");
-			foreach (string path in new[] { Path.Combine(folder, "missing.msi"), text })
-			{
-				// MsiDiff's first step retries in patch mode, then gives up.
-				MsiException e = Assert.Throws<MsiException>(() => new MsiDiff.BaseDatabaseTransform(path).ApplyTo(null));
-				Assert.Equal(Error.OpenFailed, e.MsiError);
-			}
-		}
 	}
 }

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using MinoNex.Interop.Msi;
+using MinoNex.UI.Controls;
 using OpenMcdf;
 using Xunit;
 using R = MsiDiff.Properties.Resources;
@@ -65,28 +66,30 @@ namespace MinoNex.Tests
 		{
 			return new string[] {
 				MsiTestData.CreateDatabase(Path.Combine(folder, "a.msi"), Property, Fruit + "apple\t1\npear\t2\nplum\t3\n", "Key\tText\ns72\tS72\nShape\tKey\nk\tround\n"),
-				MsiTestData.CreateDatabase(Path.Combine(folder, "b.msi"), Property, Fruit + "apple\t1\npear\t5\nfig\t4\n", "Key\tText\n" + changedShape + "\tS72\nShape\tKey\n1\tround\n") };
+				MsiTestData.CreateDatabase(Path.Combine(folder, "b.msi"), Property, Fruit + "apple\t1\npear\t5\nfig\t4\n", "Key\tText\n" + changedShape + "\tS72\nShape\tKey\n1\tround\n",
+					"Id\tNum\ns72\tI2\nExtra\tId\nx\t5\n") };
 		}
 
-		// The transform that the compare job generates from the two databases.
+		// The transform that the compare job generates from the two databases, named after the second.
 		static string Transform(string[] files)
 		{
-			string transform = Path.Combine(Path.GetDirectoryName(files[0]), "b.mst");
+			string transform = Path.ChangeExtension(files[1], ".mst");
 			using (Database reference = Msi.OpenDatabase(files[0], PersistMode.ReadOnly))
 			using (Database changed = Msi.OpenDatabase(files[1], PersistMode.ReadOnly))
 				changed.GenerateTransform(reference, transform);
 			return transform;
 		}
 
-		// A transform from a database with a Directory table to one that adds a column to Directory and a table Notes.
-		static string AddingTransform(string folder)
+		// A transform from a database with a Directory table to one that adds a column to it.
+		static string ColumnTransform(string folder)
 		{
 			string directory = "Directory\tDirectory_Parent\tDefaultDir";
 			return Transform(new string[] {
 				MsiTestData.CreateDatabase(Path.Combine(folder, "c.msi"), Property, directory + "\ns72\tS72\tl255\nDirectory\tDirectory\nTARGETDIR\t\tSourceDir\n"),
-				MsiTestData.CreateDatabase(Path.Combine(folder, "d.msi"), Property, directory + "\tNote\ns72\tS72\tl255\tS20\nDirectory\tDirectory\nTARGETDIR\t\tSourceDir\tx\n",
-					"Key\tText\ns72\tL255\nNotes\tKey\nn1\thello\n") });
+				MsiTestData.CreateDatabase(Path.Combine(folder, "d.msi"), Property, directory + "\tNote\ns72\tS72\tl255\tS20\nDirectory\tDirectory\nTARGETDIR\t\tSourceDir\tx\n") });
 		}
+
+		static readonly string[] AddedExtra = { "x 5 [" + R.RowAddedTip + "] [" + R.RowAddedTip + "]" };
 
 		static readonly string[] ChangedFruit = {
 			"apple 1", "pear 5 [" + R.RowUpdatedTip + "\n5\n(2)]", "plum 3 [" + R.RowDeletedTip + "] [" + R.RowDeletedTip + "]", "fig 4 [" + R.RowAddedTip + "] [" + R.RowAddedTip + "]" };
@@ -123,11 +126,22 @@ namespace MinoNex.Tests
 				diff.Compare(files[1]);
 				Assert.Empty(diff.Errors.Skip(1));
 				Assert.Equal(new[] { string.Format(R.DatabaseFile, files[0]), string.Format(R.ComparedToFile, files[1]), "Schema conflict: table Shape, column 1" }, diff.Items("StepList"));
-				Assert.Equal(new[] { "Fruit", "Property", "Shape" }, diff.Items("TableList"));
+				Assert.Equal(new[] { "Extra", "Fruit", "Property", "Shape" }, diff.Items("TableList"));
 				Assert.Equal(new[] { "1 round [" + R.RowAddedTip + "] [" + R.RowAddedTip + "]" }, diff.Rows("Shape"));
 				Assert.Equal(ChangedFruit, diff.Rows("Fruit"));
+				Assert.Equal(AddedExtra, diff.Rows("Extra"));
 				foreach (string command in new[] { "compareItem", "transformItem", "patchItem", "saveItem" })
 					Assert.False(diff.Enabled(command));
+
+				// The other schema conflicts: a renamed column (2270), other keys (2256), fewer columns (2249).
+				string folder = Path.GetDirectoryName(files[0]);
+				diff.OpenBase(MsiTestData.CreateDatabase(Path.Combine(folder, "g.msi"), Property,
+					"A\tB\ns72\ti2\nNamed\tA\n", "A\tB\ns72\ti2\nKeyed\tA\n", "A\tB\tC\ns72\ti2\ti2\nNarrow\tA\n"));
+				diff.Compare(MsiTestData.CreateDatabase(Path.Combine(folder, "h.msi"), Property,
+					"A\tX\ns72\ti2\nNamed\tA\n", "A\tB\ns72\ti2\nKeyed\tA\tB\n", "A\tB\ns72\ti2\nNarrow\tA\n"));
+				Assert.Equal(new[] { "Schema conflict: table Keyed", "Schema conflict: table Named, column 2", "Schema conflict: table Narrow" },
+					diff.Items("StepList").Skip(2).OrderBy(c => c));
+				Assert.Single(diff.Errors);
 			}
 		}
 
@@ -141,9 +155,17 @@ namespace MinoNex.Tests
 				diff.ApplyTransform(Transform(files));
 				Assert.Equal(ChangedFruit, diff.Rows("Fruit"));
 				Assert.Equal(new[] { "k round [" + R.RowDeletedTip + "] [" + R.RowDeletedTip + "]", "1 round [" + R.RowAddedTip + "] [" + R.RowAddedTip + "]" }, diff.Rows("Shape"));
+				Assert.Equal(AddedExtra, diff.Rows("Extra"));
 				Assert.False(diff.Enabled("compareItem"));
 				Assert.True(diff.Enabled("saveItem"));
 				Assert.Empty(diff.Errors);
+			}
+			// A table that neither the database nor the transform holds gives an empty view.
+			using (Database database = new MsiDiff.TransformTransform(Transform(files)).ApplyTo(new MsiDiff.BaseDatabaseTransform(files[0]).ApplyTo(null)))
+			{
+				MinoNex.Interop.Msi.IView missing = MsiTransformedView.CreateViewOfDatabase(database, "Missing");
+				Assert.Empty(missing.GetColumnNames());
+				Assert.Empty(missing);
 			}
 		}
 
@@ -159,6 +181,7 @@ namespace MinoNex.Tests
 				diff.SaveAs(saved);
 				diff.OpenBase(saved);
 				Assert.Equal(new[] { "apple 1", "fig 4", "pear 5" }, diff.Rows("Fruit").OrderBy(r => r));
+				Assert.Equal(new[] { "x 5" }, diff.Rows("Extra"));
 				diff.SaveAs(saved);
 				Assert.Equal(new[] { R.DatabaseLockedError }, diff.Errors);
 			}
@@ -199,15 +222,17 @@ namespace MinoNex.Tests
 		public void ExportAndSaveAsReportWhatTheyCannotWrite()
 		{
 			string[] files = Databases(MsiTestData.NewFolder());
-			string idt = Path.Combine(Path.GetDirectoryName(files[0]), "Notes.idt");
+			string folder = Path.GetDirectoryName(files[0]);
+			string idt = Path.Combine(folder, "Extra.idt");
 			using (Diff diff = new Diff())
 			{
 				diff.OpenBase(files[0]);
-				diff.ApplyTransform(AddingTransform(Path.GetDirectoryName(files[0])));
-				// Notes stands only in the viewed transform; the base has no Directory table for the added column.
-				diff.Rows("Notes");
+				diff.ApplyTransform(Transform(files));
+				diff.ApplyTransform(ColumnTransform(folder));
+				// Extra stands only in the viewed transform; the base has no Directory table for the added column.
+				diff.Rows("Extra");
 				diff.ExportTable(idt);
-				diff.SaveAs(Path.Combine(Path.GetDirectoryName(files[0]), "saved.msi"));
+				diff.SaveAs(Path.Combine(folder, "saved.msi"));
 				Assert.Equal(new[] { R.DatabaseLockedError, R.DatabaseLockedError }, diff.Errors);
 			}
 			Assert.False(File.Exists(idt));
@@ -222,8 +247,8 @@ namespace MinoNex.Tests
 			using (Diff diff = new Diff())
 			{
 				diff.OpenBase(files[0]);
-				diff.ApplyTransform(AddingTransform(folder));
-				Assert.Equal(new[] { "Fruit", "Notes", "Property", "Shape" }, diff.Items("TableList"));
+				diff.ApplyTransform(ColumnTransform(folder));
+				Assert.Equal(new[] { "Fruit", "Property", "Shape" }, diff.Items("TableList"));
 
 				diff.OpenBase(MsiTestData.CreateDatabase(Path.Combine(folder, "e.msi"), Property, metadata + "First\n"));
 				diff.Compare(MsiTestData.CreateDatabase(Path.Combine(folder, "f.msi"), Property, metadata + "Second\n"));
