@@ -60,6 +60,8 @@ namespace MinoNex.Tests
 			LogEngine log = new LogEngine();
 			string dir;
 			MinoNexTask task = NewTask(log, out dir);
+			// A project named first without a group still takes the groups of its later items.
+			task.OutputGroups = new ITaskItem[] { Item(Path.Combine(dir, "app.exe"), "Name", "App"), task.OutputGroups[0] };
 			Assert.True(task.Execute(), string.Join("\n", log.Errors));
 			Assert.Equal(Path.Combine(dir, "P", "R", "Disk1"), task.Disk1Folder);
 			Assert.True(File.Exists(Path.Combine(task.Disk1Folder, "a.txt")));

@@ -103,16 +103,22 @@ public override unsafe bool Execute()
 	}
 	Module1.CoInitialize(0);
 	m_Is = new IsCoCreator(MinoNexPath);
-	if (!BuildProject())
+	try
 	{
-		return false;
+		if (!BuildProject())
+		{
+			return false;
+		}
 	}
-	IDisposable disposable = m_Is;
-	if (disposable != null)
+	finally
 	{
-		disposable.Dispose();
+		IDisposable disposable = m_Is;
+		if (disposable != null)
+		{
+			disposable.Dispose();
+		}
+		Module1.CoUninitialize();
 	}
-	Module1.CoUninitialize();
 	return true;
 }
 
@@ -556,7 +562,7 @@ protected bool ValidateMinoNexPath()
 {
 	if (string.IsNullOrEmpty(MinoNexPath))
 	{
-		RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\MinoNex\\14.0\\Professional");
+		using (RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\MinoNex\\14.0\\Professional"))
 		if (registryKey != null)
 		{
 			string text = registryKey.GetValue("Install Location") as string;
@@ -848,14 +854,14 @@ protected bool ValidateOutputGroups()
 				continue;
 			}
 			Dictionary<string, List<ITaskItem>> dictionary;
-			if (this.m_dProjectOutputGroups.ContainsKey(metadata))
+			if (this.m_dProjectOutputGroups.ContainsKey(metadata) && this.m_dProjectOutputGroups[metadata] != null)
 			{
 				dictionary = this.m_dProjectOutputGroups[metadata];
 			}
 			else
 			{
 				dictionary = new Dictionary<string, List<ITaskItem>>();
-				this.m_dProjectOutputGroups.Add(metadata, dictionary);
+				this.m_dProjectOutputGroups[metadata] = dictionary;
 			}
 			List<ITaskItem> list;
 			if (dictionary.ContainsKey(group))
