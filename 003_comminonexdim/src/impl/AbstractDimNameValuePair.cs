@@ -176,7 +176,7 @@ namespace com.minonex.dim.impl
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		private void initAbstractDimNameValuePair()
 		{
-			value = "";
+			value = DEFAULT_VALUE_VALUE;
 			description = DEFAULT_DESCRIPTION_VALUE;
 		}
     }
