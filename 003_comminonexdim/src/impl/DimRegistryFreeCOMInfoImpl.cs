@@ -45,7 +45,7 @@ namespace com.minonex.dim.impl
 					{
 						throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.emptyElement", new string[2]
 						{
-							localName,
+							node.getLocalName(),
 							"module"
 						}));
 					}
