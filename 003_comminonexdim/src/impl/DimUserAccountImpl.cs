@@ -121,7 +121,7 @@ namespace com.minonex.dim.impl
 						System.String value_Renamed = attrib.getValue();
 						if (value_Renamed == null || value_Renamed.Trim().Length == 0)
 						{
-							DimParseException dimParseException = new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new System.String[]{name, "name"}));
+							DimParseException dimParseException = new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new System.String[]{node.getLocalName(), "name"}));
 							throw dimParseException;
 						}
 						if (!groups.containsKey(value_Renamed))
