@@ -25,6 +25,9 @@ namespace com.minonex.dim.util
 				{
 					ObjectImpl.clone(this);
 					MD5State md5State = (MD5State)base.MemberwiseClone();
+					md5State.buffer = new sbyte[this.buffer.Length];
+					md5State.count = new int[this.count.Length];
+					md5State.state = new int[this.state.Length];
 					java.lang.System.arraycopy(this.buffer, 0, md5State.buffer, 0, this.buffer.Length);
 					java.lang.System.arraycopy(this.count, 0, md5State.count, 0, this.count.Length);
 					java.lang.System.arraycopy(this.state, 0, md5State.state, 0, this.state.Length);
