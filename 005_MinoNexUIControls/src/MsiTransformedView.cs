@@ -87,11 +87,17 @@ namespace MinoNex.UI.Controls
             }
             else if (tableView != null)
             {
-                return new MsiTransformedView(database.GetPrimaryKeys(tableName).Length, tableView, transformView);
+                using (transformView)
+                {
+                    return new MsiTransformedView(database.GetPrimaryKeys(tableName).Length, tableView, transformView);
+                }
             }
             else
             {
-                return new MsiTransformedView(transformView);
+                using (transformView)
+                {
+                    return new MsiTransformedView(transformView);
+                }
             }
         }
 
