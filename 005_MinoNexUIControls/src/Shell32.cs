@@ -26,6 +26,8 @@ namespace MinoNex.UI.Controls
 		{
 			SHFILEINFO shInfo = new SHFILEINFO();
 			SHGetFileInfo(pathname, 0, ref shInfo, (uint)Marshal.SizeOf(shInfo), SHGFI_ICON | SHGFI_SMALLICON);
+			if (shInfo.hIcon == IntPtr.Zero)
+				return (System.Drawing.Icon)System.Drawing.SystemIcons.Application.Clone();
 			// Clone gives an Icon that does not depend on the native handle, so DestroyIcon can
 			// free the handle the shell allocated without invalidating the returned icon.
 			System.Drawing.Icon icon = (System.Drawing.Icon)System.Drawing.Icon.FromHandle(shInfo.hIcon).Clone();
