@@ -28,6 +28,8 @@ namespace MinoNex.Tests
 				"<Error Text=\"broken\" File=\"b.wxs\" Code=\"E1\" />" +
 				"</Target></Project>");
 			MSBuildLauncher launcher = new MSBuildLauncher();
+			// A second build reports its own messages only.
+			launcher.BuildProject(project, BinPath);
 			launcher.BuildProject(project, BinPath);
 
 			Message[] messages = launcher.BuildMessages;

@@ -13,6 +13,7 @@ namespace Dalmevo.MinoNex
         {
             Engine engine = new Engine(BinPath);
             this._maxSeverity = MessageSeverity.None;
+            this._buildMessages.Clear();
             Hashtable bo = new Hashtable();
 
             engine.RegisterLogger(this);
