@@ -79,7 +79,8 @@ namespace MsiDiff
 										int column = e.MsiErrorRecord.GetInteger(4);
 										Conflicts.Add(new SchemaConflict(table,column));
 										// We have to drop this table since it will cause trouble later
-										database.OpenView(string.Format("DROP TABLE `{0}`", table)).Execute();
+										using (MinoNex.Interop.Msi.View dropView = database.OpenView(string.Format("DROP TABLE `{0}`", table)))
+											dropView.Execute();
 										continue;
 
 									// Data type and table name mismatch errors:
@@ -90,7 +91,8 @@ namespace MsiDiff
 										// These errors are recorded with column 0, because only
 										// the table name is read from the error record.
 										Conflicts.Add(new SchemaConflict(table, 0));
-										database.OpenView(string.Format("DROP TABLE `{0}`", table)).Execute();
+										using (MinoNex.Interop.Msi.View dropView = database.OpenView(string.Format("DROP TABLE `{0}`", table)))
+											dropView.Execute();
 										continue;
 
 									default:
