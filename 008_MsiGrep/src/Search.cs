@@ -102,7 +102,10 @@ namespace MsiGrep
 					{
 						// A bare name such as setup.msi has no directory part, so it becomes a
 						// file pattern searched in the current directory.
-						folders.Add(Directory.GetCurrentDirectory());
+						if (!folders.Contains(Directory.GetCurrentDirectory()))
+						{
+							folders.Add(Directory.GetCurrentDirectory());
+						}
 						selectedFiles.Add(command);
 					}
 					else
@@ -325,7 +328,7 @@ namespace MsiGrep
 
 		private void findEntry_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (Keys.Return == e.KeyCode)
+			if (Keys.Return == e.KeyCode && this.findSearch.Enabled)
 			{
 				this.findSearch_Click(sender, e);
 			}
@@ -401,7 +404,9 @@ namespace MsiGrep
 			// The tree is cleared before the new thread starts.
 			this.findTree.Nodes.Clear();
 
+			this.findSearch.Enabled = false;
 			Thread searcher = new Thread(new ThreadStart(this.CurrentSearch.Search));
+			searcher.IsBackground = true;
 			searcher.Start();
 		}
 
