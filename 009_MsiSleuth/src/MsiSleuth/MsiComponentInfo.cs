@@ -91,12 +91,14 @@ namespace MsiSleuth
         {
             get
             {
-                RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\SharedDlls");
-                ComponentInformation info = Msi.GetComponentPath(this.database.GetProperty("ProductCode"), this.ComponentCode);
-                // The registry value name is the component path. Casting to int? gives null when
-                // that value is absent. The path is asked of the installer again here instead of
-                // reusing componentpath.
-                return (int?)key.GetValue(info.ComponentPath);
+                using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\SharedDlls"))
+                {
+                    ComponentInformation info = Msi.GetComponentPath(this.database.GetProperty("ProductCode"), this.ComponentCode);
+                    // The registry value name is the component path. Casting to int? gives null when
+                    // that value is absent. The path is asked of the installer again here instead of
+                    // reusing componentpath.
+                    return (int?)key.GetValue(info.ComponentPath);
+                }
             }
         }
     }
