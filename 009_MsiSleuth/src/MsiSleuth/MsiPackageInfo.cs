@@ -129,7 +129,7 @@ namespace MsiSleuth
         {
             // Uses the certificate kept by the constructor, from either the first signature read
             // or the untrusted retry.
-            get { return this.Certificate.Subject; }
+            get { return null != this.Certificate ? this.Certificate.Subject : null; }
         }
 
         [Browsable(true), Category("Info")]
