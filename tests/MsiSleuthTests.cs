@@ -223,6 +223,14 @@ namespace MinoNex.Tests
 				Assert.Equal(Component, component.GetType().GetProperty("ComponentCode").GetValue(component));
 				object package = sleuth.PopulateInfo(nodes[0]);
 				Assert.Equal("Snapshot Demo", package.GetType().GetProperty("ProductName").GetValue(package));
+
+				// A file that is no snapshot gives the open error and leaves nothing loaded.
+				string other = Path.Combine(Path.GetDirectoryName(path), "other.xml");
+				File.WriteAllText(other, "<Other />");
+				string caption = null;
+				WithDialogs(() => Call(sleuth, "loadFromXMLToolStripMenuItem_Click", null, EventArgs.Empty), f => ChooseFile(f, other), f => { caption = f.Text; f.Close(); });
+				Assert.Equal(R.AppName + " - " + R.ErrorOpenPackageCaption, caption);
+				Assert.Empty(sleuth.TableList.Nodes);
 			}
 		}
 		[Fact]

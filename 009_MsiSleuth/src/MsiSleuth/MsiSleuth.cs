@@ -361,7 +361,7 @@ namespace MsiSleuth
 			{
 				this.Text = string.Format("{0} - {1} ({2})",
 							Properties.Resources.AppName,
-							productname ?? productcode,
+							string.IsNullOrEmpty(productname) ? productcode : productname,
 							packagePath);
 
 				// Add Root nodes
@@ -720,7 +720,17 @@ namespace MsiSleuth
 				// UpdateTitleAndInfo into the XML branch.
 				ClosePackage();
 				packagePath = ofd.FileName;
-				UpdateTitleAndInfo();
+				try
+				{
+					UpdateTitleAndInfo();
+				}
+				catch (Exception ex)
+				{
+					MessageBox.Show(string.Format(Properties.Resources.ErrorOpenPackage, packagePath, ex.Message),
+									string.Format("{0} - {1}", Properties.Resources.AppName, Properties.Resources.ErrorOpenPackageCaption));
+					packagePath = null;
+					UpdateTitleAndInfo();
+				}
 			}
 		}
 
