@@ -42,6 +42,7 @@ namespace MsiSleuth
                 foreach (var r in v)
                 {
                     count++;
+                    ((IDisposable)r).Dispose();
                 }
             }
             return count;
@@ -154,6 +155,7 @@ namespace MsiSleuth
             tableView.Dock = System.Windows.Forms.DockStyle.Fill;
 
             form.ShowDialog();
+            form.Dispose();
             // The base implementation returns value unchanged, so the row count is never altered
             // through this editor.
             return base.EditValue(context, provider, value);
