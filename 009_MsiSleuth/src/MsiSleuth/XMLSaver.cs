@@ -57,35 +57,40 @@ namespace MsiSleuth
         private void SaveXmlFile(String fileName)
         {
             XmlTextWriter writer = new XmlTextWriter(fileName, Encoding.UTF8);
-            writer.Formatting = Formatting.Indented;
-
-            // <?xml version="1.0" encoding="UTF-8" standalone="yes"?>
-            writer.WriteProcessingInstruction("xml", "version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"");
-
-            // <MsiSleuth>
-            writer.WriteStartElement("MsiSleuth");
-            // The root element records the assembly version of the code that wrote the file.
-            writer.WriteAttributeString("version", System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
-
-            // <ViewList>
-            writer.WriteStartElement("ViewList");
-            // The same root nodes are walked twice, once in each pass below.
-            foreach (TreeNode rootNode in sleuth.TableList.Nodes)
+            try
             {
-                this.WriteNodeList(rootNode, writer);
-            }
-            // </ViewList>
-            writer.WriteEndElement();
+                writer.Formatting = Formatting.Indented;
 
-            foreach (TreeNode rootNode in sleuth.TableList.Nodes)
+                // <?xml version="1.0" encoding="UTF-8" standalone="yes"?>
+                writer.WriteProcessingInstruction("xml", "version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"");
+
+                // <MsiSleuth>
+                writer.WriteStartElement("MsiSleuth");
+                // The root element records the assembly version of the code that wrote the file.
+                writer.WriteAttributeString("version", System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
+
+                // <ViewList>
+                writer.WriteStartElement("ViewList");
+                // The same root nodes are walked twice, once in each pass below.
+                foreach (TreeNode rootNode in sleuth.TableList.Nodes)
+                {
+                    this.WriteNodeList(rootNode, writer);
+                }
+                // </ViewList>
+                writer.WriteEndElement();
+
+                foreach (TreeNode rootNode in sleuth.TableList.Nodes)
+                {
+                    this.WriteNode(rootNode, writer);
+                }
+
+                // </MsiSleuth>
+                writer.WriteEndElement();
+            }
+            finally
             {
-                this.WriteNode(rootNode, writer);
+                writer.Close();
             }
-
-            // </MsiSleuth>
-            writer.WriteEndElement();
-
-            writer.Close();
         }
 
         // <Node>
@@ -219,7 +224,7 @@ namespace MsiSleuth
             {
                 // <item value="xxx" />
                 writer.WriteStartElement("item");
-                writer.WriteAttributeString("value", item.ToString());
+                writer.WriteAttributeString("value", Convert.ToString(item));
                 writer.WriteEndElement();
             }
         }
