@@ -119,7 +119,7 @@ namespace com.minonex.dim.impl
             string format = "com.minonex.dim.i18n.DimResources";
             string key = "parseError.emptyElement";
             string[] args = new System.String[2];
-            args[0] = localName;
+            args[0] = node.getLocalName();
             args[1] = "textItem";
             throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(format, key, args));
           }

@@ -97,7 +97,7 @@ private void parseTextItems(IDimXmlNode node)
 			if (innerText == null || innerText.Length == 0)
 			{
 				String text = LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.emptyElement", new String[]{
-							localName, 
+							node.getLocalName(), 
 							"textItem"
 						});
 

@@ -181,7 +181,7 @@ namespace com.minonex.dim.impl
 						string key = "parseError.emptyElement";
 						int numArgs = 2;
 						string[] args = new string[numArgs];
-						args[0] = localName;
+						args[0] = node.getLocalName();
 						args[1] = "token";
 						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resourcePath, key, args));
 					}

@@ -201,7 +201,7 @@ namespace com.minonex.dim.impl
 					
 					if (value == null || value.Trim().Length == 0)
 					{
-						throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new String[]{name, "name"}));
+						throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new String[]{node.getLocalName(), "name"}));
 					}
 					else
 					{
