@@ -77,10 +77,10 @@ namespace com.minonex.dim.factory {
 		/// <throws>  DimParseException </throws>
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
 		private static XmlReader createDimXmlReader(FileInfo inputFile, bool validate, DimValidationEventHandler validationHandler) {
-			Stream in_Renamed = inputFile.OpenRead();
+			Stream inputStream = inputFile.OpenRead();
 			
 			// Create the underlying XmlReader
-			XmlReader xr = new XmlTextReader(in_Renamed) { XmlResolver = null };
+			XmlReader xr = new XmlTextReader(inputStream) { XmlResolver = null };
 			
 			if (validate) {
 				XmlSchema schema = ResourceCache.getDimSchema();

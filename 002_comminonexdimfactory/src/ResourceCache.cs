@@ -33,8 +33,8 @@ namespace com.minonex.dim.factory {
 		/// </returns>
 		[com.ms.vjsharp.cor.JavaFlags(12)]
 		public static XmlReader getEmbeddedXml(Assembly schemaAssembly, System.String resourceName) {
-			Stream in_Renamed = schemaAssembly.GetManifestResourceStream(resourceName);
-			return new XmlTextReader(in_Renamed);
+			Stream inputStream = schemaAssembly.GetManifestResourceStream(resourceName);
+			return new XmlTextReader(inputStream);
 		}
 		
 		/// <summary> Returns the XmlSchema for DIMs.

@@ -60,7 +60,7 @@ namespace com.minonex.dim.impl
 		public override void parse(com.minonex.dim.factory.IDimXmlNode node)
 		{
 			DimSQLScriptReplaceTextOperationImpl enclosingInstance = this;
-			System.String id_Renamed_Field = null;
+			System.String id = null;
 			System.String findText = null;
 			System.String replaceText = null;
 			bool matchCase = false;
@@ -78,7 +78,7 @@ namespace com.minonex.dim.impl
 				{
 					if (StringImpl.equals(attribName, "ID"))
 					{
-						id_Renamed_Field = attrib.getValue();
+						id = attrib.getValue();
 					}
 					else if (StringImpl.equals(attribName, "findText"))
 					{
@@ -127,7 +127,7 @@ namespace com.minonex.dim.impl
 				}
 			}
 
-			if (id_Renamed_Field == null || StringImpl.length(StringImpl.trim(id_Renamed_Field)) == 0)
+			if (id == null || StringImpl.length(StringImpl.trim(id)) == 0)
 			{
 				System.String resBundle = "com.minonex.dim.i18n.DimResources";
 				System.String resId = "parseError.missingAttribute";
@@ -165,7 +165,7 @@ namespace com.minonex.dim.impl
 			}
 			else
 			{
-				enclosingInstance.configureObject(id_Renamed_Field, findText, replaceText, matchCase, matchWholeWordOnly, preserveCase, replaceOnceOnly);
+				enclosingInstance.configureObject(id, findText, replaceText, matchCase, matchWholeWordOnly, preserveCase, replaceOnceOnly);
 			}
 		}
 

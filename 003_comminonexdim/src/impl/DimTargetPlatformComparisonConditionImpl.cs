@@ -50,34 +50,34 @@ namespace com.minonex.dim.impl
 			{
 				if (name.Equals("platform"))
 				{
-					System.String value_Renamed = attrib.getValue();
-					if (value_Renamed == null || value_Renamed.Trim().Length == 0)
+					System.String platformReference = attrib.getValue();
+					if (platformReference == null || platformReference.Trim().Length == 0)
 					{
 						DimParseException dimParseException = new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new System.String[]{getElementName(), "platform"}));
 						throw dimParseException;
 					}
 					
-					getPlatformCache().queuePlatformReference(value_Renamed, this);
+					getPlatformCache().queuePlatformReference(platformReference, this);
 					platformParsed = true;
 				}
 				else if (name.Equals("operator"))
 				{
-					System.String value_Renamed = attrib.getValue();
-					if (PlatformComparisonOperatorType.EQUAL.getXmlString().Equals(value_Renamed))
+					System.String operatorValue = attrib.getValue();
+					if (PlatformComparisonOperatorType.EQUAL.getXmlString().Equals(operatorValue))
 						operatorType = PlatformComparisonOperatorType.EQUAL;
-					else if (PlatformComparisonOperatorType.NOT_EQUAL.getXmlString().Equals(value_Renamed))
+					else if (PlatformComparisonOperatorType.NOT_EQUAL.getXmlString().Equals(operatorValue))
 						operatorType = PlatformComparisonOperatorType.NOT_EQUAL;
-					else if (PlatformComparisonOperatorType.GREATER_THAN_OR_EQUAL_TO.getXmlString().Equals(value_Renamed))
+					else if (PlatformComparisonOperatorType.GREATER_THAN_OR_EQUAL_TO.getXmlString().Equals(operatorValue))
 						operatorType = PlatformComparisonOperatorType.GREATER_THAN_OR_EQUAL_TO;
-					else if (PlatformComparisonOperatorType.LESS_THAN_OR_EQUAL_TO.getXmlString().Equals(value_Renamed))
+					else if (PlatformComparisonOperatorType.LESS_THAN_OR_EQUAL_TO.getXmlString().Equals(operatorValue))
 						operatorType = PlatformComparisonOperatorType.LESS_THAN_OR_EQUAL_TO;
-					else if (PlatformComparisonOperatorType.LESS_THAN.getXmlString().Equals(value_Renamed))
+					else if (PlatformComparisonOperatorType.LESS_THAN.getXmlString().Equals(operatorValue))
 						operatorType = PlatformComparisonOperatorType.LESS_THAN;
-					else if (PlatformComparisonOperatorType.GREATER_THAN.getXmlString().Equals(value_Renamed))
+					else if (PlatformComparisonOperatorType.GREATER_THAN.getXmlString().Equals(operatorValue))
 						operatorType = PlatformComparisonOperatorType.GREATER_THAN;
 					else
 					{
-						DimParseException dimParseException = new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new System.String[]{name, value_Renamed}));
+						DimParseException dimParseException = new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new System.String[]{name, operatorValue}));
 						throw dimParseException;
 					}
 				}

@@ -118,14 +118,14 @@ namespace com.minonex.dim.impl
 				{
 					if (name.Equals("name"))
 					{
-						System.String value_Renamed = attrib.getValue();
-						if (value_Renamed == null || value_Renamed.Trim().Length == 0)
+						System.String groupName = attrib.getValue();
+						if (groupName == null || groupName.Trim().Length == 0)
 						{
 							DimParseException dimParseException = new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new System.String[]{node.getLocalName(), "name"}));
 							throw dimParseException;
 						}
-						if (!groups.containsKey(value_Renamed))
-							groups.put(value_Renamed, "");
+						if (!groups.containsKey(groupName))
+							groups.put(groupName, "");
 					}
 				}
 			}

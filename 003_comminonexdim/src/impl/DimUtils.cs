@@ -20,9 +20,9 @@ namespace com.minonex.dim.impl
         [JavaFlags(26)]
 		private static System.String FALSE_STRING;
 		
-		public static System.String formatPropertyString(System.String value_Renamed)
+		public static System.String formatPropertyString(System.String value)
 		{
-			return(value_Renamed == null) ? "" : value_Renamed;
+			return(value == null) ? "" : value;
 		}
 
         public static bool isValidUuid(System.String uuid)
@@ -86,29 +86,29 @@ namespace com.minonex.dim.impl
 			throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new System.String[]{attributeName, value}));
 		}
 		
-		public static bool convertStringToBoolean(System.String value_Renamed)
+		public static bool convertStringToBoolean(System.String text)
 		{
 			bool value = false;
-			if (value_Renamed != null)
-                value = value_Renamed.Equals("true");
+			if (text != null)
+                value = text.Equals("true");
 			return value;
 		}
 		
-		public static System.String convertBooleanToString(bool value_Renamed)
+		public static System.String convertBooleanToString(bool value)
 		{
-			return (value_Renamed) ? "true" : "false";
+			return (value) ? "true" : "false";
 		}
 		
 		/// <throws>  NumberFormatException </throws>
         [JavaThrownExceptions("1;java/lang/NumberFormatException;")]
-		public static int convertStringToInteger(System.String value_Renamed)
+		public static int convertStringToInteger(System.String value)
 		{
-			return Integer.parseInt(value_Renamed);
+			return Integer.parseInt(value);
 		}
 		
-		public static System.String convertIntegerToString(int value_Renamed)
+		public static System.String convertIntegerToString(int value)
 		{
-			return "" + value_Renamed;
+			return "" + value;
 		}
 	}
 }
