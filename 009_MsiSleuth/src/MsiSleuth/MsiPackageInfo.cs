@@ -114,7 +114,7 @@ namespace MsiSleuth
                     // Only these two installer error numbers fall back to the opened file's path.
                     // Any other MsiException reaches the caller, including the constructor's
                     // signature check.
-                    if (1605 != (int)error.MsiError && 1608 != (int)error.MsiError)
+                    if (Error.UnknownProduct != error.MsiError && Error.UnknownProperty != error.MsiError)
                     {
                         throw error;
                     }
