@@ -112,10 +112,9 @@ public override unsafe bool Execute()
 	}
 	finally
 	{
-		IDisposable disposable = m_Is;
-		if (disposable != null)
+		if (m_Is != null)
 		{
-			disposable.Dispose();
+			m_Is.Dispose();
 		}
 		Module1.CoUninitialize();
 	}
@@ -565,13 +564,13 @@ protected bool ValidateMinoNexPath()
 		using (RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\MinoNex\\14.0\\Professional"))
 		if (registryKey != null)
 		{
-			string text = registryKey.GetValue("Install Location") as string;
-			if (!string.IsNullOrEmpty(text))
+			string installLocation = registryKey.GetValue("Install Location") as string;
+			if (!string.IsNullOrEmpty(installLocation))
 			{
-				text = Path.Combine(text, "System");
-				if (VerifyMinoNexPath(text))
+				installLocation = Path.Combine(installLocation, "System");
+				if (VerifyMinoNexPath(installLocation))
 				{
-					MinoNexPath = text;
+					MinoNexPath = installLocation;
 					return true;
 				}
 			}
@@ -581,11 +580,10 @@ protected bool ValidateMinoNexPath()
 		{
 			return false;
 		}
-		string[] array = environmentVariable.Split(new char[]
+		string[] entries = environmentVariable.Split(new char[]
 		{
 			Path.PathSeparator
 		});
-		string[] entries = array;
 		for (int i = 0; i < entries.Length; i++)
 		{
 			string pathEntry = entries[i];
@@ -628,18 +626,18 @@ protected bool ValidateMergeModulePaths()
 	bool result = true;
 	for (int i = 0; i < this.MergeModulePath.GetLength(0); i++)
 	{
-		string text = this.MergeModulePath[i];
-		if (!Directory.Exists(text))
+		string path = this.MergeModulePath[i];
+		if (!Directory.Exists(path))
 		{
 			result = false;
 			this.Warn(107, new object[]
 			{
-				text
+				path
 			});
 		}
 		else
 		{
-			this.m_vecMergeModulePaths.Add(text);
+			this.m_vecMergeModulePaths.Add(path);
 		}
 	}
 	return result;
@@ -656,13 +654,13 @@ protected bool ValidateReleaseFlags()
 	bool result = true;
 	for (int i = 0; i < this.ReleaseFlags.GetLength(0); i++)
 	{
-		string text = this.ReleaseFlags[i];
-		if (text.IndexOf(" ") >= 0)
+		string flag = this.ReleaseFlags[i];
+		if (flag.IndexOf(" ") >= 0)
 		{
 			result = false;
 			this.Error(108, new object[]
 			{
-				text
+				flag
 			});
 		}
 	}
@@ -702,17 +700,17 @@ protected bool ValidatePathVariables()
 		}
 		else
 		{
-			string metadata = taskItem.GetMetadata("PathVariable");
-			string text = taskItem.ToString();
-			if (this.m_dPathVariables.ContainsKey(metadata))
+			string variable = taskItem.GetMetadata("PathVariable");
+			string folder = taskItem.ToString();
+			if (this.m_dPathVariables.ContainsKey(variable))
 			{
 				this.Warn(111, new object[]
 				{
-					metadata,
-					text
+					variable,
+					folder
 				});
 			}
-			this.m_dPathVariables[metadata] = text;
+			this.m_dPathVariables[variable] = folder;
 		}
 	}
 	return result;
@@ -741,17 +739,17 @@ protected bool ValidatePreprocessorDefines()
 		}
 		else
 		{
-			string metadata = taskItem.GetMetadata("Token");
-			string text = taskItem.ToString();
-			if (this.m_dPreprocessor.ContainsKey(metadata))
+			string token = taskItem.GetMetadata("Token");
+			string value = taskItem.ToString();
+			if (this.m_dPreprocessor.ContainsKey(token))
 			{
 				this.Warn(113, new object[]
 				{
-					metadata,
-					text
+					token,
+					value
 				});
 			}
-			this.m_dPreprocessor[metadata] = text;
+			this.m_dPreprocessor[token] = value;
 		}
 	}
 	return result;
@@ -780,17 +778,17 @@ protected bool ValidatePropertyOverrides()
 		}
 		else
 		{
-			string metadata = taskItem.GetMetadata("Property");
-			string text = taskItem.ToString();
-			if (this.m_dPropertyOverrides.ContainsKey(metadata))
+			string property = taskItem.GetMetadata("Property");
+			string value = taskItem.ToString();
+			if (this.m_dPropertyOverrides.ContainsKey(property))
 			{
 				this.Warn(146, new object[]
 				{
-					metadata,
-					text
+					property,
+					value
 				});
 			}
-			this.m_dPropertyOverrides[metadata] = text;
+			this.m_dPropertyOverrides[property] = value;
 		}
 	}
 	return result;
@@ -808,9 +806,9 @@ protected bool ValidateOutputGroups()
 	for (int i = 0; i < this.OutputGroups.GetLength(0); i++)
 	{
 		ITaskItem taskItem = this.OutputGroups[i];
-		string metadata = taskItem.GetMetadata("Name");
+		string project = taskItem.GetMetadata("Name");
 		string group = taskItem.GetMetadata("OutputGroup");
-		if (string.IsNullOrEmpty(metadata))
+		if (string.IsNullOrEmpty(project))
 		{
 			result = false;
 			this.Error(114, new object[]
@@ -823,13 +821,13 @@ protected bool ValidateOutputGroups()
 		{
 			if (string.IsNullOrEmpty(group))
 			{
-				if (this.m_dProjectOutputGroups.ContainsKey(metadata))
+				if (this.m_dProjectOutputGroups.ContainsKey(project))
 				{
 					result = false;
 					this.Error(115, new object[]
 					{
 						taskItem,
-						metadata,
+						project,
 						"OutputGroup"
 					});
 					continue;
@@ -837,10 +835,10 @@ protected bool ValidateOutputGroups()
 				this.Warn(116, new object[]
 				{
 					taskItem,
-					metadata,
+					project,
 					"OutputGroup"
 				});
-				this.m_dProjectOutputGroups.Add(metadata, null);
+				this.m_dProjectOutputGroups.Add(project, null);
 				continue;
 			}
 			else if (!File.Exists(taskItem.ToString()))
@@ -848,20 +846,20 @@ protected bool ValidateOutputGroups()
 				this.Error(117, new object[]
 				{
 					taskItem,
-					metadata,
+					project,
 					group
 				});
 				continue;
 			}
 			Dictionary<string, List<ITaskItem>> dictionary;
-			if (this.m_dProjectOutputGroups.ContainsKey(metadata) && this.m_dProjectOutputGroups[metadata] != null)
+			if (this.m_dProjectOutputGroups.ContainsKey(project) && this.m_dProjectOutputGroups[project] != null)
 			{
-				dictionary = this.m_dProjectOutputGroups[metadata];
+				dictionary = this.m_dProjectOutputGroups[project];
 			}
 			else
 			{
 				dictionary = new Dictionary<string, List<ITaskItem>>();
-				this.m_dProjectOutputGroups[metadata] = dictionary;
+				this.m_dProjectOutputGroups[project] = dictionary;
 			}
 			List<ITaskItem> list;
 			if (dictionary.ContainsKey(group))
