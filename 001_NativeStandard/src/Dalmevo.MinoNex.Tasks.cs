@@ -18,7 +18,7 @@ namespace NativeStandard {
 internal struct NativeCell {
 [SpecialName]
 public unsafe static void Assign(NativeCell* target, NativeCell* source) {
-Module1.ajd(target, source);
+Module1.AssignCell(target, source);
 }
 }
 [MiscellaneousBits(64)]
@@ -27,7 +27,7 @@ Module1.ajd(target, source);
 internal struct NativeBuffer {
 [SpecialName]
 public unsafe static void Relocate(NativeBuffer* target, NativeBuffer* source) {
-Module1.ajc(target, source);
+Module1.RelocateBuffer(target, source);
 }
 }
 }
@@ -41,7 +41,7 @@ m_strBasePath = strBasePath;
 }
 protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
 if (disposing) {
-ajl();
+ReleaseModules();
 }
 }
 public void Dispose() {
@@ -957,7 +957,7 @@ protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 {
 	if (disposing)
 	{
-		ajp();
+		ReleaseBuildEvent();
 	}
 }
 

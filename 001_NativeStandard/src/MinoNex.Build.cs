@@ -14,10 +14,10 @@ return 0;
 }
 internal static void CoUninitialize() {
 }
-internal unsafe static void ajd(NativeCell* target, NativeCell* source) {
+internal unsafe static void AssignCell(NativeCell* target, NativeCell* source) {
 *target = *source;
 }
-internal unsafe static void ajc(NativeBuffer* target, NativeBuffer* source) {
+internal unsafe static void RelocateBuffer(NativeBuffer* target, NativeBuffer* source) {
 *target = *source;
 }
 }
@@ -34,7 +34,7 @@ m_dModules.Add(strDll, hModule);
 }
 return Activator.CreateInstance(m_lModules[hModule].GetType(strClass, true));
 }
-private void ajl() {
+private void ReleaseModules() {
 m_dModules.Clear();
 m_lModules.Clear();
 }
@@ -177,7 +177,7 @@ protected unsafe bool BuildProject()
 	}
 	finally
 	{
-		ajp();
+		ReleaseBuildEvent();
 	}
 	Msg(124, new object[]
 	{
@@ -187,7 +187,7 @@ protected unsafe bool BuildProject()
 	return result && m_lErrorCount == 0;
 }
 
-protected unsafe void ajp()
+protected unsafe void ReleaseBuildEvent()
 {
 	if (m_pTbe != null)
 	{
