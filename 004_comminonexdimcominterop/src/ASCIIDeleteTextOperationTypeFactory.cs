@@ -1,6 +1,6 @@
 namespace com.minonex.dim.cominterop {
     [com.ms.vjsharp.cor.JavaInterfaces("1;com/minonex/dim/cominterop/IASCIIDeleteTextOperationTypeFactory;")]
-    [System.Runtime.InteropServices.ClassInterfaceAttribute((System.Runtime.InteropServices.ClassInterfaceType)0)]
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class ASCIIDeleteTextOperationTypeFactory : IASCIIDeleteTextOperationTypeFactory {
         [com.ms.vjsharp.cor.JavaFlags(17)]
         public ASCIIDeleteTextOperationType getDeleteLineType() => ASCIIDeleteTextOperationType.DELETE_LINE;

@@ -1,6 +1,6 @@
 namespace com.minonex.dim.cominterop {
     [com.ms.vjsharp.cor.JavaInterfaces("1;com/minonex/dim/cominterop/IASCIISearchOccurrenceFrequencyTypeFactory;")]
-    [System.Runtime.InteropServices.ClassInterfaceAttribute((System.Runtime.InteropServices.ClassInterfaceType)0)]
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class ASCIISearchOccurrenceFrequencyTypeFactory : IASCIISearchOccurrenceFrequencyTypeFactory {
         [com.ms.vjsharp.cor.JavaFlags(17)]
         public ASCIISearchOccurrenceFrequencyType getFirstType() => ASCIISearchOccurrenceFrequencyType.FIRST;

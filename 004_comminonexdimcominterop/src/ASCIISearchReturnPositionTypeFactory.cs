@@ -1,5 +1,5 @@
 namespace com.minonex.dim.cominterop {
-    [System.Runtime.InteropServices.ClassInterfaceAttribute((System.Runtime.InteropServices.ClassInterfaceType)0)]
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [com.ms.vjsharp.cor.JavaInterfaces("1;com/minonex/dim/cominterop/IASCIISearchReturnPositionTypeFactory;")]
     public class ASCIISearchReturnPositionTypeFactory : IASCIISearchReturnPositionTypeFactory {
         [com.ms.vjsharp.cor.JavaFlags(17)]
