@@ -51,7 +51,7 @@ namespace com.minonex.dim.factory {
 			
 			[com.ms.vjsharp.cor.JavaFlags(0)]
 			public DimValidationEventHandler(DimFactory enclosingInstance)
-				: base((AbstractDimFactory) enclosingInstance)
+				: base(enclosingInstance)
 			{
 				outerInstance = enclosingInstance;
 			}

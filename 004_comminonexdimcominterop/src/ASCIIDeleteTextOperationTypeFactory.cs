@@ -11,10 +11,10 @@ namespace com.minonex.dim.cominterop {
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         [com.ms.vjsharp.cor.JavaFlags(32772)]
         public virtual object MemberwiseClone() {
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
         [com.ms.vjsharp.cor.JavaFlags(32769)]
-        public override string ToString() => com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+        public override string ToString() => com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
     }
 }
