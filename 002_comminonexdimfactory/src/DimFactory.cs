@@ -94,8 +94,7 @@ namespace com.minonex.dim.factory {
 				vr.XmlResolver = new System.Xml.Resolvers.XmlPreloadedResolver(System.Xml.Resolvers.XmlKnownDtds.None);
 				
 				if (validationHandler != null) {
-					ValidationEventHandler handler = new ValidationEventHandler(validationHandler.onValidationEvent);
-					vr.ValidationEventHandler += handler;
+					vr.ValidationEventHandler += new ValidationEventHandler(validationHandler.onValidationEvent);
 				}
 				
 				vr.Schemas.Add(col);
@@ -186,9 +185,7 @@ namespace com.minonex.dim.factory {
 				throw new DimParseException(LocalizedStringResolver.resolve(bundle, key, args));
 			}
 			
-			DeveloperInstallationManifestImpl impl = DeveloperInstallationManifestImpl.parse(new DimXmlNodeImpl(root));
-			
-			return impl;
+			return DeveloperInstallationManifestImpl.parse(new DimXmlNodeImpl(root));
 		}
 	}
 }
