@@ -1,5 +1,5 @@
 namespace com.minonex.dim.cominterop {
-    [System.Runtime.InteropServices.ClassInterfaceAttribute((System.Runtime.InteropServices.ClassInterfaceType)0)]
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [com.ms.vjsharp.cor.JavaInterfaces("1;com/minonex/dim/cominterop/IASCIIFileEncodingTypeFactory;")]
     public class ASCIIFileEncodingTypeFactory : IASCIIFileEncodingTypeFactory {
         [com.ms.vjsharp.cor.JavaFlags(17)]
@@ -21,10 +21,10 @@ namespace com.minonex.dim.cominterop {
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         [com.ms.vjsharp.cor.JavaFlags(32772)]
         public virtual object MemberwiseClone() {
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
         [com.ms.vjsharp.cor.JavaFlags(32769)]
-        public override string ToString() => com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+        public override string ToString() => com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
     }
 }
