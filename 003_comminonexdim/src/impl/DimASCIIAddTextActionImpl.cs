@@ -50,16 +50,16 @@ namespace com.minonex.dim.impl
       if (localName != null)
       {
         string value;
-        if (StringImpl.equals(localName, (System.Object) "operation"))
+        if (StringImpl.equals(localName, "operation"))
         {
           value = attrib.getValue();
-          if (StringImpl.equals((((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIAddTextOperationType.ADD_LINE)).getXmlString(), (System.Object) value))
+          if (StringImpl.equals(ASCIIAddTextOperationType.ADD_LINE.getXmlString(), value))
             this.operationType = ASCIIAddTextOperationType.ADD_LINE;
-          else if (StringImpl.equals((((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIAddTextOperationType.ADD_TOKEN)).getXmlString(), (System.Object) value))
+          else if (StringImpl.equals(ASCIIAddTextOperationType.ADD_TOKEN.getXmlString(), value))
             this.operationType = ASCIIAddTextOperationType.ADD_TOKEN;
-          else if (StringImpl.equals((((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIAddTextOperationType.ADD_COMMENT)).getXmlString(), (System.Object) value))
+          else if (StringImpl.equals(ASCIIAddTextOperationType.ADD_COMMENT.getXmlString(), value))
             this.operationType = ASCIIAddTextOperationType.ADD_COMMENT;
-          else if (StringImpl.equals((((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIAddTextOperationType.ADD_COMMENT_LINE)).getXmlString(), (System.Object) value))
+          else if (StringImpl.equals(ASCIIAddTextOperationType.ADD_COMMENT_LINE.getXmlString(), value))
             this.operationType = ASCIIAddTextOperationType.ADD_COMMENT_LINE;
           else
           {
@@ -71,14 +71,14 @@ namespace com.minonex.dim.impl
             throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(format, key, args));
           }
         }
-        else if (StringImpl.equals(localName, (System.Object) "position"))
+        else if (StringImpl.equals(localName, "position"))
         {
           System.String xmlObject = attrib.getValue();
-          if (StringImpl.equals((((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIUpdatePositionType.END_OF_FILE)).getXmlString(), (System.Object) xmlObject))
+          if (StringImpl.equals(ASCIIUpdatePositionType.END_OF_FILE.getXmlString(), xmlObject))
             this.positionType = ASCIIUpdatePositionType.END_OF_FILE;
-          else if (StringImpl.equals((((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIUpdatePositionType.START_OF_FILE)).getXmlString(), (System.Object) xmlObject))
+          else if (StringImpl.equals(ASCIIUpdatePositionType.START_OF_FILE.getXmlString(), xmlObject))
             this.positionType = ASCIIUpdatePositionType.START_OF_FILE;
-          else if (StringImpl.equals((((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIUpdatePositionType.AT_LAST_SEARCH_POSITION)).getXmlString(), (System.Object) xmlObject))
+          else if (StringImpl.equals(ASCIIUpdatePositionType.AT_LAST_SEARCH_POSITION.getXmlString(), xmlObject))
             this.positionType = ASCIIUpdatePositionType.AT_LAST_SEARCH_POSITION;
           else
           {
@@ -99,7 +99,7 @@ namespace com.minonex.dim.impl
     {
       base.parseChildNode(child);
       System.String localName = child.getLocalName();
-      if (localName != null && StringImpl.equals(localName, (System.Object) "textItems"))
+      if (localName != null && StringImpl.equals(localName, "textItems"))
         this.parseTextItems(child);
     }
     
@@ -111,7 +111,7 @@ namespace com.minonex.dim.impl
       {
         com.minonex.dim.factory.IDimXmlNode child = (com.minonex.dim.factory.IDimXmlNode) children.nextElement();
         string localName = child.getLocalName();
-        if (localName != null && StringImpl.equals(localName, (System.Object) "textItem"))
+        if (localName != null && StringImpl.equals(localName, "textItem"))
         {
           string innerText = child.getInnerText();
           if (innerText == null || StringImpl.length(innerText) == 0)
@@ -124,7 +124,7 @@ namespace com.minonex.dim.impl
             throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(format, key, args));
           }
           else
-            this.textItems.addElement((System.Object) innerText);
+            this.textItems.addElement(innerText);
         }
       }
     }
@@ -199,8 +199,8 @@ namespace com.minonex.dim.impl
     public override void writeAttributes(com.minonex.dim.factory.IDimXmlTextWriter writer)
     {
       base.writeAttributes(writer);
-      writer.writeAttributeString("position", (((com.minonex.dim.util.XmlLinkedStringConstant) this.positionType)).getXmlString(), (((com.minonex.dim.util.XmlLinkedStringConstant) DimASCIIAddTextActionImpl.DEFAULT_POSITION_TYPE_VALUE)).getXmlString());
-      writer.writeAttributeString("operation", (((com.minonex.dim.util.XmlLinkedStringConstant) this.operationType)).getXmlString(), (((com.minonex.dim.util.XmlLinkedStringConstant) DimASCIIAddTextActionImpl.DEFAULT_OPERATION_TYPE_VALUE)).getXmlString());
+      writer.writeAttributeString("position", this.positionType.getXmlString(), DimASCIIAddTextActionImpl.DEFAULT_POSITION_TYPE_VALUE.getXmlString());
+      writer.writeAttributeString("operation", this.operationType.getXmlString(), DimASCIIAddTextActionImpl.DEFAULT_OPERATION_TYPE_VALUE.getXmlString());
     }
     
     [JavaFlags(4)]

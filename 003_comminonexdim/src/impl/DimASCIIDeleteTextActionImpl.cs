@@ -53,12 +53,12 @@ namespace com.minonex.dim.impl
     {
       base.parseAttribute(attrib);
       string localName = attrib.getLocalName();
-      if (localName != null && StringImpl.equals(localName, (System.Object) "operation"))
+      if (localName != null && StringImpl.equals(localName, "operation"))
       {
         string xmlObject = attrib.getValue();
-        if (StringImpl.equals((((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIDeleteTextOperationType.DELETE_LINE)).getXmlString(), (System.Object) xmlObject))
+        if (StringImpl.equals(ASCIIDeleteTextOperationType.DELETE_LINE.getXmlString(), xmlObject))
           this.operationType = ASCIIDeleteTextOperationType.DELETE_LINE;
-        else if (StringImpl.equals((((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIDeleteTextOperationType.DELETE_TOKEN)).getXmlString(), (System.Object) xmlObject))
+        else if (StringImpl.equals(ASCIIDeleteTextOperationType.DELETE_TOKEN.getXmlString(), xmlObject))
           this.operationType = ASCIIDeleteTextOperationType.DELETE_TOKEN;
         else
         {
@@ -78,7 +78,7 @@ namespace com.minonex.dim.impl
     {
       base.parseChildNode(child);
       System.String localName = child.getLocalName();
-      if (localName != null && StringImpl.equals(localName, (System.Object) "textItem"))
+      if (localName != null && StringImpl.equals(localName, "textItem"))
         this.textItem = child.getInnerText();
     }
     
@@ -126,7 +126,7 @@ namespace com.minonex.dim.impl
     public override void writeAttributes(IDimXmlTextWriter writer)
     {
       base.writeAttributes(writer);
-      writer.writeAttributeString("operation", (((XmlLinkedStringConstant) this.operationType)).getXmlString(), (((XmlLinkedStringConstant) DimASCIIDeleteTextActionImpl.DEFAULT_OPERATION_TYPE_VALUE)).getXmlString());
+      writer.writeAttributeString("operation", this.operationType.getXmlString(), DimASCIIDeleteTextActionImpl.DEFAULT_OPERATION_TYPE_VALUE.getXmlString());
     }
     
     [JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]

@@ -24,25 +24,25 @@ namespace com.minonex.dim.impl
     {
       AbstractDimASCIIFileUpdateAction result = null;
       string localName = node.getLocalName();
-      if (StringImpl.equals(localName, (System.Object) "searchText"))
+      if (StringImpl.equals(localName, "searchText"))
       {
         result = new DimASCIISearchTextActionImpl(dim, parent);
       }
       else
       {
-        if (StringImpl.equals(localName, (System.Object) "addText"))
+        if (StringImpl.equals(localName, "addText"))
         {
           result = new DimASCIIAddTextActionImpl(dim, parent);
         }
         else
         {
-          if (StringImpl.equals(localName, (System.Object) "deleteText"))
+          if (StringImpl.equals(localName, "deleteText"))
           {
             result = new DimASCIIDeleteTextActionImpl(dim, parent);
           }
           else
           {
-            if (StringImpl.equals(localName, (System.Object) "replaceText"))
+            if (StringImpl.equals(localName, "replaceText"))
             {
               result = new DimASCIIReplaceTextActionImpl(dim, parent);
             }
@@ -81,7 +81,7 @@ namespace com.minonex.dim.impl
         {
           AbstractDimASCIIFileUpdateAction action = DimASCIIFileUpdateSequenceImpl.parseASCIIFileUpdateAction(child, this.getDimImpl(), this);
           if (action != null)
-            this.actionList.addElement((System.Object) action);
+            this.actionList.addElement(action);
         }
       }
     }
@@ -89,27 +89,27 @@ namespace com.minonex.dim.impl
     public virtual IDimASCIISearchTextAction createSearchTextAction()
     {
       DimASCIISearchTextActionImpl action = new DimASCIISearchTextActionImpl(this.getDimImpl(), this);
-      this.actionList.addElement((System.Object) action);
+      this.actionList.addElement(action);
       return action;
     }
     public virtual IDimASCIIAddTextAction createAddTextAction()
     {
       DimASCIIAddTextActionImpl action = new DimASCIIAddTextActionImpl(this.getDimImpl(), this);
-      this.actionList.addElement((System.Object) action);
+      this.actionList.addElement(action);
       return action;
     }
     public virtual IDimASCIIDeleteTextAction createDeleteTextAction(string textItem)
     {
       this.validateTextItem(textItem, "textItem");
       DimASCIIDeleteTextActionImpl action = new DimASCIIDeleteTextActionImpl(textItem, this.getDimImpl(), this);
-      this.actionList.addElement((System.Object) action);
+      this.actionList.addElement(action);
       return action;
     }
     public virtual IDimASCIIReplaceTextAction createReplaceTextAction(string oldTextItem)
     {
       this.validateTextItem(oldTextItem, "oldTextItem");
       DimASCIIReplaceTextActionImpl action = new DimASCIIReplaceTextActionImpl(oldTextItem, this.getDimImpl(), this);
-      this.actionList.addElement((System.Object) action);
+      this.actionList.addElement(action);
       return action;
     }
     private void validateTextItem(string textItem, string varName)
@@ -128,10 +128,10 @@ namespace com.minonex.dim.impl
       {
         if (action != null)
         {
-          if (!this.actionList.contains((System.Object) action))
+          if (!this.actionList.contains(action))
             throw new DimException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "cache.deleteError.notOwner"));
           ((AbstractDimObject) action).validateDeletion();
-          this.actionList.removeElement((System.Object) action);
+          this.actionList.removeElement(action);
           ((AbstractDimObject) action).delete();
         }
       }
@@ -165,7 +165,7 @@ namespace com.minonex.dim.impl
         replacements[0] = "beforeAction";
         throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve(format, key, replacements));
       }
-      if (!this.actionList.contains((System.Object) actionToMove))
+      if (!this.actionList.contains(actionToMove))
       {
         string format = "com.minonex.dim.i18n.DimResources";
         string key = "DimASCIIFileUpdateSequenceImpl.moveFailure.actionNotInList";
@@ -173,7 +173,7 @@ namespace com.minonex.dim.impl
         replacements[0] = "actionToMove";
         throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve(format, key, replacements));
       }
-      if (!this.actionList.contains((System.Object) beforeAction))
+      if (!this.actionList.contains(beforeAction))
       {
         string format = "com.minonex.dim.i18n.DimResources";
         string key = "DimASCIIFileUpdateSequenceImpl.moveFailure.actionNotInList";
@@ -183,9 +183,9 @@ namespace com.minonex.dim.impl
       }
       if ((System.Object) actionToMove != (System.Object) beforeAction)
       {
-        this.actionList.removeElement((System.Object) actionToMove);
-        beforeActionIndex = this.actionList.indexOf((System.Object) beforeAction);
-        this.actionList.insertElementAt((System.Object) actionToMove, beforeActionIndex);
+        this.actionList.removeElement(actionToMove);
+        beforeActionIndex = this.actionList.indexOf(beforeAction);
+        this.actionList.insertElementAt(actionToMove, beforeActionIndex);
       }
     }
     
@@ -199,7 +199,7 @@ namespace com.minonex.dim.impl
         replacements[0] = "actionToMove";
         throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve(format, key, replacements));
       }
-      if (!this.actionList.contains((System.Object) actionToMove))
+      if (!this.actionList.contains(actionToMove))
       {
         string format = "com.minonex.dim.i18n.DimResources";
         string key = "DimASCIIFileUpdateSequenceImpl.moveFailure.actionNotInList";
@@ -209,8 +209,8 @@ namespace com.minonex.dim.impl
       }
       if (this.actionList.lastElement() != (System.Object) actionToMove)
       {
-        this.actionList.removeElement((System.Object) actionToMove);
-        this.actionList.addElement((System.Object) actionToMove);
+        this.actionList.removeElement(actionToMove);
+        this.actionList.addElement(actionToMove);
       }
     }
     

@@ -64,31 +64,31 @@ public override void parseAttribute(IDimXmlAttribute attrib)
 	else if ("fileEncoding".Equals(localName))
 	{
 		String value = attrib.getValue();
-		if (((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIFileEncodingType.USE_SYSTEM).getXmlString().Equals(value))
+		if (ASCIIFileEncodingType.USE_SYSTEM.getXmlString().Equals(value))
 		{
 			fileEncoding = ASCIIFileEncodingType.USE_SYSTEM;
 		}
-		else if (((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIFileEncodingType.UTF_8).getXmlString().Equals(value))
+		else if (ASCIIFileEncodingType.UTF_8.getXmlString().Equals(value))
 		{
 			fileEncoding = ASCIIFileEncodingType.UTF_8;
 		}
-		else if (((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIFileEncodingType.UTF_ASCII).getXmlString().Equals(value))
+		else if (ASCIIFileEncodingType.UTF_ASCII.getXmlString().Equals(value))
 		{
 			fileEncoding = ASCIIFileEncodingType.UTF_ASCII;
 		}
-		else if (((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIFileEncodingType.UTF_16).getXmlString().Equals(value))
+		else if (ASCIIFileEncodingType.UTF_16.getXmlString().Equals(value))
 		{
 			fileEncoding = ASCIIFileEncodingType.UTF_16;
 		}
-		else if (((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIFileEncodingType.UTF_16BE).getXmlString().Equals(value))
+		else if (ASCIIFileEncodingType.UTF_16BE.getXmlString().Equals(value))
 		{
 			fileEncoding = ASCIIFileEncodingType.UTF_16BE;
 		}
-		else if (((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIFileEncodingType.UTF_16LE).getXmlString().Equals(value))
+		else if (ASCIIFileEncodingType.UTF_16LE.getXmlString().Equals(value))
 		{
 			fileEncoding = ASCIIFileEncodingType.UTF_16LE;
 		}
-		else if (((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIFileEncodingType.ISO_8859_1).getXmlString().Equals(value))
+		else if (ASCIIFileEncodingType.ISO_8859_1.getXmlString().Equals(value))
 		{
 			fileEncoding = ASCIIFileEncodingType.ISO_8859_1;
 		}
@@ -334,7 +334,7 @@ public override void writeAttributes(IDimXmlTextWriter writer)
 	writer.writeAttributeBoolean("backupFile", backupFile, true);
 	writer.writeAttributeBoolean("performOnReinstall", performOnReinstall, false);
 	writer.writeAttributeBoolean("removeFileOnUninstall", removeFileOnUninstall, false);
-	writer.writeAttributeString("fileEncoding", ((com.minonex.dim.util.XmlLinkedStringConstant) fileEncoding).getXmlString(), ((com.minonex.dim.util.XmlLinkedStringConstant) DEFAULT_FILE_ENCODING_VALUE).getXmlString());
+	writer.writeAttributeString("fileEncoding", fileEncoding.getXmlString(), DEFAULT_FILE_ENCODING_VALUE.getXmlString());
 }
 
 

@@ -55,15 +55,15 @@ namespace com.minonex.dim.impl
 					if (localName.Equals("occurrenceFrequency"))
 					{
 						string value = attrib.getValue();
-						if (((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.ASCIISearchOccurrenceFrequencyType.FIRST).getXmlString().Equals(value))
+						if (com.minonex.dim.ASCIISearchOccurrenceFrequencyType.FIRST.getXmlString().Equals(value))
 						{
 							this.occurrenceFrequencyType = com.minonex.dim.ASCIISearchOccurrenceFrequencyType.FIRST;
 						}
-						else if (((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.ASCIISearchOccurrenceFrequencyType.LAST).getXmlString().Equals(value))
+						else if (com.minonex.dim.ASCIISearchOccurrenceFrequencyType.LAST.getXmlString().Equals(value))
 						{
 							this.occurrenceFrequencyType = com.minonex.dim.ASCIISearchOccurrenceFrequencyType.LAST;
 						}
-						else if (((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.ASCIISearchOccurrenceFrequencyType.EVERY).getXmlString().Equals(value))
+						else if (com.minonex.dim.ASCIISearchOccurrenceFrequencyType.EVERY.getXmlString().Equals(value))
 						{
 							this.occurrenceFrequencyType = com.minonex.dim.ASCIISearchOccurrenceFrequencyType.EVERY;
 						}
@@ -83,23 +83,23 @@ namespace com.minonex.dim.impl
 						if (localName.Equals("returnPosition"))
 						{
 							string value2 = attrib.getValue();
-							if (((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.ASCIISearchReturnPositionType.START_OF_LINE).getXmlString().Equals(value2))
+							if (com.minonex.dim.ASCIISearchReturnPositionType.START_OF_LINE.getXmlString().Equals(value2))
 							{
 								this.returnPositionType = com.minonex.dim.ASCIISearchReturnPositionType.START_OF_LINE;
 							}
-							else if (((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.ASCIISearchReturnPositionType.END_OF_LINE).getXmlString().Equals(value2))
+							else if (com.minonex.dim.ASCIISearchReturnPositionType.END_OF_LINE.getXmlString().Equals(value2))
 							{
 								this.returnPositionType = com.minonex.dim.ASCIISearchReturnPositionType.END_OF_LINE;
 							}
-							else if (((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.ASCIISearchReturnPositionType.START_OF_FIRST_TOKEN).getXmlString().Equals(value2))
+							else if (com.minonex.dim.ASCIISearchReturnPositionType.START_OF_FIRST_TOKEN.getXmlString().Equals(value2))
 							{
 								this.returnPositionType = com.minonex.dim.ASCIISearchReturnPositionType.START_OF_FIRST_TOKEN;
 							}
-							else if (((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.ASCIISearchReturnPositionType.START_OF_LAST_TOKEN).getXmlString().Equals(value2))
+							else if (com.minonex.dim.ASCIISearchReturnPositionType.START_OF_LAST_TOKEN.getXmlString().Equals(value2))
 							{
 								this.returnPositionType = com.minonex.dim.ASCIISearchReturnPositionType.START_OF_LAST_TOKEN;
 							}
-							else if (((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.ASCIISearchReturnPositionType.END_OF_LAST_TOKEN).getXmlString().Equals(value2))
+							else if (com.minonex.dim.ASCIISearchReturnPositionType.END_OF_LAST_TOKEN.getXmlString().Equals(value2))
 							{
 								this.returnPositionType = com.minonex.dim.ASCIISearchReturnPositionType.END_OF_LAST_TOKEN;
 							}
@@ -117,15 +117,15 @@ namespace com.minonex.dim.impl
 						else if (localName.Equals("returnIfNotFound"))
 						{
 							string value3 = attrib.getValue();
-							if (((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.ASCIISearchFailureReturnType.START_OF_FILE).getXmlString().Equals(value3))
+							if (com.minonex.dim.ASCIISearchFailureReturnType.START_OF_FILE.getXmlString().Equals(value3))
 							{
 								this.failureReturnType = com.minonex.dim.ASCIISearchFailureReturnType.START_OF_FILE;
 							}
-							else if (((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.ASCIISearchFailureReturnType.END_OF_FILE).getXmlString().Equals(value3))
+							else if (com.minonex.dim.ASCIISearchFailureReturnType.END_OF_FILE.getXmlString().Equals(value3))
 							{
 								this.failureReturnType = com.minonex.dim.ASCIISearchFailureReturnType.END_OF_FILE;
 							}
-							else if (((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.ASCIISearchFailureReturnType.NO_ACTION).getXmlString().Equals(value3))
+							else if (com.minonex.dim.ASCIISearchFailureReturnType.NO_ACTION.getXmlString().Equals(value3))
 							{
 								this.failureReturnType = com.minonex.dim.ASCIISearchFailureReturnType.NO_ACTION;
 							}
@@ -288,9 +288,9 @@ namespace com.minonex.dim.impl
 		{
 			base.writeAttributes(writer);
 			writer.writeAttributeBoolean("caseSensitive", caseSensitive, true);
-			writer.writeAttributeString("occurrenceFrequency", ((com.minonex.dim.util.XmlLinkedStringConstant)occurrenceFrequencyType).getXmlString(), ((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.impl.DimASCIISearchTextActionImpl.DEFAULT_OCCURRENCE_FREQUENCY_TYPE_VALUE).getXmlString());
-			writer.writeAttributeString("returnPosition", ((com.minonex.dim.util.XmlLinkedStringConstant)returnPositionType).getXmlString(), ((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.impl.DimASCIISearchTextActionImpl.DEFAULT_RETURN_POSITION_VALUE).getXmlString());
-			writer.writeAttributeString("returnIfNotFound", ((com.minonex.dim.util.XmlLinkedStringConstant)failureReturnType).getXmlString(), ((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.impl.DimASCIISearchTextActionImpl.DEFAULT_FAILURE_RETURN_TYPE_VALUE).getXmlString());
+			writer.writeAttributeString("occurrenceFrequency", occurrenceFrequencyType.getXmlString(), com.minonex.dim.impl.DimASCIISearchTextActionImpl.DEFAULT_OCCURRENCE_FREQUENCY_TYPE_VALUE.getXmlString());
+			writer.writeAttributeString("returnPosition", returnPositionType.getXmlString(), com.minonex.dim.impl.DimASCIISearchTextActionImpl.DEFAULT_RETURN_POSITION_VALUE.getXmlString());
+			writer.writeAttributeString("returnIfNotFound", failureReturnType.getXmlString(), com.minonex.dim.impl.DimASCIISearchTextActionImpl.DEFAULT_FAILURE_RETURN_TYPE_VALUE.getXmlString());
 			writer.writeAttributeBoolean("ignoreCommentLines", ignoreCommentLines, false);
 		}
 

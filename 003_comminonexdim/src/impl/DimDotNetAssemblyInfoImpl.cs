@@ -58,13 +58,13 @@ namespace com.minonex.dim.impl{
 							if(StringImpl.equals(localname, "scanAtBuild"))
 								{
 									string value=dimxmlattribute.getValue();
-									if(StringImpl.equals(((com.minonex.dim.util.XmlLinkedStringConstant)DotNetScanAtBuildType.DEPENDENCIES_AND_PROPERTIES).getXmlString(), (object)value))
+									if(StringImpl.equals(DotNetScanAtBuildType.DEPENDENCIES_AND_PROPERTIES.getXmlString(), value))
 										dotNetScanAtBuildType=DotNetScanAtBuildType.DEPENDENCIES_AND_PROPERTIES;
 									else
-										if(StringImpl.equals(((com.minonex.dim.util.XmlLinkedStringConstant)DotNetScanAtBuildType.PROPERTIES).getXmlString(), (object)value))
+										if(StringImpl.equals(DotNetScanAtBuildType.PROPERTIES.getXmlString(), value))
 										dotNetScanAtBuildType=DotNetScanAtBuildType.PROPERTIES;
 									else
-										if(StringImpl.equals(((com.minonex.dim.util.XmlLinkedStringConstant)DotNetScanAtBuildType.NONE).getXmlString(), (object)value))
+										if(StringImpl.equals(DotNetScanAtBuildType.NONE.getXmlString(), value))
 										dotNetScanAtBuildType=DotNetScanAtBuildType.NONE;
 									else
 										{
@@ -190,7 +190,7 @@ namespace com.minonex.dim.impl{
 		[JavaFlags(4), JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
 		public override void write(com.minonex.dim.factory.IDimXmlTextWriter writer)
 			{
-				writer.writeRequiredAttributeString("scanAtBuild", ((com.minonex.dim.util.XmlLinkedStringConstant)scanAtBuildType).getXmlString());
+				writer.writeRequiredAttributeString("scanAtBuild", scanAtBuildType.getXmlString());
 				writer.writeAttributeBoolean("enableCOMInterop", enableCOMInterop, false);
 				writer.writeAttributeBoolean("precompileAssembly", precompileAssembly, false);
 				if(name!=null)

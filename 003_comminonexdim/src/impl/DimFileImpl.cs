@@ -324,7 +324,7 @@ namespace com.minonex.dim.impl
 			{
 				writer.writeAttributeString("refID", this.refId, DimFileImpl.DEFAULT_REF_ID_VALUE);
 			}
-			writer.writeAttributeString("COMRegistration", ((XmlLinkedStringConstant)this.comRegType).getXmlString(), ((XmlLinkedStringConstant)DimFileImpl.DEFAULT_COM_REGISTRATION_VALUE).getXmlString());
+			writer.writeAttributeString("COMRegistration", this.comRegType.getXmlString(), DimFileImpl.DEFAULT_COM_REGISTRATION_VALUE.getXmlString());
 			writer.writeStartElement("sourcePath");
 			writer.writeString(this.sourcePath);
 			writer.writeEndElement();

@@ -34,9 +34,9 @@ namespace com.minonex.dim.impl
             {
                 com.minonex.dim.factory.IDimXmlAttribute attribute = (com.minonex.dim.factory.IDimXmlAttribute)attributes.nextElement();
                 System.String localName = attribute.getLocalName();
-                if (localName.Equals((System.Object)"name"))
+                if (localName.Equals("name"))
                     name = attribute.getValue();
-                if (localName.Equals((System.Object)"classID"))
+                if (localName.Equals("classID"))
                     classID = attribute.getValue();
             }
 

@@ -48,7 +48,7 @@ namespace com.minonex.dim.impl
    
    System.String newKey = this.generateKey(newRawIdentifier);
    System.String oldKey = this.generateKey(oldRawIdentifier);
-   if (!oldKey.Equals((System.Object) newKey))
+   if (!oldKey.Equals(newKey))
    {
     System.Object cachedObj = this.retrieve(oldRawIdentifier);
     if (cachedObj == null)

@@ -66,24 +66,24 @@ namespace com.minonex.dim.impl
             {
                 IDimXmlAttribute attribute = ((IDimXmlAttribute)(attributes.nextElement()));
                 System.String localName = attribute.getLocalName();
-                if (localName.Equals((System.Object)"ID"))
+                if (localName.Equals("ID"))
                     id = attribute.getValue();
-                else if (localName.Equals((System.Object)"os"))
+                else if (localName.Equals("os"))
                 {
                     System.String osString = attribute.getValue();
-                    if (((XmlLinkedStringConstant)(PlatformOSType.WINDOWS)).getXmlString().Equals((System.Object)osString))
+                    if (PlatformOSType.WINDOWS.getXmlString().Equals(osString))
                         os = PlatformOSType.WINDOWS;
-                    else if (((XmlLinkedStringConstant)(PlatformOSType.LINUX)).getXmlString().Equals((System.Object)osString))
+                    else if (PlatformOSType.LINUX.getXmlString().Equals(osString))
                         os = PlatformOSType.LINUX;
-                    else if (((XmlLinkedStringConstant)(PlatformOSType.HPUX)).getXmlString().Equals((System.Object)osString))
+                    else if (PlatformOSType.HPUX.getXmlString().Equals(osString))
                         os = PlatformOSType.HPUX;
-                    else if (((XmlLinkedStringConstant)(PlatformOSType.SOLARIS)).getXmlString().Equals((System.Object)osString))
+                    else if (PlatformOSType.SOLARIS.getXmlString().Equals(osString))
                         os = PlatformOSType.SOLARIS;
-                    else if (((XmlLinkedStringConstant)(PlatformOSType.AIX)).getXmlString().Equals((System.Object)osString))
+                    else if (PlatformOSType.AIX.getXmlString().Equals(osString))
                         os = PlatformOSType.AIX;
-                    else if (((XmlLinkedStringConstant)(PlatformOSType.MACOS)).getXmlString().Equals((System.Object)osString))
+                    else if (PlatformOSType.MACOS.getXmlString().Equals(osString))
                         os = PlatformOSType.MACOS;
-                    else if (((XmlLinkedStringConstant)(PlatformOSType.OS400)).getXmlString().Equals((System.Object)osString))
+                    else if (PlatformOSType.OS400.getXmlString().Equals(osString))
                         os = PlatformOSType.OS400;
                     else
                     {
@@ -93,26 +93,26 @@ namespace com.minonex.dim.impl
                         throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", args));
                     }
                 }
-                else if (localName.Equals((System.Object)"osMajorVersion"))
+                else if (localName.Equals("osMajorVersion"))
                     osMajorVersion = attribute.getValue();
-                else if (localName.Equals((System.Object)"osMinorVersion"))
+                else if (localName.Equals("osMinorVersion"))
                     osMinorVersion = attribute.getValue();
-                else if (localName.Equals((System.Object)"osBuildNumber"))
+                else if (localName.Equals("osBuildNumber"))
                     osBuildNumber = attribute.getValue();
-                else if (localName.Equals((System.Object)"osServicePack"))
+                else if (localName.Equals("osServicePack"))
                     osServicePack = attribute.getValue();
-                else if (localName.Equals((System.Object)"architecture"))
+                else if (localName.Equals("architecture"))
                 {
                     System.String archString = attribute.getValue();
-                    if (((XmlLinkedStringConstant)(PlatformArchitectureType.X86)).getXmlString().Equals((System.Object)archString))
+                    if (PlatformArchitectureType.X86.getXmlString().Equals(archString))
                         architecture = PlatformArchitectureType.X86;
-                    else if (((XmlLinkedStringConstant)(PlatformArchitectureType.IA64)).getXmlString().Equals((System.Object)archString))
+                    else if (PlatformArchitectureType.IA64.getXmlString().Equals(archString))
                         architecture = PlatformArchitectureType.IA64;
-                    else if (((XmlLinkedStringConstant)(PlatformArchitectureType.AMD64)).getXmlString().Equals((System.Object)archString))
+                    else if (PlatformArchitectureType.AMD64.getXmlString().Equals(archString))
                         architecture = PlatformArchitectureType.AMD64;
-                    else if (((XmlLinkedStringConstant)(PlatformArchitectureType.SPARC)).getXmlString().Equals((System.Object)archString))
+                    else if (PlatformArchitectureType.SPARC.getXmlString().Equals(archString))
                         architecture = PlatformArchitectureType.SPARC;
-                    else if (((XmlLinkedStringConstant)(PlatformArchitectureType.PARISC)).getXmlString().Equals((System.Object)archString))
+                    else if (PlatformArchitectureType.PARISC.getXmlString().Equals(archString))
                         architecture = PlatformArchitectureType.PARISC;
                     else
                     {
@@ -122,7 +122,7 @@ namespace com.minonex.dim.impl
                         throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", args));
                     }
                 }
-                else if (localName.Equals((System.Object)"displayName"))
+                else if (localName.Equals("displayName"))
                     displayName = attribute.getValue();
             }
             java.util.Enumeration children = node.children();
@@ -130,7 +130,7 @@ namespace com.minonex.dim.impl
             {
                 IDimXmlNode childNode = (IDimXmlNode)children.nextElement();
                 System.String localName = childNode.getLocalName();
-                if ((localName != null) && localName.Equals((System.Object)"comments"))
+                if ((localName != null) && localName.Equals("comments"))
                     comments = childNode.getInnerText();
             }
             if (id == null || id.Trim().Length == 0)
@@ -265,14 +265,14 @@ namespace com.minonex.dim.impl
         public override void write(IDimXmlTextWriter writer)
         {
             writer.writeRequiredAttributeString("ID", id);
-            writer.writeRequiredAttributeString("os", ((XmlLinkedStringConstant)(this.osType)).getXmlString());
+            writer.writeRequiredAttributeString("os", this.osType.getXmlString());
             writer.writeAttributeString("osMajorVersion", osMajorVersion, DEFAULT_OS_MAJOR_VERSION_VALUE);
             writer.writeAttributeString("osMinorVersion", osMinorVersion, DEFAULT_OS_MINOR_VERSION_VALUE);
             writer.writeAttributeString("osBuildNumber", osBuildNumber, DEFAULT_OS_BUILD_NUMBER_VALUE);
             writer.writeAttributeString("osServicePack", osServicePack, DEFAULT_OS_SERVICE_PACK_VALUE);
             if (architectureType != null)
             {
-                writer.writeAttributeString("architecture", ((XmlLinkedStringConstant)architectureType).getXmlString(), (System.String)null);
+                writer.writeAttributeString("architecture", architectureType.getXmlString(), null);
             }
             writer.writeAttributeString("displayName", displayName, DEFAULT_DISPLAY_NAME_VALUE);
             if (comments != null)

@@ -56,7 +56,7 @@ namespace com.minonex.dim.impl
 					{
 						try
 						{
-							@this.virtualDirectorySetCache.store( (object)dataSet );
+							@this.virtualDirectorySetCache.store( dataSet );
 						}
 						catch( DuplicateKeyException e )
 						{

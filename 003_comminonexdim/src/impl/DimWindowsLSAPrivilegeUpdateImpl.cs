@@ -79,7 +79,7 @@ namespace com.minonex.dim.impl
 
 		public virtual WindowsLSAPrivilegeUpdateOperationType getOperationType()
 		{
-			return (WindowsLSAPrivilegeUpdateOperationType)this.operationType;
+			return this.operationType;
 		}
 
 		/** @exception com.minonex.dim.factory.DimWriteException  */

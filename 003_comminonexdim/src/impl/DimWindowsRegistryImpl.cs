@@ -56,7 +56,7 @@ namespace com.minonex.dim.impl
 					{
 						if( dataSet is DimWindowsRegistryDataSetImpl )
 						{
-							@this.dataSetCache.store( (object)dataSet );
+							@this.dataSetCache.store( dataSet );
 						}
 					}
 					catch( DuplicateKeyException e )

@@ -83,15 +83,15 @@ namespace com.minonex.dim.impl
 	            {
 		            s1 = attrib.getValue();
 
-                    if(System.String.Equals(((com.minonex.dim.util.XmlLinkedStringConstant)XmlAttributeUpdateOperationType.CREATE).getXmlString(), s1))
+                    if(System.String.Equals(XmlAttributeUpdateOperationType.CREATE.getXmlString(), s1))
 		            {
 			            data2 = XmlAttributeUpdateOperationType.CREATE;
 		            }
-                    else if(System.String.Equals(((com.minonex.dim.util.XmlLinkedStringConstant)XmlAttributeUpdateOperationType.APPEND).getXmlString(), s1))
+                    else if(System.String.Equals(XmlAttributeUpdateOperationType.APPEND.getXmlString(), s1))
 		            {
 			            data2 = XmlAttributeUpdateOperationType.APPEND;
 		            }
-                    else if(System.String.Equals(((com.minonex.dim.util.XmlLinkedStringConstant)XmlAttributeUpdateOperationType.REMOVE).getXmlString(), s1))
+                    else if(System.String.Equals(XmlAttributeUpdateOperationType.REMOVE.getXmlString(), s1))
 		            {
 			            data2 = XmlAttributeUpdateOperationType.REMOVE;
 		            }
@@ -106,15 +106,15 @@ namespace com.minonex.dim.impl
 	            else if(System.String.Equals(s, "uninstallOperation"))
 	            {
 		            s2 = attrib.getValue();
-		            if(System.String.Equals(((com.minonex.dim.util.XmlLinkedStringConstant)XmlAttributeUpdateOperationType.CREATE).getXmlString(), s2))
+		            if(System.String.Equals(XmlAttributeUpdateOperationType.CREATE.getXmlString(), s2))
 		            {
 			            data3 = XmlAttributeUpdateOperationType.CREATE;
 		            }
-                    else if(System.String.Equals(((com.minonex.dim.util.XmlLinkedStringConstant)XmlAttributeUpdateOperationType.APPEND).getXmlString(), s2))
+                    else if(System.String.Equals(XmlAttributeUpdateOperationType.APPEND.getXmlString(), s2))
 		            {
 			            data3 = XmlAttributeUpdateOperationType.APPEND;
 		            }
-                    else if(System.String.Equals(((com.minonex.dim.util.XmlLinkedStringConstant)XmlAttributeUpdateOperationType.REMOVE).getXmlString(), s2))
+                    else if(System.String.Equals(XmlAttributeUpdateOperationType.REMOVE.getXmlString(), s2))
 		            {
 			            data3 = XmlAttributeUpdateOperationType.REMOVE;
 		            }
@@ -207,8 +207,8 @@ namespace com.minonex.dim.impl
         {
             writer.writeRequiredAttributeString("name", name);
             writer.writeRequiredAttributeString("value", value);
-            writer.writeAttributeString("installOperation", ((com.minonex.dim.util.XmlLinkedStringConstant)installOperationType).getXmlString(), ((com.minonex.dim.util.XmlLinkedStringConstant)DEFAULT_INSTALL_OPERATION_TYPE_VALUE).getXmlString());
-            writer.writeAttributeString("uninstallOperation", ((com.minonex.dim.util.XmlLinkedStringConstant)uninstallOperationType).getXmlString(), ((com.minonex.dim.util.XmlLinkedStringConstant)DEFAULT_UNINSTALL_OPERATION_TYPE_VALUE).getXmlString());
+            writer.writeAttributeString("installOperation", installOperationType.getXmlString(), DEFAULT_INSTALL_OPERATION_TYPE_VALUE.getXmlString());
+            writer.writeAttributeString("uninstallOperation", uninstallOperationType.getXmlString(), DEFAULT_UNINSTALL_OPERATION_TYPE_VALUE.getXmlString());
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]

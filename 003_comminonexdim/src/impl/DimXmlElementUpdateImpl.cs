@@ -101,7 +101,7 @@ namespace com.minonex.dim.impl
 			        dimXmlAttributeUpdateImpl.parse(node1);
 			        try
 			        {
-                        attribUpdateCache.store((System.Object)dimXmlAttributeUpdateImpl);
+                        attribUpdateCache.store(dimXmlAttributeUpdateImpl);
 			        }
 			        catch(DuplicateKeyException ex)
 			        {
