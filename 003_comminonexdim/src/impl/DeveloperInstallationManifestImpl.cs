@@ -26,8 +26,8 @@ namespace com.minonex.dim.impl {
         
         [JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
         public static DeveloperInstallationManifestImpl parse(IDimXmlNode node) {
-            string uuid = (string) null;
-            string sv = (string) null;
+            string uuid = null;
+            string sv = null;
             IDimInfo info = null;
             DeveloperInstallationManifestImpl manifest = new DeveloperInstallationManifestImpl();
             Enumeration enAttr = node.attributes();
@@ -36,7 +36,7 @@ namespace com.minonex.dim.impl {
                 if (StringImpl.equals(attr.getLocalName(), "uuid")) uuid = attr.getValue();
                 if (StringImpl.equals(attr.getLocalName(), "schemaVersion")) sv = attr.getValue();
             }
-            if (sv == (string) null || StringImpl.length(StringImpl.trim(sv)) == 0) {
+            if (sv == null || StringImpl.length(StringImpl.trim(sv)) == 0) {
                 string key = "com.minonex.dim.i18n.DimResources";
                 string id = "parseError.missingAttribute";
                 string[] parms = new string[2];
@@ -61,7 +61,7 @@ namespace com.minonex.dim.impl {
                     ((DimInfoImpl) info).parse(n);
                 }
             }
-            if (uuid == (string) null || StringImpl.length(StringImpl.trim(uuid)) == 0) {
+            if (uuid == null || StringImpl.length(StringImpl.trim(uuid)) == 0) {
                 string key = "com.minonex.dim.i18n.DimResources";
                 string id = "parseError.missingAttribute";
                 string[] parms = new string[2];
@@ -96,7 +96,7 @@ namespace com.minonex.dim.impl {
             while (en.hasMoreElements()) {
                 n = (com.minonex.dim.factory.IDimXmlNode) en.nextElement();
                 String name = n.getLocalName();
-                if (name != (string) null) if (StringImpl.equals(name, "configurableEntities")) parseConfigurableEntities(n, manifest); 
+                if (name != null) if (StringImpl.equals(name, "configurableEntities")) parseConfigurableEntities(n, manifest); 
                 else if (StringImpl.equals(name, "conditionSets")) parseConditionSets(n, manifest); 
                 else if (StringImpl.equals(name, "dependencies")) parseDependencies(n, manifest); 
                 else if (StringImpl.equals(name, "languages")) parseLanguages(n, manifest); 
@@ -132,7 +132,7 @@ namespace com.minonex.dim.impl {
             while (en.hasMoreElements()) {
                 com.minonex.dim.factory.IDimXmlNode n = (com.minonex.dim.factory.IDimXmlNode) en.nextElement();
                 String name = n.getLocalName();
-                if (name != (string) null && StringImpl.equals(name, "conditionSet")) {
+                if (name != null && StringImpl.equals(name, "conditionSet")) {
                     IDimConditionSet cond = new DimConditionSetImpl(dim);
                     ((DimConditionSetImpl) cond).parse(n);
                     try {
@@ -168,7 +168,7 @@ namespace com.minonex.dim.impl {
             while (en.hasMoreElements()) {
                 com.minonex.dim.factory.IDimXmlNode n = (com.minonex.dim.factory.IDimXmlNode) en.nextElement();
                 String name = n.getLocalName();
-                if (name != (string) null && StringImpl.equals(name, "language")) {
+                if (name != null && StringImpl.equals(name, "language")) {
                     IDimLanguage lang = new DimLanguageImpl(dim);
                     ((DimLanguageImpl) lang).parse(n);
                     try {
@@ -187,7 +187,7 @@ namespace com.minonex.dim.impl {
             while (en.hasMoreElements()) {
                 com.minonex.dim.factory.IDimXmlNode n = (com.minonex.dim.factory.IDimXmlNode) en.nextElement();
                 String name = n.getLocalName();
-                if (name != (string) null && StringImpl.equals(name, "platform")) {
+                if (name != null && StringImpl.equals(name, "platform")) {
                     IDimPlatform plat = new DimPlatformImpl(dim);
                     ((DimPlatformImpl) plat).parse(n);
                     try {
@@ -206,7 +206,7 @@ namespace com.minonex.dim.impl {
             while (en.hasMoreElements()) {
                 com.minonex.dim.factory.IDimXmlNode n = (com.minonex.dim.factory.IDimXmlNode) en.nextElement();
                 String name = n.getLocalName();
-                if (name != (string) null && StringImpl.equals(name, "buildVariable")) {
+                if (name != null && StringImpl.equals(name, "buildVariable")) {
                     IDimBuildVariable bvar = new DimBuildVariableImpl(dim);
                     ((DimBuildVariableImpl) bvar).parse(n);
                     try {
@@ -225,7 +225,7 @@ namespace com.minonex.dim.impl {
             while (en.hasMoreElements()) {
                 com.minonex.dim.factory.IDimXmlNode n = (com.minonex.dim.factory.IDimXmlNode) en.nextElement();
                 String name = n.getLocalName();
-                if (name != (string) null && StringImpl.equals(name, "runtimeVariable")) {
+                if (name != null && StringImpl.equals(name, "runtimeVariable")) {
                     IDimRuntimeVariable rvar = new DimRuntimeVariableImpl(dim);
                     ((DimRuntimeVariableImpl) rvar).parse(n);
                     try {
@@ -250,7 +250,7 @@ namespace com.minonex.dim.impl {
             this.initialize();
             this.uuid = uuid;
             this.schemaVersion = "1.0.0";
-            if (uuid != (string) null) this.uuidCache.addUuid(uuid, "uuid");
+            if (uuid != null) this.uuidCache.addUuid(uuid, "uuid");
             this.info = new DimInfoImpl(name, this);
         }
         
@@ -366,11 +366,11 @@ namespace com.minonex.dim.impl {
         private String resolveRelativePathInternal(String relativePath, String[] variableNames, String[] variableValues) {
             Hashtable vars = this.convertToHashtable(variableNames, variableValues);
             String result = relativePath;
-            if (relativePath != (string) null) {
+            if (relativePath != null) {
                 string basePath = null;
                 com.minonex.dim.util.SourcePathStringResolver resolver = new com.minonex.dim.util.SourcePathStringResolver(this, vars);
                 result = resolver.resolveString(relativePath);
-                if (!com.minonex.dim.util.DimFileUtils.isAbsolute(result) && (fileName != (string) null && StringImpl.length(StringImpl.trim(fileName)) > 0)) {
+                if (!com.minonex.dim.util.DimFileUtils.isAbsolute(result) && (fileName != null && StringImpl.length(StringImpl.trim(fileName)) > 0)) {
                     basePath = com.minonex.dim.util.DimFileUtils.getParent(fileName);
                 }
                 if (basePath != null && StringImpl.length(basePath) > 0) result = com.minonex.dim.util.DimFileUtils.createFileName(basePath, result);
@@ -386,7 +386,7 @@ namespace com.minonex.dim.impl {
                 for (int count = 0; count < keys.Length; ++count) {
                     String key = keys[count];
                     String val = values[count];
-                    if (key != (string) null && StringImpl.length(StringImpl.trim(key)) > 0 && val != (string) null) vars.put(key, val);
+                    if (key != null && StringImpl.length(StringImpl.trim(key)) > 0 && val != null) vars.put(key, val);
                 }
             }
             return vars;
@@ -395,44 +395,44 @@ namespace com.minonex.dim.impl {
         // Tries the build variables first (the one giving the shortest path wins), then a new
         // variable for the path's folder when allowed, then the folder of this DIM's file.
         private String generateRelativePathInternal(String path, bool allowVariableCreation, String suggestedBaseName, bool enforceCaseSensitivity) {
-            if (path == (string) null || StringImpl.length(StringImpl.trim(path)) == 0 || this.startsWithBuildVariable(path)) return path;
-            String result = (string) null;
+            if (path == null || StringImpl.length(StringImpl.trim(path)) == 0 || this.startsWithBuildVariable(path)) return path;
+            String result = null;
             Enumeration en = this.buildVariables.elements();
             while (en.hasMoreElements()) {
                 IDimBuildVariable variable = (IDimBuildVariable) en.nextElement();
                 String candidate = this.determineRelativePath(path, variable.getTestValue(), variable.getName(), enforceCaseSensitivity);
-                if (this.startsWithBuildVariable(candidate) && (result == (string) null || StringImpl.length(candidate) < StringImpl.length(result))) result = candidate;
+                if (this.startsWithBuildVariable(candidate) && (result == null || StringImpl.length(candidate) < StringImpl.length(result))) result = candidate;
             }
-            if (result == (string) null && allowVariableCreation) {
+            if (result == null && allowVariableCreation) {
                 String parent = com.minonex.dim.util.DimFileUtils.getParent(path);
-                if (parent != (string) null) {
-                    String baseName = (suggestedBaseName == (string) null || StringImpl.length(StringImpl.trim(suggestedBaseName)) == 0) ? "PATH" : suggestedBaseName;
+                if (parent != null) {
+                    String baseName = (suggestedBaseName == null || StringImpl.length(StringImpl.trim(suggestedBaseName)) == 0) ? "PATH" : suggestedBaseName;
                     String name = baseName;
                     for (int count = 1; this.buildVariables.containsKey(name); ++count) name = baseName + count;
                     this.createBuildVariable(name, parent);
                     result = this.determineRelativePath(path, parent, name, enforceCaseSensitivity);
                 }
             }
-            if (result == (string) null && this.fileName != (string) null && StringImpl.length(StringImpl.trim(this.fileName)) > 0) {
-                result = this.determineRelativePath(path, com.minonex.dim.util.DimFileUtils.getParent(this.fileName), (string) null, enforceCaseSensitivity);
+            if (result == null && this.fileName != null && StringImpl.length(StringImpl.trim(this.fileName)) > 0) {
+                result = this.determineRelativePath(path, com.minonex.dim.util.DimFileUtils.getParent(this.fileName), null, enforceCaseSensitivity);
             }
-            return (result == (string) null) ? path : result;
+            return (result == null) ? path : result;
         }
         
         private String determineRelativePath(String path, String basePath, String buildVariableName, bool enforceCaseSensitivity) {
             String relativePath = path;
-            if (relativePath != (string) null && StringImpl.length(StringImpl.trim(relativePath)) > 0 && (basePath != (string) null && StringImpl.length(StringImpl.trim(basePath)) > 0)) {
+            if (relativePath != null && StringImpl.length(StringImpl.trim(relativePath)) > 0 && (basePath != null && StringImpl.length(StringImpl.trim(basePath)) > 0)) {
                 bool match = false;
                 int up = 0;
                 String canonicalPath = com.minonex.dim.util.DimFileUtils.removeTerminalSeparator(com.minonex.dim.util.DimFileUtils.normalizeFileName(path, '/'));
                 String canonicalBase = com.minonex.dim.util.DimFileUtils.removeTerminalSeparator(com.minonex.dim.util.DimFileUtils.normalizeFileName(basePath, '/'));
                 int pathLength = StringImpl.length(canonicalPath);
-                while (canonicalBase != (string) null && !match) {
+                while (canonicalBase != null && !match) {
                     int baseLength = StringImpl.length(canonicalBase);
                     if (enforceCaseSensitivity && StringImpl.startsWith(canonicalPath, canonicalBase) 
                             || !enforceCaseSensitivity && StringImpl.startsWith(StringImpl.toLowerCase(canonicalPath), StringImpl.toLowerCase(canonicalBase))) {
                         if (pathLength == baseLength || this.isPathSeparator(StringImpl.charAt(canonicalPath, baseLength))) {
-                            relativePath = (buildVariableName == (string) null) ? "." : "$(" + buildVariableName + ")";
+                            relativePath = (buildVariableName == null) ? "." : "$(" + buildVariableName + ")";
                             for (int count = 0; count < up; ++count) relativePath = relativePath + "/..";
                             relativePath = relativePath + StringImpl.substring(canonicalPath, StringImpl.length(canonicalBase));
                             match = true;
@@ -441,7 +441,7 @@ namespace com.minonex.dim.impl {
                     }
                     ++up;
                     canonicalBase = com.minonex.dim.util.DimFileUtils.getParent(canonicalBase);
-                    if (canonicalBase != (string) null) canonicalBase = com.minonex.dim.util.DimFileUtils.removeTerminalSeparator(com.minonex.dim.util.DimFileUtils.normalizeFileName(canonicalBase, '/'));
+                    if (canonicalBase != null) canonicalBase = com.minonex.dim.util.DimFileUtils.removeTerminalSeparator(com.minonex.dim.util.DimFileUtils.normalizeFileName(canonicalBase, '/'));
                 }
             }
             return relativePath;
@@ -450,7 +450,7 @@ namespace com.minonex.dim.impl {
         [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
         public virtual void setUuid(String uuid) {
             try {
-                if (this.uuid == (string) null || !StringImpl.equals(this.uuid, uuid)) {
+                if (this.uuid == null || !StringImpl.equals(this.uuid, uuid)) {
                     this.uuidCache.addUuid(uuid, "uuid");
                     this.uuidCache.removeUuid(this.uuid);
                     this.uuid = uuid;
@@ -463,7 +463,7 @@ namespace com.minonex.dim.impl {
         
         [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
         public virtual IDimConditionSet createConditionSet(String id, ConditionOperatorType operatorType) {
-            return this.createConditionSet(id, operatorType, (string) null);
+            return this.createConditionSet(id, operatorType, null);
         }
         
         [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
@@ -514,13 +514,13 @@ namespace com.minonex.dim.impl {
         }
         
         private IDimDimDependency createDimDependencyInternal(String id, String dimUuid) {
-            if (id == (string) null || StringImpl.length(StringImpl.trim(id)) == 0) {
+            if (id == null || StringImpl.length(StringImpl.trim(id)) == 0) {
                 throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "id" }));
             }
             if (!DimUtils.isValidIdExpression(id)) {
                 throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidIdExpression", new string[] { "id", id }));
             }
-            if (dimUuid == (string) null || !DimUtils.isValidUuid(dimUuid)) {
+            if (dimUuid == null || !DimUtils.isValidUuid(dimUuid)) {
                 throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidUuidType", new string[] { "dimUuid", dimUuid }));
             }
             DimDimDependencyImpl dependency = new DimDimDependencyImpl(id, dimUuid, this);
@@ -561,7 +561,7 @@ namespace com.minonex.dim.impl {
         
         [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
         public virtual IDimLanguage createLanguage(String id, String name, String country, String variant) {
-            return this.createLanguage(id, name, country, variant, (string) null);
+            return this.createLanguage(id, name, country, variant, null);
         }
         
         [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
@@ -597,22 +597,22 @@ namespace com.minonex.dim.impl {
         
         [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
         public virtual IDimPlatform createPlatform(String id, PlatformOSType osType) {
-            return this.createPlatform(id, osType, (string) null, (string) null, (string) null, (string) null, (PlatformArchitectureType) null, (string) null, (string) null);
+            return this.createPlatform(id, osType, null, null, null, null, null, null, null);
         }
         
         [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
         public virtual IDimPlatform createPlatform(String id, PlatformOSType osType, String osMajorVersion, String osMinorVersion) {
-            return this.createPlatform(id, osType, osMajorVersion, osMinorVersion, (string) null, (string) null, (PlatformArchitectureType) null, (string) null, (string) null);
+            return this.createPlatform(id, osType, osMajorVersion, osMinorVersion, null, null, null, null, null);
         }
         
         [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
         public virtual IDimPlatform createPlatform(String id, PlatformOSType osType, String osMajorVersion, String osMinorVersion, String osBuildNumber, String osServicePack, PlatformArchitectureType architectureType) {
-            return this.createPlatform(id, osType, osMajorVersion, osMinorVersion, osBuildNumber, osServicePack, architectureType, (string) null, (string) null);
+            return this.createPlatform(id, osType, osMajorVersion, osMinorVersion, osBuildNumber, osServicePack, architectureType, null, null);
         }
         
         [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
         public virtual IDimPlatform createPlatform(String id, PlatformOSType osType, String osMajorVersion, String osMinorVersion, String osBuildNumber, String osServicePack, PlatformArchitectureType architectureType, String comments) {
-            return this.createPlatform(id, osType, osMajorVersion, osMinorVersion, osBuildNumber, osServicePack, architectureType, (string) null, comments);
+            return this.createPlatform(id, osType, osMajorVersion, osMinorVersion, osBuildNumber, osServicePack, architectureType, null, comments);
         }
         
         [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
@@ -654,7 +654,7 @@ namespace com.minonex.dim.impl {
         
         [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
         public virtual IDimBuildVariable createBuildVariable(String name, String testValue) {
-            return this.createBuildVariable(name, testValue, (string) null);
+            return this.createBuildVariable(name, testValue, null);
         }
         
         [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
@@ -674,7 +674,7 @@ namespace com.minonex.dim.impl {
         }
         
         private void validateVariableName(String name) {
-            if (name == (string) null || StringImpl.length(StringImpl.trim(name)) == 0) {
+            if (name == null || StringImpl.length(StringImpl.trim(name)) == 0) {
                 throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "name" }));
             }
             if (!DimUtils.isValidIdExpression(name)) {
@@ -706,7 +706,7 @@ namespace com.minonex.dim.impl {
         
         [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
         public virtual IDimRuntimeVariable createRuntimeVariable(String name, String value) {
-            return this.createRuntimeVariable(name, value, (string) null);
+            return this.createRuntimeVariable(name, value, null);
         }
         
         [JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
@@ -776,7 +776,7 @@ namespace com.minonex.dim.impl {
             writer.writeStartElement("DIM");
             writer.writeRequiredAttributeString("uuid", this.uuid);
             writer.writeRequiredAttributeString("schemaVersion", this.schemaVersion);
-            writer.writeRequiredAttributeString("xmlns", "xsi", (string) null, "http://www.w3.org/2001/XMLSchema-instance");
+            writer.writeRequiredAttributeString("xmlns", "xsi", null, "http://www.w3.org/2001/XMLSchema-instance");
             writer.writeRequiredAttributeString("xmlns", "http://www.braletro.com/collaboration/dim");
             writer.writeStartElement("DIMInfo");
             ((DimInfoImpl) this.getInfo()).write(writer);

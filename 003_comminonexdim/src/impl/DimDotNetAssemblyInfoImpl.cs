@@ -24,7 +24,7 @@ namespace com.minonex.dim.impl{
 			{
 				DimDotNetAssemblyInfoImpl dimdotnetassemblyinfoimpl=this;
 				dimdotnetassemblyinfoimpl.g();
-				dimdotnetassemblyinfoimpl.configureObject(scanAtBuildType, DEFAULT_NAME_VALUE, DEFAULT_PUBLIC_KEY_TOKEN_VALUE, (DimVersionImpl)null, false, false);
+				dimdotnetassemblyinfoimpl.configureObject(scanAtBuildType, DEFAULT_NAME_VALUE, DEFAULT_PUBLIC_KEY_TOKEN_VALUE, null, false, false);
 			}
 
 		private void configureObject(DotNetScanAtBuildType scanAtBuildType, string name, string publicKeyToken, DimVersionImpl version, bool enableCOMInterop, bool precompileAssembly)
@@ -46,7 +46,7 @@ namespace com.minonex.dim.impl{
 				DotNetScanAtBuildType dotNetScanAtBuildType=DEFAULT_SCAN_AT_BUILD_TYPE_VALUE;
 				string text=DEFAULT_NAME_VALUE;
 				string text1=DEFAULT_PUBLIC_KEY_TOKEN_VALUE;
-				DimVersionImpl dimversionimpl=(DimVersionImpl)null;
+				DimVersionImpl dimversionimpl=null;
 				bool flag=false;
 				bool flag1=false;
 				java.util.Enumeration enumeration=node.attributes();
@@ -152,7 +152,7 @@ namespace com.minonex.dim.impl{
 
 		public virtual void removeVersion()
 			{
-				version=(DimVersionImpl)null;
+				version=null;
 			}
 
 		public virtual bool isEnableCOMInterop()
@@ -219,7 +219,7 @@ namespace com.minonex.dim.impl{
 				scanAtBuildType=DEFAULT_SCAN_AT_BUILD_TYPE_VALUE;
 				name=DEFAULT_NAME_VALUE;
 				publicKeyToken=DEFAULT_PUBLIC_KEY_TOKEN_VALUE;
-				version=(DimVersionImpl)null;
+				version=null;
 				enableCOMInterop=false;
 				precompileAssembly=false;
 			}

@@ -51,8 +51,8 @@ namespace com.minonex.dim.impl
 		public override void parse( IDimXmlNode node )
 		{
 			DimVersionImpl @this = this;
-			string major = (string)null;
-			string minor = (string)null;
+			string major = null;
+			string minor = null;
 			string build = (string)DEFAULT_BUILD;
 			string revision = (string)DEFAULT_REVISION;
 			var attrs = node.attributes();
