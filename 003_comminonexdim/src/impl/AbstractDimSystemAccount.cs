@@ -71,13 +71,7 @@ namespace com.minonex.dim.impl {
                     this.accountScopeType = SystemAccountScopeType.DOMAIN;
                 }
                 else {
-                    string packageName = "com.minonex.dim.i18n.DimResources";
-                    string key = "parseError.invalidEnumerationValue";
-                    int num = 2;
-                    string[] prm = new string[num];
-                    prm[0] = localName;
-                    prm[1] = value;
-                    throw new DimParseException(LocalizedStringResolver.resolve(packageName, key, prm));
+                    throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new string[] { localName, value }));
                 }
             }
             else {
@@ -213,13 +207,7 @@ namespace com.minonex.dim.impl {
                                     type = WindowsLSAPrivilegeType.REMOTE_SHUTDOWN_PRIVILEGE;
                                 }
                                 else {
-                                    string packageName = "com.minonex.dim.i18n.DimResources";
-                                    string key = "parseError.invalidEnumerationValue";
-                                    int num = 2;
-                                    string[] prm = new string[num];
-                                    prm[0] = localName;
-                                    prm[1] = privilegeType;
-                                    throw new DimParseException(LocalizedStringResolver.resolve(packageName, key, prm));
+                                    throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new string[] { localName, privilegeType }));
                                 }
                                 if (type != null && !this.privilegeCache.contains(type)) {
                                     try {
@@ -239,13 +227,7 @@ namespace com.minonex.dim.impl {
         [JavaFlags(4)]
         public override void validateParse(IDimXmlNode baseNode) { // throws DimParseException
             if (this.name == null || StringImpl.length(StringImpl.trim(this.name)) == 0) {
-                string packageName = "com.minonex.dim.i18n.DimResources";
-                string key = "parseError.missingAttribute";
-                int num = 2;
-                string[] prm = new string[num];
-                prm[0] = baseNode.getLocalName();
-                prm[1] = "name";
-                throw new DimParseException(LocalizedStringResolver.resolve(packageName, key, prm));
+                throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[] { baseNode.getLocalName(), "name" }));
             }
         }
         

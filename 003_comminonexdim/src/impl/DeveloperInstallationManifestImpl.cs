@@ -37,20 +37,10 @@ namespace com.minonex.dim.impl {
                 if (StringImpl.equals(attr.getLocalName(), "schemaVersion")) sv = attr.getValue();
             }
             if (sv == null || StringImpl.length(StringImpl.trim(sv)) == 0) {
-                string key = "com.minonex.dim.i18n.DimResources";
-                string id = "parseError.missingAttribute";
-                string[] parms = new string[2];
-                (parms)[0] = node.getLocalName();
-                (parms)[1] = "schemaVersion";
-                throw new DimParseException(LocalizedStringResolver.resolve(key, id, parms));
+                throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[] { node.getLocalName(), "schemaVersion" }));
             }
             else if (!StringImpl.equals(sv, "1.0.0")) {
-                string key = "com.minonex.dim.i18n.DimResources";
-                string id = "incompatibleSchemaVersion";
-                string[] parms = new string[2];
-                (parms)[0] = sv;
-                (parms)[1] = "1.0.0";
-                throw new DimParseException(LocalizedStringResolver.resolve(key, id, parms));
+                throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "incompatibleSchemaVersion", new string[] { sv, "1.0.0" }));
             }
             Enumeration en = node.children();
             com.minonex.dim.factory.IDimXmlNode n = null;
@@ -62,28 +52,13 @@ namespace com.minonex.dim.impl {
                 }
             }
             if (uuid == null || StringImpl.length(StringImpl.trim(uuid)) == 0) {
-                string key = "com.minonex.dim.i18n.DimResources";
-                string id = "parseError.missingAttribute";
-                string[] parms = new string[2];
-                (parms)[0] = node.getLocalName();
-                (parms)[1] = "uuid";
-                throw new DimParseException(LocalizedStringResolver.resolve(key, id, parms));
+                throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[] { node.getLocalName(), "uuid" }));
             }
             else if (!DimUtils.isValidUuid(uuid)) {
-                string key = "com.minonex.dim.i18n.DimResources";
-                string id = "invalidUuidType";
-                string[] parms = new string[2];
-                (parms)[0] = "uuid";
-                (parms)[1] = uuid;
-                throw new DimParseException(LocalizedStringResolver.resolve(key, id, parms));
+                throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidUuidType", new string[] { "uuid", uuid }));
             }
             else if (info == null) {
-                string key = "com.minonex.dim.i18n.DimResources";
-                string id = "parseError.missingChild";
-                string[] parms = new string[2];
-                (parms)[0] = node.getLocalName();
-                (parms)[1] = "DIMInfo";
-                throw new DimParseException(LocalizedStringResolver.resolve(key, id, parms));
+                throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new string[] { node.getLocalName(), "DIMInfo" }));
             }
             manifest.uuid = uuid;
             manifest.schemaVersion = sv;

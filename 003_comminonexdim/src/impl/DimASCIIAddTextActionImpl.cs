@@ -63,12 +63,7 @@ namespace com.minonex.dim.impl
             this.operationType = ASCIIAddTextOperationType.ADD_COMMENT_LINE;
           else
           {
-            string format = "com.minonex.dim.i18n.DimResources";
-            string key = "parseError.invalidEnumerationValue";
-            string[] args = new System.String[2];
-            args[0] = localName;
-            args[1] = value;
-            throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(format, key, args));
+            throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new string[] { localName, value }));
           }
         }
         else if (StringImpl.equals(localName, "position"))
@@ -82,12 +77,7 @@ namespace com.minonex.dim.impl
             this.positionType = ASCIIUpdatePositionType.AT_LAST_SEARCH_POSITION;
           else
           {
-            string format = "com.minonex.dim.i18n.DimResources";
-            string key = "parseError.invalidEnumerationValue";
-            string[] args = new System.String[2];
-            args[0] = localName;
-            args[1] = xmlObject;
-            throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(format, key, args));
+            throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new string[] { localName, xmlObject }));
           }
         }
       }
@@ -116,12 +106,7 @@ namespace com.minonex.dim.impl
           string innerText = child.getInnerText();
           if (innerText == null || StringImpl.length(innerText) == 0)
           {
-            string format = "com.minonex.dim.i18n.DimResources";
-            string key = "parseError.emptyElement";
-            string[] args = new System.String[2];
-            args[0] = node.getLocalName();
-            args[1] = "textItem";
-            throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(format, key, args));
+            throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.emptyElement", new string[] { node.getLocalName(), "textItem" }));
           }
           else
             this.textItems.addElement(innerText);

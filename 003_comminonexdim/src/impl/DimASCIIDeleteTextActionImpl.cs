@@ -62,12 +62,7 @@ namespace com.minonex.dim.impl
           this.operationType = ASCIIDeleteTextOperationType.DELETE_TOKEN;
         else
         {
-          string format = "com.minonex.dim.i18n.DimResources";
-          string key = "parseError.invalidEnumerationValue";
-          string[] args = new System.String[2];
-          args[0] = localName;
-          args[1] = xmlObject;
-          throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(format, key, args));
+          throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new string[] { localName, xmlObject }));
         }
       }
     }
@@ -88,12 +83,7 @@ namespace com.minonex.dim.impl
     {
       if (this.textItem == null || StringImpl.length(this.textItem) == 0)
       {
-        string format = "com.minonex.dim.i18n.DimResources";
-        string key = "parseError.emptyElement";
-        string[] args = new System.String[2];
-        args[0] = baseNode.getLocalName();
-        args[1] = "textItem";
-        throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(format, key, args));
+        throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.emptyElement", new string[] { baseNode.getLocalName(), "textItem" }));
       }
     }
     

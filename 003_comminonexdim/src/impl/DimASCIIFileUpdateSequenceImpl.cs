@@ -51,11 +51,7 @@ namespace com.minonex.dim.impl
       }
       if (result == null)
       {
-        string format = "com.minonex.dim.i18n.DimResources";
-        string key = "parseError.unknownElementNode";
-        string[] args = new System.String[1];
-        args[0] = localName;
-        throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(format, key, args));
+        throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.unknownElementNode", new string[] { localName }));
       }
       ((AbstractExtensibleDimObject) result).parse(node);
       return result;
@@ -151,35 +147,19 @@ namespace com.minonex.dim.impl
       int beforeActionIndex;
       if (actionToMove == null)
       {
-        string format = "com.minonex.dim.i18n.DimResources";
-        string key = "invalidParameter.null";
-        string[] replacements = new System.String[1];
-        replacements[0] = "actionToMove";
-        throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve(format, key, replacements));
+        throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "actionToMove" }));
       }
       if (beforeAction == null)
       {
-        string format = "com.minonex.dim.i18n.DimResources";
-        string key = "invalidParameter.null";
-        string[] replacements = new System.String[1];
-        replacements[0] = "beforeAction";
-        throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve(format, key, replacements));
+        throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "beforeAction" }));
       }
       if (!this.actionList.contains(actionToMove))
       {
-        string format = "com.minonex.dim.i18n.DimResources";
-        string key = "DimASCIIFileUpdateSequenceImpl.moveFailure.actionNotInList";
-        string[] replacements = new System.String[1];
-        replacements[0] = "actionToMove";
-        throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve(format, key, replacements));
+        throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "DimASCIIFileUpdateSequenceImpl.moveFailure.actionNotInList", new string[] { "actionToMove" }));
       }
       if (!this.actionList.contains(beforeAction))
       {
-        string format = "com.minonex.dim.i18n.DimResources";
-        string key = "DimASCIIFileUpdateSequenceImpl.moveFailure.actionNotInList";
-        string[] replacements = new System.String[1];
-        replacements[0] = "beforeAction";
-        throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve(format, key, replacements));
+        throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "DimASCIIFileUpdateSequenceImpl.moveFailure.actionNotInList", new string[] { "beforeAction" }));
       }
       if ((System.Object) actionToMove != (System.Object) beforeAction)
       {
@@ -193,19 +173,11 @@ namespace com.minonex.dim.impl
     {
       if (actionToMove == null)
       {
-        string format = "com.minonex.dim.i18n.DimResources";
-        string key = "invalidParameter.null";
-        string[] replacements = new System.String[1];
-        replacements[0] = "actionToMove";
-        throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve(format, key, replacements));
+        throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "actionToMove" }));
       }
       if (!this.actionList.contains(actionToMove))
       {
-        string format = "com.minonex.dim.i18n.DimResources";
-        string key = "DimASCIIFileUpdateSequenceImpl.moveFailure.actionNotInList";
-        string[] replacements = new System.String[1];
-        replacements[0] = "actionToMove";
-        throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve(format, key, replacements));
+        throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "DimASCIIFileUpdateSequenceImpl.moveFailure.actionNotInList", new string[] { "actionToMove" }));
       }
       if (this.actionList.lastElement() != (System.Object) actionToMove)
       {

@@ -69,13 +69,7 @@ namespace com.minonex.dim.impl
 						}
 						else
 						{
-							string resourcePath = "com.minonex.dim.i18n.DimResources";
-							string key = "parseError.invalidEnumerationValue";
-							int numArgs = 2;
-							string[] args = new string[numArgs];
-							args[0] = localName;
-							args[1] = value;
-							throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resourcePath, key, args));
+							throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new string[] { localName, value }));
 						}
 					}
 					else
@@ -105,13 +99,7 @@ namespace com.minonex.dim.impl
 							}
 							else
 							{
-								string resourcePath2 = "com.minonex.dim.i18n.DimResources";
-								string key2 = "parseError.invalidEnumerationValue";
-								int numArgs = 2;
-								string[] args = new string[numArgs];
-								args[0] = localName;
-								args[1] = value2;
-								throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resourcePath2, key2, args));
+								throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new string[] { localName, value2 }));
 							}
 						}
 						else if (localName.Equals("returnIfNotFound"))
@@ -131,13 +119,7 @@ namespace com.minonex.dim.impl
 							}
 							else
 							{
-								string resourcePath3 = "com.minonex.dim.i18n.DimResources";
-								string key3 = "parseError.invalidEnumerationValue";
-								int numArgs = 2;
-								string[] args = new string[numArgs];
-								args[0] = localName;
-								args[1] = value3;
-								throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resourcePath3, key3, args));
+								throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new string[] { localName, value3 }));
 							}
 						}
 						else
@@ -177,13 +159,7 @@ namespace com.minonex.dim.impl
 					string innerText = child.getInnerText();
 					if (innerText == null || innerText.Trim().Length == 0)
 					{
-						string resourcePath = "com.minonex.dim.i18n.DimResources";
-						string key = "parseError.emptyElement";
-						int numArgs = 2;
-						string[] args = new string[numArgs];
-						args[0] = node.getLocalName();
-						args[1] = "token";
-						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resourcePath, key, args));
+						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.emptyElement", new string[] { node.getLocalName(), "token" }));
 					}
 					if (!tokens.containsKey(innerText))
 					{

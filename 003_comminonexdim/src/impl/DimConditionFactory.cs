@@ -32,12 +32,7 @@ namespace com.minonex.dim.impl
 			}
 			if (condition == null)
 			{
-				string resourcePath = "com.minonex.dim.i18n.DimResources";
-				string key = "parseError.unknownConditionNode";
-				int numArgs = 1;
-				string[] args = new string[numArgs];
-				args[0] = elementName;
-				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resourcePath, key, args));
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.unknownConditionNode", new string[] { elementName }));
 			}
 			condition.parse(node);
 			return condition;

@@ -19,12 +19,7 @@ namespace com.minonex.dim.impl
 		{
 			if (conditionSet == null)
 			{
-				string resourcePath = "com.minonex.dim.i18n.DimResources";
-				string key = "invalidParameter.null";
-				int numArgs = 1;
-				string[] args = new string[numArgs];
-				args[0] = "conditionSet";
-				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve(resourcePath, key, args));
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "conditionSet" }));
 			}
 			string id = conditionSet.getId();
 			this.queueReferenceableObject(id, "id", (com.minonex.dim.IDimObject)conditionSet);
@@ -45,31 +40,15 @@ namespace com.minonex.dim.impl
 		{
 			if (id == null || id.Trim().Length == 0)
 			{
-				string resourcePath = "com.minonex.dim.i18n.DimResources";
-				string key = "invalidParameter.empty";
-				int numArgs = 1;
-				string[] args = new string[numArgs];
-				args[0] = "id";
-				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve(resourcePath, key, args));
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] { "id" }));
 			}
 			if (!DimUtils.isValidIdExpression(id))
 			{
-				string resourcePath2 = "com.minonex.dim.i18n.DimResources";
-				string key2 = "invalidIdExpression";
-				int numArgs = 2;
-				string[] args = new string[numArgs];
-				args[0] = "id";
-				args[1] = id;
-				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve(resourcePath2, key2, args));
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidIdExpression", new string[] { "id", id }));
 			}
 			if (operatorType == null)
 			{
-				string resourcePath3 = "com.minonex.dim.i18n.DimResources";
-				string key3 = "invalidParameter.null";
-				int numArgs = 1;
-				string[] args = new string[numArgs];
-				args[0] = "operatorType";
-				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve(resourcePath3, key3, args));
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] { "operatorType" }));
 			}
 			com.minonex.dim.impl.DimConditionSetImpl newConditionSet = new com.minonex.dim.impl.DimConditionSetImpl(id, operatorType, this.getDimImpl());
 			this.storeReferenceableObject(id, "id", (com.minonex.dim.IDimObject)newConditionSet);

@@ -68,33 +68,15 @@ namespace com.minonex.dim.impl{
 				base.validateParse(baseNode);
 				if(dimUuid==null||StringImpl.length(StringImpl.trim(dimUuid))==0)
 					{
-						string text="com.minonex.dim.i18n.DimResources";
-						string text1="parseError.missingChild";
-						int num=2;
-						string[] strarray=new string[num];
-						strarray[0]=baseNode.getLocalName();
-						strarray[1]="uuid";
-						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(text, text1, strarray));
+						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new string[] { baseNode.getLocalName(), "uuid" }));
 					}
 				if(!DimUtils.isValidUuid(dimUuid))
 					{
-						string text2="com.minonex.dim.i18n.DimResources";
-						string text3="invalidUuidType";
-						int num1=2;
-						string[] strarray1=new string[num1];
-						strarray1[0]="uuid";
-						strarray1[1]=dimUuid;
-						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(text2, text3, strarray1));
+						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidUuidType", new string[] { "uuid", dimUuid }));
 					}
 				if(minDimVersion==null)
 					{
-						string text4="com.minonex.dim.i18n.DimResources";
-						string text5="parseError.missingChild";
-						int num2=2;
-						string[] strarray2=new string[num2];
-						strarray2[0]=baseNode.getLocalName();
-						strarray2[1]="minVersion";
-						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(text4, text5, strarray2));
+						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new string[] { baseNode.getLocalName(), "minVersion" }));
 					}
 			}
 

@@ -53,13 +53,7 @@ namespace com.minonex.dim.impl{
 							string text=attrib.getValue();
 							if(text==null||StringImpl.length(StringImpl.trim(text))==0)
 								{
-									string text1="com.minonex.dim.i18n.DimResources";
-									string text2="parseError.missingAttribute";
-									int num=2;
-									string[] strarray=new string[num];
-									strarray[0]="dotNetAssembly";
-									strarray[1]="dotNetAssemblyFile";
-									throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(text1, text2, strarray));
+									throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[] { "dotNetAssembly", "dotNetAssemblyFile" }));
 								}
 							getFileCache().queueFileReference(text, (IDimDotNetAssembly)this);
 							parsedAssemblyFile=true;
@@ -101,23 +95,11 @@ namespace com.minonex.dim.impl{
 				string localname=baseNode.getLocalName();
 				if(!parsedAssemblyFile)
 					{
-						string text="com.minonex.dim.i18n.DimResources";
-						string text1="parseError.missingAttribute";
-						int num=2;
-						string[] strarray=new string[num];
-						strarray[0]=localname;
-						strarray[1]="dotNetAssemblyFile";
-						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(text, text1, strarray));
+						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[] { localname, "dotNetAssemblyFile" }));
 					}
 				if(assemblyInfo==null)
 					{
-						string text2="com.minonex.dim.i18n.DimResources";
-						string text3="parseError.missingChild";
-						int num1=2;
-						string[] strarray1=new string[num1];
-						strarray1[0]=localname;
-						strarray1[1]="assemblyInfo";
-						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(text2, text3, strarray1));
+						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new string[] { localname, "assemblyInfo" }));
 					}
 			}
 

@@ -68,13 +68,7 @@ namespace com.minonex.dim.impl{
 										dotNetScanAtBuildType=DotNetScanAtBuildType.NONE;
 									else
 										{
-											string text2="com.minonex.dim.i18n.DimResources";
-											string text3="parseError.invalidEnumerationValue";
-											int num=2;
-											string[] strarray=new string[num];
-											strarray[0]=localname;
-											strarray[1]=value;
-											throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(text2, text3, strarray));
+											throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new string[] { localname, value }));
 										}
 								}
 							else

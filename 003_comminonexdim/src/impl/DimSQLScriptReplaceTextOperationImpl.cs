@@ -129,39 +129,19 @@ namespace com.minonex.dim.impl
 
 			if (id == null || StringImpl.length(StringImpl.trim(id)) == 0)
 			{
-				System.String resBundle = "com.minonex.dim.i18n.DimResources";
-				System.String resId = "parseError.missingAttribute";
-				System.String[] args = new System.String[2];
-				args[0] = node.getLocalName();
-				args[1] = "ID";
-				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[] { node.getLocalName(), "ID" }));
 			}
 			else if (findText == null)
 			{
-				System.String resBundle = "com.minonex.dim.i18n.DimResources";
-				System.String resId = "parseError.missingAttribute";
-				System.String[] args = new System.String[2];
-				args[0] = node.getLocalName();
-				args[1] = "findText";
-				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[] { node.getLocalName(), "findText" }));
 			}
 			else if (findText != null && StringImpl.length(findText) == 0)
 			{
-				System.String resBundle = "com.minonex.dim.i18n.DimResources";
-				System.String resId = "parseError.emptyAttribute";
-				System.String[] args = new System.String[2];
-				args[0] = node.getLocalName();
-				args[1] = "findText";
-				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.emptyAttribute", new string[] { node.getLocalName(), "findText" }));
 			}
 			else if (replaceText == null)
 			{
-				System.String resBundle = "com.minonex.dim.i18n.DimResources";
-				System.String resId = "parseError.missingAttribute";
-				System.String[] args = new System.String[2];
-				args[0] = node.getLocalName();
-				args[1] = "replaceText";
-				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[] { node.getLocalName(), "replaceText" }));
 			}
 			else
 			{

@@ -78,12 +78,7 @@ namespace com.minonex.dim.impl
 					}
 					else
 					{
-						System.String resBundle = "com.minonex.dim.i18n.DimResources";
-						System.String resId = "parseError.invalidEnumerationValue";
-						System.String[] args = new System.String[2];
-						args[0] = attribName;
-						args[1] = operatorString;
-						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new string[] { attribName, operatorString }));
 					}
 				}
 			}
@@ -117,21 +112,11 @@ namespace com.minonex.dim.impl
 
 			if (sourceText == null)
 			{
-				System.String resBundle = "com.minonex.dim.i18n.DimResources";
-				System.String resId = "parseError.missingChild";
-				System.String[] args = new System.String[2];
-				args[0] = baseNode.getLocalName();
-				args[1] = "sourceText";
-				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new string[] { baseNode.getLocalName(), "sourceText" }));
 			}
 			else if (compareText == null)
 			{
-				System.String resBundle = "com.minonex.dim.i18n.DimResources";
-				System.String resId = "parseError.missingChild";
-				System.String[] args = new System.String[2];
-				args[0] = baseNode.getLocalName();
-				args[1] = "compareText";
-				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new string[] { baseNode.getLocalName(), "compareText" }));
 			}
 		}
 

@@ -57,12 +57,7 @@ namespace com.minonex.dim.impl
 
 				if (languageId == null || StringImpl.length(StringImpl.trim(languageId)) == 0)
 				{
-					System.String resBundle = "com.minonex.dim.i18n.DimResources";
-					System.String resId = "parseError.missingAttribute";
-					System.String[] args = new System.String[2];
-					args[0] = "targetLanguage";
-					args[1] = "language";
-					throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+					throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[] { "targetLanguage", "language" }));
 				}
 
 				getLanguageCache().queueLanguageReference(languageId, (IDimTargetLanguageCondition)this);
@@ -78,12 +73,7 @@ namespace com.minonex.dim.impl
 
 			if (!languageParsed)
 			{
-				System.String resBundle = "com.minonex.dim.i18n.DimResources";
-				System.String resId = "parseError.missingAttribute";
-				System.String[] args = new System.String[2];
-				args[0] = baseNode.getLocalName();
-				args[1] = "language";
-				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[] { baseNode.getLocalName(), "language" }));
 			}
 		}
 

@@ -65,12 +65,7 @@ namespace com.minonex.dim.impl
 
 			if (targetPath == null || StringImpl.length(StringImpl.trim(targetPath)) == 0)
 			{
-				System.String resBundle = "com.minonex.dim.i18n.DimResources";
-				System.String resId = "parseError.missingAttribute";
-				System.String[] args = new System.String[2];
-				args[0] = baseNode.getLocalName();
-				args[1] = "targetPath";
-				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[] { baseNode.getLocalName(), "targetPath" }));
 			}
 		}
 
