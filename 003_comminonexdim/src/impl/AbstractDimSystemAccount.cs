@@ -329,12 +329,12 @@ namespace com.minonex.dim.impl {
                 writer.writeStartElement("windowsLSAPrivileges");
                 WindowsLSAPrivilegeType[] setArray = this.getWindowsLSAPrivilegesInternal();
                 {
-                    int num = 0;
-                    while (setArray != null && num < setArray.Length) {
+                    int index = 0;
+                    while (setArray != null && index < setArray.Length) {
                         writer.writeStartElement("privilege");
-                        writer.writeRequiredAttributeString("type", setArray[num].getXmlString());
+                        writer.writeRequiredAttributeString("type", setArray[index].getXmlString());
                         writer.writeEndElement();
-                        num++;
+                        index++;
                     }
                 }
                 writer.writeEndElement();

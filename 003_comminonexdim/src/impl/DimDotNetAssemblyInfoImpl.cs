@@ -44,11 +44,11 @@ namespace com.minonex.dim.impl{
 			{
 				DimDotNetAssemblyInfoImpl dimdotnetassemblyinfoimpl=this;
 				DotNetScanAtBuildType dotNetScanAtBuildType=DEFAULT_SCAN_AT_BUILD_TYPE_VALUE;
-				string text=DEFAULT_NAME_VALUE;
-				string text1=DEFAULT_PUBLIC_KEY_TOKEN_VALUE;
-				DimVersionImpl dimversionimpl=null;
-				bool flag=false;
-				bool flag1=false;
+				string name=DEFAULT_NAME_VALUE;
+				string publicKeyToken=DEFAULT_PUBLIC_KEY_TOKEN_VALUE;
+				DimVersionImpl version=null;
+				bool enableCOMInterop=false;
+				bool precompileAssembly=false;
 				java.util.Enumeration enumeration=node.attributes();
 				while(enumeration.hasMoreElements())
 					{
@@ -73,10 +73,10 @@ namespace com.minonex.dim.impl{
 								}
 							else
 								if(StringImpl.equals(localname, "enableCOMInterop"))
-								flag=DimUtils.convertStringToBoolean(dimxmlattribute.getValue());
+								enableCOMInterop=DimUtils.convertStringToBoolean(dimxmlattribute.getValue());
 							else
 								if(StringImpl.equals(localname, "precompileAssembly"))
-								flag1=DimUtils.convertStringToBoolean(dimxmlattribute.getValue());
+								precompileAssembly=DimUtils.convertStringToBoolean(dimxmlattribute.getValue());
 					}
 				java.util.Enumeration enumeration1=node.children();
 				while(enumeration1.hasMoreElements())
@@ -85,19 +85,19 @@ namespace com.minonex.dim.impl{
 						string localname1=dimxmlnode.getLocalName();
 						if(localname1!=null)
 							if(StringImpl.equals(localname1, "name"))
-								text=dimxmlnode.getInnerText();
+								name=dimxmlnode.getInnerText();
 							else
 								if(StringImpl.equals(localname1, "version"))
 								{
 									DimVersionImpl dimversionimpl1=new DimVersionImpl(getDimImpl(), (AbstractDimObject)this);
 									dimversionimpl1.parse(dimxmlnode);
-									dimversionimpl=dimversionimpl1;
+									version=dimversionimpl1;
 								}
 							else
 								if(StringImpl.equals(localname1, "publicKeyToken"))
-								text1=dimxmlnode.getInnerText();
+								publicKeyToken=dimxmlnode.getInnerText();
 					}
-				dimdotnetassemblyinfoimpl.configureObject(dotNetScanAtBuildType, text, text1, dimversionimpl, flag, flag1);
+				dimdotnetassemblyinfoimpl.configureObject(dotNetScanAtBuildType, name, publicKeyToken, version, enableCOMInterop, precompileAssembly);
 			}
 
 		public virtual void setScanAtBuildType(DotNetScanAtBuildType scanAtBuildType)

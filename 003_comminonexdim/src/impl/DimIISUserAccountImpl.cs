@@ -34,8 +34,8 @@ namespace com.minonex.dim.impl
 
 		public override void parse(IDimXmlNode node)
 		{
-			string value = null;
-			string str = DimIISUserAccountImpl.DEFAULT_PASSWORD_VALUE;
+			string name = null;
+			string password = DimIISUserAccountImpl.DEFAULT_PASSWORD_VALUE;
 			java.util.Enumeration enumerator = node.attributes();
 			IDimXmlAttribute current;
 			while (enumerator.hasMoreElements())
@@ -44,19 +44,19 @@ namespace com.minonex.dim.impl
 				string localName = current.getLocalName();
 				if (StringImpl.equals(localName, "name"))
 				{
-					value = current.getValue();
+					name = current.getValue();
 				}
 				else if (StringImpl.equals(localName, "password"))
 				{
-					str = current.getValue();
+					password = current.getValue();
 				}
 			}
-			if (value == null || StringImpl.trim(value).Length == 0)
+			if (name == null || StringImpl.trim(name).Length == 0)
 			{
 				string[] strArrays = new string[] { node.getLocalName(), "name" };
 				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", strArrays));
 			}
-			this.configureObject(value, str);
+			this.configureObject(name, password);
 		}
 
 		public virtual void setName(string name)

@@ -70,16 +70,16 @@ namespace com.minonex.dim.impl
 
 		public override void parse(IDimXmlNode node)
 		{
-			string value = null;
-			string str = null;
+			string name = null;
+			string targetLocation = null;
 			DimIISSecurityInfoImpl dimIISSecurityInfoImpl = new DimIISSecurityInfoImpl(base.getDimImpl(), this);
 			DimIISApplicationInfoImpl dimIISApplicationInfoImpl = new DimIISApplicationInfoImpl(base.getDimImpl(), this);
-			bool flag = false;
-			bool flag1 = true;
-			bool flag2 = false;
-			bool flag3 = false;
-			bool flag4 = true;
-			bool flag5 = true;
+			bool allowScriptSourceAccess = false;
+			bool allowReadAccess = true;
+			bool allowWriteAccess = false;
+			bool allowDirectoryBrowsing = false;
+			bool logVisits = true;
+			bool indexThisResource = true;
 			java.util.Enumeration enumerator = node.attributes();
 			IDimXmlAttribute current;
 			while (enumerator.hasMoreElements())
@@ -88,69 +88,69 @@ namespace com.minonex.dim.impl
 				string localName = current.getLocalName();
 				if (StringImpl.equals(localName, "name"))
 				{
-					value = current.getValue();
+					name = current.getValue();
 				}
 				else if (StringImpl.equals(localName, "allowScriptSourceAccess"))
 				{
-					flag = DimUtils.convertStringToBoolean(current.getValue());
+					allowScriptSourceAccess = DimUtils.convertStringToBoolean(current.getValue());
 				}
 				else if (StringImpl.equals(localName, "allowReadAccess"))
 				{
-					flag1 = DimUtils.convertStringToBoolean(current.getValue());
+					allowReadAccess = DimUtils.convertStringToBoolean(current.getValue());
 				}
 				else if (StringImpl.equals(localName, "allowWriteAccess"))
 				{
-					flag2 = DimUtils.convertStringToBoolean(current.getValue());
+					allowWriteAccess = DimUtils.convertStringToBoolean(current.getValue());
 				}
 				else if (StringImpl.equals(localName, "allowDirectoryBrowsing"))
 				{
-					flag3 = DimUtils.convertStringToBoolean(current.getValue());
+					allowDirectoryBrowsing = DimUtils.convertStringToBoolean(current.getValue());
 				}
 				else if (StringImpl.equals(localName, "logVisits"))
 				{
-					flag4 = DimUtils.convertStringToBoolean(current.getValue());
+					logVisits = DimUtils.convertStringToBoolean(current.getValue());
 				}
 				else if (StringImpl.equals(localName, "indexThisResource"))
 				{
-					flag5 = DimUtils.convertStringToBoolean(current.getValue());
+					indexThisResource = DimUtils.convertStringToBoolean(current.getValue());
 				}
 			}
 			enumerator = node.children();
 			while (enumerator.hasMoreElements())
 			{
-				IDimXmlNode current1 = (IDimXmlNode)enumerator.nextElement();
-				string str1 = current1.getLocalName();
-				if (str1 != null)
+				IDimXmlNode child = (IDimXmlNode)enumerator.nextElement();
+				string childName = child.getLocalName();
+				if (childName != null)
 				{
-					if (StringImpl.equals(str1, "targetLocation"))
+					if (StringImpl.equals(childName, "targetLocation"))
 					{
-						str = current1.getInnerText();
+						targetLocation = child.getInnerText();
 					}
-					else if (StringImpl.equals(str1, "applicationInfo"))
+					else if (StringImpl.equals(childName, "applicationInfo"))
 					{
-						dimIISApplicationInfoImpl.parse(current1);
+						dimIISApplicationInfoImpl.parse(child);
 					}
-					else if (StringImpl.equals(str1, "securityInfo"))
+					else if (StringImpl.equals(childName, "securityInfo"))
 					{
-						dimIISSecurityInfoImpl.parse(current1);
+						dimIISSecurityInfoImpl.parse(child);
 					}
-					else if (StringImpl.equals(str1, "defaultDocuments"))
+					else if (StringImpl.equals(childName, "defaultDocuments"))
 					{
-						this.parseDefaultDocuments(current1);
+						this.parseDefaultDocuments(child);
 					}
 				}
 			}
-			if (value == null || StringImpl.trim(value).Length == 0)
+			if (name == null || StringImpl.trim(name).Length == 0)
 			{
 				string[] localName1 = new string[] { node.getLocalName(), "name" };
 				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", localName1));
 			}
-			if (str == null || StringImpl.trim(str).Length == 0)
+			if (targetLocation == null || StringImpl.trim(targetLocation).Length == 0)
 			{
 				string[] strArrays = new string[] { node.getLocalName(), "targetLocation" };
 				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", strArrays));
 			}
-			this.configureObject(value, str, dimIISSecurityInfoImpl, dimIISApplicationInfoImpl, flag, flag1, flag2, flag3, flag4, flag5);
+			this.configureObject(name, targetLocation, dimIISSecurityInfoImpl, dimIISApplicationInfoImpl, allowScriptSourceAccess, allowReadAccess, allowWriteAccess, allowDirectoryBrowsing, logVisits, indexThisResource);
 		}
 
 		private void parseDefaultDocuments(IDimXmlNode node)
@@ -313,17 +313,17 @@ namespace com.minonex.dim.impl
 
 		private string[] getDefaultDocumentsInternal()
 		{
-			int num = this.defaultDocuments.Count;
-			string[] strArrays = new string[num];
-			int num1 = 0;
+			int count = this.defaultDocuments.Count;
+			string[] documents = new string[count];
+			int index = 0;
 			IEnumerator enumerator = this.defaultDocuments.Keys.GetEnumerator();
 			while (enumerator.MoveNext())
 			{
 				string current = (string)enumerator.Current;
-				strArrays[num1] = current;
-				num1++;
+				documents[index] = current;
+				index++;
 			}
-			return strArrays;
+			return documents;
 		}
 
 		public override void write(IDimXmlTextWriter writer)

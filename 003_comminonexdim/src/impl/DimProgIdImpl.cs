@@ -37,10 +37,10 @@ namespace com.minonex.dim.impl
 		[JavaFlags(4)]
 		public override void parse(IDimXmlNode node)
 		{
-			string obj = null;
-			string obj2 = DimProgIdImpl.DEFAULT_COM_CLASS_VALUE;
+			string name = null;
+			string comClass = DimProgIdImpl.DEFAULT_COM_CLASS_VALUE;
 			DimIconImpl dimIconImpl = DimProgIdImpl.DEFAULT_ICON_VALUE;
-			string obj3 = DimProgIdImpl.DEFAULT_DESCRIPTION_VALUE;
+			string description = DimProgIdImpl.DEFAULT_DESCRIPTION_VALUE;
 			java.util.Enumeration enumeration = node.attributes();
 			while (enumeration.hasMoreElements())
 			{
@@ -48,11 +48,11 @@ namespace com.minonex.dim.impl
 				string localName = dimXmlAttribute.getLocalName();
 				if (StringImpl.equals(localName, "name"))
 				{
-					obj = dimXmlAttribute.getValue();
+					name = dimXmlAttribute.getValue();
 				}
 				else if (StringImpl.equals(localName, "COMClass"))
 				{
-					obj2 = dimXmlAttribute.getValue();
+					comClass = dimXmlAttribute.getValue();
 				}
 			}
 			java.util.Enumeration enumeration2 = node.children();
@@ -64,7 +64,7 @@ namespace com.minonex.dim.impl
 				{
 					if (StringImpl.equals(localName2, "description"))
 					{
-						obj3 = dimXmlNode.getInnerText();
+						description = dimXmlNode.getInnerText();
 						continue;
 					}
 					if (StringImpl.equals(localName2, "icon"))
@@ -75,7 +75,7 @@ namespace com.minonex.dim.impl
 					}
 				}
 			}
-			if ((obj == null) || (StringImpl.length(StringImpl.trim(obj)) == 0))
+			if ((name == null) || (StringImpl.length(StringImpl.trim(name)) == 0))
 			{
 				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[2]
 				{
@@ -83,7 +83,7 @@ namespace com.minonex.dim.impl
 					"name"
 				}));
 			}
-			if ((obj2 != null) && (StringImpl.length(StringImpl.trim(obj2)) == 0))
+			if ((comClass != null) && (StringImpl.length(StringImpl.trim(comClass)) == 0))
 			{
 				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.emptyAttribute", new string[2]
 				{
@@ -91,7 +91,7 @@ namespace com.minonex.dim.impl
 					"COMClass"
 				}));
 			}
-			this.configureObject(obj, obj2, dimIconImpl, obj3);
+			this.configureObject(name, comClass, dimIconImpl, description);
 		}
 
 		public virtual void setName(string name)

@@ -55,16 +55,16 @@ namespace com.minonex.dim.impl
         [com.ms.vjsharp.cor.JavaFlags(0x4)]
         public override void  parse(IDimXmlNode node)
         {
-            System.String data = null;
-            System.String data1 = null;
-            XmlAttributeUpdateOperationType data2 = DEFAULT_INSTALL_OPERATION_TYPE_VALUE;
-            XmlAttributeUpdateOperationType data3 = DEFAULT_UNINSTALL_OPERATION_TYPE_VALUE;
+            System.String name = null;
+            System.String value = null;
+            XmlAttributeUpdateOperationType installOperationType = DEFAULT_INSTALL_OPERATION_TYPE_VALUE;
+            XmlAttributeUpdateOperationType uninstallOperationType = DEFAULT_UNINSTALL_OPERATION_TYPE_VALUE;
             java.util.Enumeration enumeration = node.attributes();
             
             IDimXmlAttribute attrib; 
             System.String s;
-            System.String s1;
-            System.String s2;
+            System.String installOperation;
+            System.String uninstallOperation;
             System.String[] array;
             
             while(enumeration.hasMoreElements())
@@ -73,75 +73,75 @@ namespace com.minonex.dim.impl
                 s = attrib.getLocalName();
                 if (System.String.Equals(s, "name"))
                 {
-		            data = attrib.getValue();
+		            name = attrib.getValue();
 	            }
 	            else if(System.String.Equals(s, "value"))
 	            {
-		            data1 = attrib.getValue();
+		            value = attrib.getValue();
 	            }
                 else if(System.String.Equals(s, "installOperation"))
 	            {
-		            s1 = attrib.getValue();
+		            installOperation = attrib.getValue();
 
-                    if(System.String.Equals(XmlAttributeUpdateOperationType.CREATE.getXmlString(), s1))
+                    if(System.String.Equals(XmlAttributeUpdateOperationType.CREATE.getXmlString(), installOperation))
 		            {
-			            data2 = XmlAttributeUpdateOperationType.CREATE;
+			            installOperationType = XmlAttributeUpdateOperationType.CREATE;
 		            }
-                    else if(System.String.Equals(XmlAttributeUpdateOperationType.APPEND.getXmlString(), s1))
+                    else if(System.String.Equals(XmlAttributeUpdateOperationType.APPEND.getXmlString(), installOperation))
 		            {
-			            data2 = XmlAttributeUpdateOperationType.APPEND;
+			            installOperationType = XmlAttributeUpdateOperationType.APPEND;
 		            }
-                    else if(System.String.Equals(XmlAttributeUpdateOperationType.REMOVE.getXmlString(), s1))
+                    else if(System.String.Equals(XmlAttributeUpdateOperationType.REMOVE.getXmlString(), installOperation))
 		            {
-			            data2 = XmlAttributeUpdateOperationType.REMOVE;
+			            installOperationType = XmlAttributeUpdateOperationType.REMOVE;
 		            }
 		            else
 		            {
 			            array = new System.String[2];
 			            array[0] = s;
-			            array[1] = s1;
+			            array[1] = installOperation;
 			            throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", array));
 		            }
 	            }
 	            else if(System.String.Equals(s, "uninstallOperation"))
 	            {
-		            s2 = attrib.getValue();
-		            if(System.String.Equals(XmlAttributeUpdateOperationType.CREATE.getXmlString(), s2))
+		            uninstallOperation = attrib.getValue();
+		            if(System.String.Equals(XmlAttributeUpdateOperationType.CREATE.getXmlString(), uninstallOperation))
 		            {
-			            data3 = XmlAttributeUpdateOperationType.CREATE;
+			            uninstallOperationType = XmlAttributeUpdateOperationType.CREATE;
 		            }
-                    else if(System.String.Equals(XmlAttributeUpdateOperationType.APPEND.getXmlString(), s2))
+                    else if(System.String.Equals(XmlAttributeUpdateOperationType.APPEND.getXmlString(), uninstallOperation))
 		            {
-			            data3 = XmlAttributeUpdateOperationType.APPEND;
+			            uninstallOperationType = XmlAttributeUpdateOperationType.APPEND;
 		            }
-                    else if(System.String.Equals(XmlAttributeUpdateOperationType.REMOVE.getXmlString(), s2))
+                    else if(System.String.Equals(XmlAttributeUpdateOperationType.REMOVE.getXmlString(), uninstallOperation))
 		            {
-			            data3 = XmlAttributeUpdateOperationType.REMOVE;
+			            uninstallOperationType = XmlAttributeUpdateOperationType.REMOVE;
 		            }
 		            else
 		            {
 			            array = new System.String[2];
 			            array[0] = s;
-			            array[1] = s2;
+			            array[1] = uninstallOperation;
 			            throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", array));
 		            }
 	            }
             }
-            if(data == null || com.ms.vjsharp.lang.StringImpl.length(com.ms.vjsharp.lang.StringImpl.trim(data))==0)
+            if(name == null || com.ms.vjsharp.lang.StringImpl.length(com.ms.vjsharp.lang.StringImpl.trim(name))==0)
             {
 	            array = new System.String[2];
 	            array[0] = node.getLocalName();
 	            array[1] = "name";
 	            throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", array));
             }
-            if(data1 == null)
+            if(value == null)
             {
 	            array = new System.String[2];
 	            array[0] = node.getLocalName();
 	            array[1] = "value";
 	            throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", array));
             }
-            configureObject(data, data1, data2, data3);
+            configureObject(name, value, installOperationType, uninstallOperationType);
         }
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]

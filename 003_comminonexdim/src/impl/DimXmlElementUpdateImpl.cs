@@ -230,14 +230,14 @@ namespace com.minonex.dim.impl
 		{
 			IDimXmlAttributeUpdate[] array;
 
-            int num = attribUpdateCache.size();
-			array = new IDimXmlAttributeUpdate[num];
+            int count = attribUpdateCache.size();
+			array = new IDimXmlAttributeUpdate[count];
 
-            int num1=0;
+            int index=0;
             java.util.Enumeration enumeration = attribUpdateCache.elements();
 	        while(enumeration.hasMoreElements())
             {
-		        array[num1++] = (IDimXmlAttributeUpdate) enumeration.nextElement();
+		        array[index++] = (IDimXmlAttributeUpdate) enumeration.nextElement();
 	        }
 	        return array;
         }
