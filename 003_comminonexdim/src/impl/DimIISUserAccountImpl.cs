@@ -53,8 +53,7 @@ namespace com.minonex.dim.impl
 			}
 			if (name == null || StringImpl.trim(name).Length == 0)
 			{
-				string[] strArrays = new string[] { node.getLocalName(), "name" };
-				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", strArrays));
+				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[] { node.getLocalName(), "name" }));
 			}
 			this.configureObject(name, password);
 		}

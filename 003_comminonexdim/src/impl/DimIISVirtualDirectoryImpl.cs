@@ -142,13 +142,11 @@ namespace com.minonex.dim.impl
 			}
 			if (name == null || StringImpl.trim(name).Length == 0)
 			{
-				string[] localName1 = new string[] { node.getLocalName(), "name" };
-				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", localName1));
+				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[] { node.getLocalName(), "name" }));
 			}
 			if (targetLocation == null || StringImpl.trim(targetLocation).Length == 0)
 			{
-				string[] strArrays = new string[] { node.getLocalName(), "targetLocation" };
-				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", strArrays));
+				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new string[] { node.getLocalName(), "targetLocation" }));
 			}
 			this.configureObject(name, targetLocation, dimIISSecurityInfoImpl, dimIISApplicationInfoImpl, allowScriptSourceAccess, allowReadAccess, allowWriteAccess, allowDirectoryBrowsing, logVisits, indexThisResource);
 		}
@@ -179,8 +177,7 @@ namespace com.minonex.dim.impl
 					string value = current.getValue();
 					if (value == null || StringImpl.trim(value).Length == 0)
 					{
-						string[] strArrays = new string[] { node.getLocalName(), "name" };
-						throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", strArrays));
+						throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[] { node.getLocalName(), "name" }));
 					}
 					if (!this.defaultDocuments.ContainsKey(value))
 					{

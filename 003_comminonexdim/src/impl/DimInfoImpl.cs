@@ -73,13 +73,11 @@ namespace com.minonex.dim.impl
 			}
 			if (innerText == null || StringImpl.trim(innerText).Length == 0)
 			{
-				string[] localName = new string[] { node.getLocalName(), "name" };
-				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", localName));
+				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new string[] { node.getLocalName(), "name" }));
 			}
 			if (dimVersionImpl == null)
 			{
-				string[] strArrays = new string[] { node.getLocalName(), "version" };
-				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", strArrays));
+				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new string[] { node.getLocalName(), "version" }));
 			}
 			this.configureObject(innerText, dimVersionImpl);
 			while (enumerator.hasMoreElements())
