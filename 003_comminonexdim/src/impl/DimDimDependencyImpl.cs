@@ -11,15 +11,13 @@ namespace com.minonex.dim.impl{
 		[JavaFlags(4)]
 		public DimDimDependencyImpl(DeveloperInstallationManifestImpl dim):base(dim, (AbstractDimObject)null)
 			{
-				DimDimDependencyImpl dimdimdependencyimpl=this;
-				dimdimdependencyimpl.configureObject(null, null);
+				this.configureObject(null, null);
 			}
 
 		[JavaFlags(4)]
 		public DimDimDependencyImpl(string id, string dimUuid, DeveloperInstallationManifestImpl dim):base(id, dim, (AbstractDimObject)null)
 			{
-				DimDimDependencyImpl dimdimdependencyimpl=this;
-				dimdimdependencyimpl.configureObject(dimUuid, new DimVersionImpl(dim, (AbstractDimObject)this));
+				this.configureObject(dimUuid, new DimVersionImpl(dim, (AbstractDimObject)this));
 			}
 
 		private void configureObject(string dimUuid, DimVersionImpl minDimVersion)

@@ -15,17 +15,15 @@ namespace com.minonex.dim.impl{
 		[JavaFlags(4)]
 		public DimDotNetAssemblyImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent):base(dim, parent)
 			{
-				DimDotNetAssemblyImpl dimdotnetassemblyimpl=this;
-				dimdotnetassemblyimpl.ds();
+				this.ds();
 				installerClassInfo=new DimDotNetAssemblyInstallerClassInfoImpl(dim, this);
 			}
 
 		[JavaFlags(4)]
 		public DimDotNetAssemblyImpl(string uuid, DeveloperInstallationManifestImpl dim, AbstractDimObject parent):base(uuid, dim, parent)
 			{
-				DimDotNetAssemblyImpl dimdotnetassemblyimpl=this;
-				dimdotnetassemblyimpl.ds();
-				dimdotnetassemblyimpl.configureObject(new DimDotNetAssemblyInfoImpl(dim, (AbstractDimObject)this), new DimDotNetAssemblyInstallerClassInfoImpl(dim, (AbstractDimObject)this));
+				this.ds();
+				this.configureObject(new DimDotNetAssemblyInfoImpl(dim, (AbstractDimObject)this), new DimDotNetAssemblyInstallerClassInfoImpl(dim, (AbstractDimObject)this));
 			}
 
 		[JavaFlags(4)]
@@ -108,8 +106,7 @@ namespace com.minonex.dim.impl{
 		[JavaThrownExceptions("1;com/minonex/dim/DimException;"), JavaFlags(4)]
 		public override void delete()
 			{
-				DimDotNetAssemblyImpl dimdotnetassemblyimpl=this;
-				dimdotnetassemblyimpl.removeAssemblyFileInternal();
+				this.removeAssemblyFileInternal();
 				base.delete();
 			}
 
@@ -137,8 +134,7 @@ namespace com.minonex.dim.impl{
 
 		private void removeAssemblyFileInternal()
 			{
-				DimDotNetAssemblyImpl dimdotnetassemblyimpl=this;
-				IDimFile assemblyFileInternal=dimdotnetassemblyimpl.getAssemblyFileInternal();
+				IDimFile assemblyFileInternal=this.getAssemblyFileInternal();
 				if(assemblyFileInternal!=null)
 					getFileCache().removeReference(assemblyFileInternal, (IDimDotNetAssembly)this);
 			}
@@ -168,9 +164,8 @@ namespace com.minonex.dim.impl{
 		[JavaFlags(4), JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
 		public override void writeAttributes(com.minonex.dim.factory.IDimXmlTextWriter writer)
 			{
-				DimDotNetAssemblyImpl dimdotnetassemblyimpl=this;
 				base.writeAttributes(writer);
-				IDimFile assemblyFileInternal=dimdotnetassemblyimpl.getAssemblyFileInternal();
+				IDimFile assemblyFileInternal=this.getAssemblyFileInternal();
 				writer.writeRequiredAttributeString("dotNetAssemblyFile", assemblyFileInternal.getRefId());
 				writer.writeAttributeBoolean("containsInstallerClass", containsInstallerClass, false);
 			}

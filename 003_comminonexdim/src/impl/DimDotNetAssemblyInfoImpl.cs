@@ -22,9 +22,8 @@ namespace com.minonex.dim.impl{
 		[JavaFlags(4)]
 		public DimDotNetAssemblyInfoImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent):base(dim, parent)
 			{
-				DimDotNetAssemblyInfoImpl dimdotnetassemblyinfoimpl=this;
-				dimdotnetassemblyinfoimpl.g();
-				dimdotnetassemblyinfoimpl.configureObject(scanAtBuildType, DEFAULT_NAME_VALUE, DEFAULT_PUBLIC_KEY_TOKEN_VALUE, null, false, false);
+				this.g();
+				this.configureObject(scanAtBuildType, DEFAULT_NAME_VALUE, DEFAULT_PUBLIC_KEY_TOKEN_VALUE, null, false, false);
 			}
 
 		private void configureObject(DotNetScanAtBuildType scanAtBuildType, string name, string publicKeyToken, DimVersionImpl version, bool enableCOMInterop, bool precompileAssembly)
@@ -42,7 +41,6 @@ namespace com.minonex.dim.impl{
 		[JavaFlags(4), JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
 		public override void parse(com.minonex.dim.factory.IDimXmlNode node)
 			{
-				DimDotNetAssemblyInfoImpl dimdotnetassemblyinfoimpl=this;
 				DotNetScanAtBuildType dotNetScanAtBuildType=DEFAULT_SCAN_AT_BUILD_TYPE_VALUE;
 				string name=DEFAULT_NAME_VALUE;
 				string publicKeyToken=DEFAULT_PUBLIC_KEY_TOKEN_VALUE;
@@ -97,7 +95,7 @@ namespace com.minonex.dim.impl{
 								if(StringImpl.equals(localname1, "publicKeyToken"))
 								publicKeyToken=dimxmlnode.getInnerText();
 					}
-				dimdotnetassemblyinfoimpl.configureObject(dotNetScanAtBuildType, name, publicKeyToken, version, enableCOMInterop, precompileAssembly);
+				this.configureObject(dotNetScanAtBuildType, name, publicKeyToken, version, enableCOMInterop, precompileAssembly);
 			}
 
 		public virtual void setScanAtBuildType(DotNetScanAtBuildType scanAtBuildType)

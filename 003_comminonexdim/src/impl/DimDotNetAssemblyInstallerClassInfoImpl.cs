@@ -9,8 +9,7 @@ namespace com.minonex.dim.impl{
 		[JavaFlags(4)]
 		public DimDotNetAssemblyInstallerClassInfoImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent):base(dim, parent)
 			{
-				DimDotNetAssemblyInstallerClassInfoImpl dimdotnetassemblyinstallerclassinfoimpl=this;
-				dimdotnetassemblyinstallerclassinfoimpl.configureObject(new DimInstallerClassArgumentsImpl(dim, (AbstractDimObject)this));
+				this.configureObject(new DimInstallerClassArgumentsImpl(dim, (AbstractDimObject)this));
 			}
 
 		private void configureObject(DimInstallerClassArgumentsImpl installerClassArgs)
@@ -23,7 +22,6 @@ namespace com.minonex.dim.impl{
 		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;"), JavaFlags(4)]
 		public override void parse(com.minonex.dim.factory.IDimXmlNode node)
 			{
-				DimDotNetAssemblyInstallerClassInfoImpl dimdotnetassemblyinstallerclassinfoimpl=this;
 				DimInstallerClassArgumentsImpl dimInstallerClassArgumentsImpl=new DimInstallerClassArgumentsImpl(getDimImpl(), (AbstractDimObject)this);
 				java.util.Enumeration enumeration=node.children();
 				while(enumeration.hasMoreElements())
@@ -33,7 +31,7 @@ namespace com.minonex.dim.impl{
 						if(localname!=null&&StringImpl.equals(localname, "arguments"))
 							dimInstallerClassArgumentsImpl.parse(dimxmlnode);
 					}
-				dimdotnetassemblyinstallerclassinfoimpl.configureObject(dimInstallerClassArgumentsImpl);
+				this.configureObject(dimInstallerClassArgumentsImpl);
 			}
 
 		public virtual IDimInstallerClassArguments getInstallerClassArguments()

@@ -24,9 +24,8 @@ namespace com.minonex.dim.impl{
 		[JavaFlags(4)]
 		public DimDynamicFileSourceImpl(string uuid, DeveloperInstallationManifestImpl dim, AbstractDimObject parent):base(dim, parent)
 			{
-				DimDynamicFileSourceImpl dimdynamicfilesourceimpl=this;
-				dimdynamicfilesourceimpl.bm();
-				dimdynamicfilesourceimpl.configureObject(uuid, new DimFileAttributesImpl(dim, (AbstractDimObject)this), "", true, false);
+				this.bm();
+				this.configureObject(uuid, new DimFileAttributesImpl(dim, (AbstractDimObject)this), "", true, false);
 			}
 
 		private void configureObject(string uuid, DimFileAttributesImpl fileAttribs, string sourcePath, bool includeSubDirs, bool selfRegisterAllFiles)
@@ -43,8 +42,7 @@ namespace com.minonex.dim.impl{
 		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
 		private void parseInclusionFilterExpressions(com.minonex.dim.factory.IDimXmlNode node)
 			{
-				DimDynamicFileSourceImpl dimdynamicfilesourceimpl=this;
-				dimdynamicfilesourceimpl.parseFilterExpressions(node, "inclusionFilterExpression", inclusionFilterExpressions);
+				this.parseFilterExpressions(node, "inclusionFilterExpression", inclusionFilterExpressions);
 			}
 
 		/// <exception cref="com.minonex.dim.factory.DimParseException">
@@ -52,8 +50,7 @@ namespace com.minonex.dim.impl{
 		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
 		private void parseExclusionFilterExpressions(com.minonex.dim.factory.IDimXmlNode node)
 			{
-				DimDynamicFileSourceImpl dimdynamicfilesourceimpl=this;
-				dimdynamicfilesourceimpl.parseFilterExpressions(node, "exclusionFilterExpression", exclusionFilterExpressions);
+				this.parseFilterExpressions(node, "exclusionFilterExpression", exclusionFilterExpressions);
 			}
 
 		/// <exception cref="com.minonex.dim.factory.DimParseException">

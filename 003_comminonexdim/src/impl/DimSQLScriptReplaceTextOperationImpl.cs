@@ -20,8 +20,7 @@ namespace com.minonex.dim.impl
 		[JavaFlags(0x4)]
 		public DimSQLScriptReplaceTextOperationImpl(System.String id, System.String findText, System.String replaceText, DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : base(dim, parent)
 		{
-			DimSQLScriptReplaceTextOperationImpl temp = this;
-			temp.InitBlock();
+			this.InitBlock();
 			configureObject(id, findText, replaceText, false, false, false, false);
 		}
 
@@ -59,7 +58,6 @@ namespace com.minonex.dim.impl
 		[JavaFlags(0x4)]
 		public override void parse(com.minonex.dim.factory.IDimXmlNode node)
 		{
-			DimSQLScriptReplaceTextOperationImpl enclosingInstance = this;
 			System.String id = null;
 			System.String findText = null;
 			System.String replaceText = null;
@@ -145,7 +143,7 @@ namespace com.minonex.dim.impl
 			}
 			else
 			{
-				enclosingInstance.configureObject(id, findText, replaceText, matchCase, matchWholeWordOnly, preserveCase, replaceOnceOnly);
+				this.configureObject(id, findText, replaceText, matchCase, matchWholeWordOnly, preserveCase, replaceOnceOnly);
 			}
 		}
 

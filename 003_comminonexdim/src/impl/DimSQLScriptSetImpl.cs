@@ -50,15 +50,13 @@ namespace com.minonex.dim.impl
 		[JavaFlags(0x4)]
 		public DimSQLScriptSetImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : base("", dim, parent)
 		{
-			DimSQLScriptSetImpl temp = this;
-			temp.InitBlock();
+			this.InitBlock();
 		}
 
 		[JavaFlags(0x4)]
 		public DimSQLScriptSetImpl(System.String uuid, DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : base(uuid, dim, parent)
 		{
-			DimSQLScriptSetImpl temp = this;
-			temp.InitBlock();
+			this.InitBlock();
 		}
 
 		#endregion

@@ -15,15 +15,13 @@ namespace com.minonex.dim.impl
 		[JavaFlags(0x4)]
 		public DimStringComparisonConditionImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : base(dim, parent)
 		{
-			DimStringComparisonConditionImpl temp = this;
-			temp.InitBlock();
+			this.InitBlock();
 		}
 
 		[JavaFlags(0x4)]
 		public DimStringComparisonConditionImpl(System.String id, System.String sourceText, System.String compareText, DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : base(id, dim, parent)
 		{
-			DimStringComparisonConditionImpl temp = this;
-			temp.InitBlock();
+			this.InitBlock();
 			this.sourceText = sourceText;
 			this.compareText = compareText;
 		}

@@ -15,15 +15,13 @@ namespace com.minonex.dim.impl
 		[JavaFlags(0x4)]
 		public DimTargetLanguageConditionImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : base(dim, parent)
 		{
-			DimTargetLanguageConditionImpl temp = this;
-			temp.InitBlock();
+			this.InitBlock();
 		}
 
 		[JavaFlags(0x4)]
 		public DimTargetLanguageConditionImpl(System.String id, IDimLanguage language, DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : base(id, dim, parent)
 		{
-			DimTargetLanguageConditionImpl temp = this;
-			temp.InitBlock();
+			this.InitBlock();
 			getLanguageCache().addReference(language, (IDimTargetLanguageCondition)this);
 		}
 
@@ -115,9 +113,8 @@ namespace com.minonex.dim.impl
 		[JavaFlags(0x4)]
 		public override void writeAttributes(com.minonex.dim.factory.IDimXmlTextWriter writer)
 		{
-			DimTargetLanguageConditionImpl enclosingInstance = this;
 			base.writeAttributes(writer);
-			IDimLanguage language = enclosingInstance.getLanguageInternal();
+			IDimLanguage language = this.getLanguageInternal();
 			writer.writeRequiredAttributeString("language", language.getId());
 		}
 

@@ -15,15 +15,13 @@ namespace com.minonex.dim.impl
 		[JavaFlags(0x4)]
 		public DimTargetPathExistsConditionImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : base(dim, parent)
 		{
-			DimTargetPathExistsConditionImpl temp = this;
-			temp.InitBlock();
+			this.InitBlock();
 		}
 
 		[JavaFlags(0x4)]
 		public DimTargetPathExistsConditionImpl(System.String id, System.String targetPath, DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : base(id, dim, parent)
 		{
-			DimTargetPathExistsConditionImpl temp = this;
-			temp.InitBlock();
+			this.InitBlock();
 			this.targetPath = targetPath;
 		}
 

@@ -50,7 +50,6 @@ namespace com.minonex.dim.impl
 		[JavaFlags( 0x4 )]
 		public override void parse( IDimXmlNode node )
 		{
-			DimVersionImpl @this = this;
 			string major = null;
 			string minor = null;
 			string build = (string)DEFAULT_BUILD;
@@ -91,7 +90,7 @@ namespace com.minonex.dim.impl
 			{
 				throw new DimParseException( LocalizedStringResolver.resolve( "com.minonex.dim.i18n.DimResources", "parseError.missingChild", new string[]{ node.getLocalName(), "minor" } ) );
 			}
-			@this.configureObject( major, minor, build, revision );
+			this.configureObject( major, minor, build, revision );
 		}
 
 		public virtual string getMajor()

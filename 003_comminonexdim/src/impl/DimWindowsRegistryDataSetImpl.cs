@@ -91,9 +91,8 @@ namespace com.minonex.dim.impl
 		[JavaFlags( 0x4 )]
 		public override void delete()
 		{
-			var @this = this;
 			base.delete();
-			@this.removeAssociatedFileInternal();
+			this.removeAssociatedFileInternal();
 		}
 
 		public virtual void setAssociatedFile(IDimFile file)
@@ -150,8 +149,7 @@ namespace com.minonex.dim.impl
 
 		private void removeAssociatedFileInternal()
 		{
-			var @this = this;
-			var f = @this.getAssociatedFileInternal();
+			var f = this.getAssociatedFileInternal();
 			if( f != null )
 			{
 				this.getFileCache().removeReference( f, (IDimWindowsRegistryDataSet)this );
@@ -164,9 +162,8 @@ namespace com.minonex.dim.impl
 		[JavaFlags( 0x4 )]
 		public override void writeAttributes( IDimXmlTextWriter writer )
 		{
-			var @this = this;
 			base.writeAttributes( writer );
-			var f = @this.getAssociatedFileInternal();
+			var f = this.getAssociatedFileInternal();
 			if( f != null )
 			{
 				writer.writeRequiredAttributeString( "associatedFile", f.getRefId() );

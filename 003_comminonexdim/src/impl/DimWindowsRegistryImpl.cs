@@ -43,7 +43,6 @@ namespace com.minonex.dim.impl
 		[JavaThrownExceptions( new string[]{"1;com/minonex/dim/factory/DimParseException;"} )]
 		public override void parse( IDimXmlNode node )
 		{
-			DimWindowsRegistryImpl @this = this;
 			var children = node.children();
 			while( children.hasMoreElements() )
 			{
@@ -56,7 +55,7 @@ namespace com.minonex.dim.impl
 					{
 						if( dataSet is DimWindowsRegistryDataSetImpl )
 						{
-							@this.dataSetCache.store( dataSet );
+							this.dataSetCache.store( dataSet );
 						}
 					}
 					catch( DuplicateKeyException e )

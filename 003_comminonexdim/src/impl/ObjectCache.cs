@@ -53,8 +53,7 @@ namespace com.minonex.dim.impl
 		/// </exception>
 		public virtual void store(object obj)
 		{
-			ObjectCache objectCache = this;
-			string key = objectCache.generateKey(obj);
+			string key = this.generateKey(obj);
 			if (cachedObjects.containsKey(key))
 				throw(new com.minonex.dim.DuplicateKeyException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.duplicateId", new string[]{getRawIdentifierName(), obtainRawIdentifier(obj)})));
 			
@@ -92,8 +91,7 @@ namespace com.minonex.dim.impl
 		/// </param>
 		public virtual void remove(object obj)
 		{
-			ObjectCache objectCache = this;
-			objectCache.removeInternal(objectCache.generateKey(obj));
+			this.removeInternal(this.generateKey(obj));
 		}
 		
 		
@@ -142,11 +140,10 @@ namespace com.minonex.dim.impl
 		/// </summary>
 		public virtual bool contains(object obj)
 		{
-			ObjectCache objectCache = this;
 			bool retVal = false;
 			
 			if (obj != null)
-				retVal = (cachedObjects.get(objectCache.generateKey(obj)) != null);
+				retVal = (cachedObjects.get(this.generateKey(obj)) != null);
 			
 			return retVal;
 		}
@@ -204,8 +201,7 @@ namespace com.minonex.dim.impl
 		/// </summary>
 		public ObjectCache()
 		{
-			ObjectCache objectCache = this;
-			objectCache.initializeInstanceFields();
+			this.initializeInstanceFields();
 		}
 		
 		
