@@ -53,21 +53,16 @@ namespace com.minonex.dim.impl
     {
       base.parseAttribute(attrib);
       string localName = attrib.getLocalName();
-      if (localName != null && StringImpl.equals(localName, (System.Object) "operation"))
+      if (localName != null && StringImpl.equals(localName, "operation"))
       {
         string xmlObject = attrib.getValue();
-        if (StringImpl.equals((((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIDeleteTextOperationType.DELETE_LINE)).getXmlString(), (System.Object) xmlObject))
+        if (StringImpl.equals(ASCIIDeleteTextOperationType.DELETE_LINE.getXmlString(), xmlObject))
           this.operationType = ASCIIDeleteTextOperationType.DELETE_LINE;
-        else if (StringImpl.equals((((com.minonex.dim.util.XmlLinkedStringConstant) ASCIIDeleteTextOperationType.DELETE_TOKEN)).getXmlString(), (System.Object) xmlObject))
+        else if (StringImpl.equals(ASCIIDeleteTextOperationType.DELETE_TOKEN.getXmlString(), xmlObject))
           this.operationType = ASCIIDeleteTextOperationType.DELETE_TOKEN;
         else
         {
-          string format = "com.minonex.dim.i18n.DimResources";
-          string key = "parseError.invalidEnumerationValue";
-          string[] args = new System.String[2];
-          args[0] = localName;
-          args[1] = xmlObject;
-          throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(format, key, args));
+          throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new string[] { localName, xmlObject }));
         }
       }
     }
@@ -78,7 +73,7 @@ namespace com.minonex.dim.impl
     {
       base.parseChildNode(child);
       System.String localName = child.getLocalName();
-      if (localName != null && StringImpl.equals(localName, (System.Object) "textItem"))
+      if (localName != null && StringImpl.equals(localName, "textItem"))
         this.textItem = child.getInnerText();
     }
     
@@ -88,12 +83,7 @@ namespace com.minonex.dim.impl
     {
       if (this.textItem == null || StringImpl.length(this.textItem) == 0)
       {
-        string format = "com.minonex.dim.i18n.DimResources";
-        string key = "parseError.emptyElement";
-        string[] args = new System.String[2];
-        args[0] = baseNode.getLocalName();
-        args[1] = "textItem";
-        throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(format, key, args));
+        throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.emptyElement", new string[] { baseNode.getLocalName(), "textItem" }));
       }
     }
     
@@ -126,7 +116,7 @@ namespace com.minonex.dim.impl
     public override void writeAttributes(IDimXmlTextWriter writer)
     {
       base.writeAttributes(writer);
-      writer.writeAttributeString("operation", (((XmlLinkedStringConstant) this.operationType)).getXmlString(), (((XmlLinkedStringConstant) DimASCIIDeleteTextActionImpl.DEFAULT_OPERATION_TYPE_VALUE)).getXmlString());
+      writer.writeAttributeString("operation", this.operationType.getXmlString(), DimASCIIDeleteTextActionImpl.DEFAULT_OPERATION_TYPE_VALUE.getXmlString());
     }
     
     [JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]

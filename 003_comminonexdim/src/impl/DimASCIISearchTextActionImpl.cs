@@ -55,27 +55,21 @@ namespace com.minonex.dim.impl
 					if (localName.Equals("occurrenceFrequency"))
 					{
 						string value = attrib.getValue();
-						if (((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.ASCIISearchOccurrenceFrequencyType.FIRST).getXmlString().Equals(value))
+						if (com.minonex.dim.ASCIISearchOccurrenceFrequencyType.FIRST.getXmlString().Equals(value))
 						{
 							this.occurrenceFrequencyType = com.minonex.dim.ASCIISearchOccurrenceFrequencyType.FIRST;
 						}
-						else if (((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.ASCIISearchOccurrenceFrequencyType.LAST).getXmlString().Equals(value))
+						else if (com.minonex.dim.ASCIISearchOccurrenceFrequencyType.LAST.getXmlString().Equals(value))
 						{
 							this.occurrenceFrequencyType = com.minonex.dim.ASCIISearchOccurrenceFrequencyType.LAST;
 						}
-						else if (((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.ASCIISearchOccurrenceFrequencyType.EVERY).getXmlString().Equals(value))
+						else if (com.minonex.dim.ASCIISearchOccurrenceFrequencyType.EVERY.getXmlString().Equals(value))
 						{
 							this.occurrenceFrequencyType = com.minonex.dim.ASCIISearchOccurrenceFrequencyType.EVERY;
 						}
 						else
 						{
-							string resourcePath = "com.minonex.dim.i18n.DimResources";
-							string key = "parseError.invalidEnumerationValue";
-							int numArgs = 2;
-							string[] args = new string[numArgs];
-							args[0] = localName;
-							args[1] = value;
-							throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resourcePath, key, args));
+							throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new string[] { localName, value }));
 						}
 					}
 					else
@@ -83,61 +77,49 @@ namespace com.minonex.dim.impl
 						if (localName.Equals("returnPosition"))
 						{
 							string value2 = attrib.getValue();
-							if (((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.ASCIISearchReturnPositionType.START_OF_LINE).getXmlString().Equals(value2))
+							if (com.minonex.dim.ASCIISearchReturnPositionType.START_OF_LINE.getXmlString().Equals(value2))
 							{
 								this.returnPositionType = com.minonex.dim.ASCIISearchReturnPositionType.START_OF_LINE;
 							}
-							else if (((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.ASCIISearchReturnPositionType.END_OF_LINE).getXmlString().Equals(value2))
+							else if (com.minonex.dim.ASCIISearchReturnPositionType.END_OF_LINE.getXmlString().Equals(value2))
 							{
 								this.returnPositionType = com.minonex.dim.ASCIISearchReturnPositionType.END_OF_LINE;
 							}
-							else if (((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.ASCIISearchReturnPositionType.START_OF_FIRST_TOKEN).getXmlString().Equals(value2))
+							else if (com.minonex.dim.ASCIISearchReturnPositionType.START_OF_FIRST_TOKEN.getXmlString().Equals(value2))
 							{
 								this.returnPositionType = com.minonex.dim.ASCIISearchReturnPositionType.START_OF_FIRST_TOKEN;
 							}
-							else if (((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.ASCIISearchReturnPositionType.START_OF_LAST_TOKEN).getXmlString().Equals(value2))
+							else if (com.minonex.dim.ASCIISearchReturnPositionType.START_OF_LAST_TOKEN.getXmlString().Equals(value2))
 							{
 								this.returnPositionType = com.minonex.dim.ASCIISearchReturnPositionType.START_OF_LAST_TOKEN;
 							}
-							else if (((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.ASCIISearchReturnPositionType.END_OF_LAST_TOKEN).getXmlString().Equals(value2))
+							else if (com.minonex.dim.ASCIISearchReturnPositionType.END_OF_LAST_TOKEN.getXmlString().Equals(value2))
 							{
 								this.returnPositionType = com.minonex.dim.ASCIISearchReturnPositionType.END_OF_LAST_TOKEN;
 							}
 							else
 							{
-								string resourcePath2 = "com.minonex.dim.i18n.DimResources";
-								string key2 = "parseError.invalidEnumerationValue";
-								int numArgs = 2;
-								string[] args = new string[numArgs];
-								args[0] = localName;
-								args[1] = value2;
-								throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resourcePath2, key2, args));
+								throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new string[] { localName, value2 }));
 							}
 						}
 						else if (localName.Equals("returnIfNotFound"))
 						{
 							string value3 = attrib.getValue();
-							if (((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.ASCIISearchFailureReturnType.START_OF_FILE).getXmlString().Equals(value3))
+							if (com.minonex.dim.ASCIISearchFailureReturnType.START_OF_FILE.getXmlString().Equals(value3))
 							{
 								this.failureReturnType = com.minonex.dim.ASCIISearchFailureReturnType.START_OF_FILE;
 							}
-							else if (((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.ASCIISearchFailureReturnType.END_OF_FILE).getXmlString().Equals(value3))
+							else if (com.minonex.dim.ASCIISearchFailureReturnType.END_OF_FILE.getXmlString().Equals(value3))
 							{
 								this.failureReturnType = com.minonex.dim.ASCIISearchFailureReturnType.END_OF_FILE;
 							}
-							else if (((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.ASCIISearchFailureReturnType.NO_ACTION).getXmlString().Equals(value3))
+							else if (com.minonex.dim.ASCIISearchFailureReturnType.NO_ACTION.getXmlString().Equals(value3))
 							{
 								this.failureReturnType = com.minonex.dim.ASCIISearchFailureReturnType.NO_ACTION;
 							}
 							else
 							{
-								string resourcePath3 = "com.minonex.dim.i18n.DimResources";
-								string key3 = "parseError.invalidEnumerationValue";
-								int numArgs = 2;
-								string[] args = new string[numArgs];
-								args[0] = localName;
-								args[1] = value3;
-								throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resourcePath3, key3, args));
+								throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new string[] { localName, value3 }));
 							}
 						}
 						else
@@ -177,13 +159,7 @@ namespace com.minonex.dim.impl
 					string innerText = child.getInnerText();
 					if (innerText == null || innerText.Trim().Length == 0)
 					{
-						string resourcePath = "com.minonex.dim.i18n.DimResources";
-						string key = "parseError.emptyElement";
-						int numArgs = 2;
-						string[] args = new string[numArgs];
-						args[0] = node.getLocalName();
-						args[1] = "token";
-						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resourcePath, key, args));
+						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.emptyElement", new string[] { node.getLocalName(), "token" }));
 					}
 					if (!tokens.containsKey(innerText))
 					{
@@ -288,9 +264,9 @@ namespace com.minonex.dim.impl
 		{
 			base.writeAttributes(writer);
 			writer.writeAttributeBoolean("caseSensitive", caseSensitive, true);
-			writer.writeAttributeString("occurrenceFrequency", ((com.minonex.dim.util.XmlLinkedStringConstant)occurrenceFrequencyType).getXmlString(), ((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.impl.DimASCIISearchTextActionImpl.DEFAULT_OCCURRENCE_FREQUENCY_TYPE_VALUE).getXmlString());
-			writer.writeAttributeString("returnPosition", ((com.minonex.dim.util.XmlLinkedStringConstant)returnPositionType).getXmlString(), ((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.impl.DimASCIISearchTextActionImpl.DEFAULT_RETURN_POSITION_VALUE).getXmlString());
-			writer.writeAttributeString("returnIfNotFound", ((com.minonex.dim.util.XmlLinkedStringConstant)failureReturnType).getXmlString(), ((com.minonex.dim.util.XmlLinkedStringConstant)com.minonex.dim.impl.DimASCIISearchTextActionImpl.DEFAULT_FAILURE_RETURN_TYPE_VALUE).getXmlString());
+			writer.writeAttributeString("occurrenceFrequency", occurrenceFrequencyType.getXmlString(), com.minonex.dim.impl.DimASCIISearchTextActionImpl.DEFAULT_OCCURRENCE_FREQUENCY_TYPE_VALUE.getXmlString());
+			writer.writeAttributeString("returnPosition", returnPositionType.getXmlString(), com.minonex.dim.impl.DimASCIISearchTextActionImpl.DEFAULT_RETURN_POSITION_VALUE.getXmlString());
+			writer.writeAttributeString("returnIfNotFound", failureReturnType.getXmlString(), com.minonex.dim.impl.DimASCIISearchTextActionImpl.DEFAULT_FAILURE_RETURN_TYPE_VALUE.getXmlString());
 			writer.writeAttributeBoolean("ignoreCommentLines", ignoreCommentLines, false);
 		}
 

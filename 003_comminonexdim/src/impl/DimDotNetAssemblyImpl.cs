@@ -15,17 +15,15 @@ namespace com.minonex.dim.impl{
 		[JavaFlags(4)]
 		public DimDotNetAssemblyImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent):base(dim, parent)
 			{
-				DimDotNetAssemblyImpl dimdotnetassemblyimpl=this;
-				dimdotnetassemblyimpl.ds();
+				this.ds();
 				installerClassInfo=new DimDotNetAssemblyInstallerClassInfoImpl(dim, this);
 			}
 
 		[JavaFlags(4)]
 		public DimDotNetAssemblyImpl(string uuid, DeveloperInstallationManifestImpl dim, AbstractDimObject parent):base(uuid, dim, parent)
 			{
-				DimDotNetAssemblyImpl dimdotnetassemblyimpl=this;
-				dimdotnetassemblyimpl.ds();
-				dimdotnetassemblyimpl.configureObject(new DimDotNetAssemblyInfoImpl(dim, (AbstractDimObject)this), new DimDotNetAssemblyInstallerClassInfoImpl(dim, (AbstractDimObject)this));
+				this.ds();
+				this.configureObject(new DimDotNetAssemblyInfoImpl(dim, (AbstractDimObject)this), new DimDotNetAssemblyInstallerClassInfoImpl(dim, (AbstractDimObject)this));
 			}
 
 		[JavaFlags(4)]
@@ -53,13 +51,7 @@ namespace com.minonex.dim.impl{
 							string text=attrib.getValue();
 							if(text==null||StringImpl.length(StringImpl.trim(text))==0)
 								{
-									string text1="com.minonex.dim.i18n.DimResources";
-									string text2="parseError.missingAttribute";
-									int num=2;
-									string[] strarray=new string[num];
-									strarray[0]="dotNetAssembly";
-									strarray[1]="dotNetAssemblyFile";
-									throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(text1, text2, strarray));
+									throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[] { "dotNetAssembly", "dotNetAssemblyFile" }));
 								}
 							getFileCache().queueFileReference(text, (IDimDotNetAssembly)this);
 							parsedAssemblyFile=true;
@@ -101,23 +93,11 @@ namespace com.minonex.dim.impl{
 				string localname=baseNode.getLocalName();
 				if(!parsedAssemblyFile)
 					{
-						string text="com.minonex.dim.i18n.DimResources";
-						string text1="parseError.missingAttribute";
-						int num=2;
-						string[] strarray=new string[num];
-						strarray[0]=localname;
-						strarray[1]="dotNetAssemblyFile";
-						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(text, text1, strarray));
+						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[] { localname, "dotNetAssemblyFile" }));
 					}
 				if(assemblyInfo==null)
 					{
-						string text2="com.minonex.dim.i18n.DimResources";
-						string text3="parseError.missingChild";
-						int num1=2;
-						string[] strarray1=new string[num1];
-						strarray1[0]=localname;
-						strarray1[1]="assemblyInfo";
-						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(text2, text3, strarray1));
+						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new string[] { localname, "assemblyInfo" }));
 					}
 			}
 
@@ -126,8 +106,7 @@ namespace com.minonex.dim.impl{
 		[JavaThrownExceptions("1;com/minonex/dim/DimException;"), JavaFlags(4)]
 		public override void delete()
 			{
-				DimDotNetAssemblyImpl dimdotnetassemblyimpl=this;
-				dimdotnetassemblyimpl.removeAssemblyFileInternal();
+				this.removeAssemblyFileInternal();
 				base.delete();
 			}
 
@@ -155,8 +134,7 @@ namespace com.minonex.dim.impl{
 
 		private void removeAssemblyFileInternal()
 			{
-				DimDotNetAssemblyImpl dimdotnetassemblyimpl=this;
-				IDimFile assemblyFileInternal=dimdotnetassemblyimpl.getAssemblyFileInternal();
+				IDimFile assemblyFileInternal=this.getAssemblyFileInternal();
 				if(assemblyFileInternal!=null)
 					getFileCache().removeReference(assemblyFileInternal, (IDimDotNetAssembly)this);
 			}
@@ -186,9 +164,8 @@ namespace com.minonex.dim.impl{
 		[JavaFlags(4), JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
 		public override void writeAttributes(com.minonex.dim.factory.IDimXmlTextWriter writer)
 			{
-				DimDotNetAssemblyImpl dimdotnetassemblyimpl=this;
 				base.writeAttributes(writer);
-				IDimFile assemblyFileInternal=dimdotnetassemblyimpl.getAssemblyFileInternal();
+				IDimFile assemblyFileInternal=this.getAssemblyFileInternal();
 				writer.writeRequiredAttributeString("dotNetAssemblyFile", assemblyFileInternal.getRefId());
 				writer.writeAttributeBoolean("containsInstallerClass", containsInstallerClass, false);
 			}

@@ -22,9 +22,8 @@ namespace com.minonex.dim.impl{
 		[JavaFlags(4)]
 		public DimDotNetAssemblyInfoImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent):base(dim, parent)
 			{
-				DimDotNetAssemblyInfoImpl dimdotnetassemblyinfoimpl=this;
-				dimdotnetassemblyinfoimpl.g();
-				dimdotnetassemblyinfoimpl.configureObject(scanAtBuildType, DEFAULT_NAME_VALUE, DEFAULT_PUBLIC_KEY_TOKEN_VALUE, (DimVersionImpl)null, false, false);
+				this.g();
+				this.configureObject(scanAtBuildType, DEFAULT_NAME_VALUE, DEFAULT_PUBLIC_KEY_TOKEN_VALUE, null, false, false);
 			}
 
 		private void configureObject(DotNetScanAtBuildType scanAtBuildType, string name, string publicKeyToken, DimVersionImpl version, bool enableCOMInterop, bool precompileAssembly)
@@ -42,13 +41,12 @@ namespace com.minonex.dim.impl{
 		[JavaFlags(4), JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
 		public override void parse(com.minonex.dim.factory.IDimXmlNode node)
 			{
-				DimDotNetAssemblyInfoImpl dimdotnetassemblyinfoimpl=this;
 				DotNetScanAtBuildType dotNetScanAtBuildType=DEFAULT_SCAN_AT_BUILD_TYPE_VALUE;
-				string text=DEFAULT_NAME_VALUE;
-				string text1=DEFAULT_PUBLIC_KEY_TOKEN_VALUE;
-				DimVersionImpl dimversionimpl=(DimVersionImpl)null;
-				bool flag=false;
-				bool flag1=false;
+				string name=DEFAULT_NAME_VALUE;
+				string publicKeyToken=DEFAULT_PUBLIC_KEY_TOKEN_VALUE;
+				DimVersionImpl version=null;
+				bool enableCOMInterop=false;
+				bool precompileAssembly=false;
 				java.util.Enumeration enumeration=node.attributes();
 				while(enumeration.hasMoreElements())
 					{
@@ -58,31 +56,25 @@ namespace com.minonex.dim.impl{
 							if(StringImpl.equals(localname, "scanAtBuild"))
 								{
 									string value=dimxmlattribute.getValue();
-									if(StringImpl.equals(((com.minonex.dim.util.XmlLinkedStringConstant)DotNetScanAtBuildType.DEPENDENCIES_AND_PROPERTIES).getXmlString(), (object)value))
+									if(StringImpl.equals(DotNetScanAtBuildType.DEPENDENCIES_AND_PROPERTIES.getXmlString(), value))
 										dotNetScanAtBuildType=DotNetScanAtBuildType.DEPENDENCIES_AND_PROPERTIES;
 									else
-										if(StringImpl.equals(((com.minonex.dim.util.XmlLinkedStringConstant)DotNetScanAtBuildType.PROPERTIES).getXmlString(), (object)value))
+										if(StringImpl.equals(DotNetScanAtBuildType.PROPERTIES.getXmlString(), value))
 										dotNetScanAtBuildType=DotNetScanAtBuildType.PROPERTIES;
 									else
-										if(StringImpl.equals(((com.minonex.dim.util.XmlLinkedStringConstant)DotNetScanAtBuildType.NONE).getXmlString(), (object)value))
+										if(StringImpl.equals(DotNetScanAtBuildType.NONE.getXmlString(), value))
 										dotNetScanAtBuildType=DotNetScanAtBuildType.NONE;
 									else
 										{
-											string text2="com.minonex.dim.i18n.DimResources";
-											string text3="parseError.invalidEnumerationValue";
-											int num=2;
-											string[] strarray=new string[num];
-											strarray[0]=localname;
-											strarray[1]=value;
-											throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(text2, text3, strarray));
+											throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new string[] { localname, value }));
 										}
 								}
 							else
 								if(StringImpl.equals(localname, "enableCOMInterop"))
-								flag=DimUtils.convertStringToBoolean(dimxmlattribute.getValue());
+								enableCOMInterop=DimUtils.convertStringToBoolean(dimxmlattribute.getValue());
 							else
 								if(StringImpl.equals(localname, "precompileAssembly"))
-								flag1=DimUtils.convertStringToBoolean(dimxmlattribute.getValue());
+								precompileAssembly=DimUtils.convertStringToBoolean(dimxmlattribute.getValue());
 					}
 				java.util.Enumeration enumeration1=node.children();
 				while(enumeration1.hasMoreElements())
@@ -91,19 +83,19 @@ namespace com.minonex.dim.impl{
 						string localname1=dimxmlnode.getLocalName();
 						if(localname1!=null)
 							if(StringImpl.equals(localname1, "name"))
-								text=dimxmlnode.getInnerText();
+								name=dimxmlnode.getInnerText();
 							else
 								if(StringImpl.equals(localname1, "version"))
 								{
 									DimVersionImpl dimversionimpl1=new DimVersionImpl(getDimImpl(), (AbstractDimObject)this);
 									dimversionimpl1.parse(dimxmlnode);
-									dimversionimpl=dimversionimpl1;
+									version=dimversionimpl1;
 								}
 							else
 								if(StringImpl.equals(localname1, "publicKeyToken"))
-								text1=dimxmlnode.getInnerText();
+								publicKeyToken=dimxmlnode.getInnerText();
 					}
-				dimdotnetassemblyinfoimpl.configureObject(dotNetScanAtBuildType, text, text1, dimversionimpl, flag, flag1);
+				this.configureObject(dotNetScanAtBuildType, name, publicKeyToken, version, enableCOMInterop, precompileAssembly);
 			}
 
 		public virtual void setScanAtBuildType(DotNetScanAtBuildType scanAtBuildType)
@@ -152,7 +144,7 @@ namespace com.minonex.dim.impl{
 
 		public virtual void removeVersion()
 			{
-				version=(DimVersionImpl)null;
+				version=null;
 			}
 
 		public virtual bool isEnableCOMInterop()
@@ -190,7 +182,7 @@ namespace com.minonex.dim.impl{
 		[JavaFlags(4), JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
 		public override void write(com.minonex.dim.factory.IDimXmlTextWriter writer)
 			{
-				writer.writeRequiredAttributeString("scanAtBuild", ((com.minonex.dim.util.XmlLinkedStringConstant)scanAtBuildType).getXmlString());
+				writer.writeRequiredAttributeString("scanAtBuild", scanAtBuildType.getXmlString());
 				writer.writeAttributeBoolean("enableCOMInterop", enableCOMInterop, false);
 				writer.writeAttributeBoolean("precompileAssembly", precompileAssembly, false);
 				if(name!=null)
@@ -219,7 +211,7 @@ namespace com.minonex.dim.impl{
 				scanAtBuildType=DEFAULT_SCAN_AT_BUILD_TYPE_VALUE;
 				name=DEFAULT_NAME_VALUE;
 				publicKeyToken=DEFAULT_PUBLIC_KEY_TOKEN_VALUE;
-				version=(DimVersionImpl)null;
+				version=null;
 				enableCOMInterop=false;
 				precompileAssembly=false;
 			}

@@ -20,8 +20,7 @@ namespace com.minonex.dim.impl
 		[JavaFlags(0x4)]
 		public DimSQLScriptReplaceTextOperationImpl(System.String id, System.String findText, System.String replaceText, DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : base(dim, parent)
 		{
-			DimSQLScriptReplaceTextOperationImpl temp = this;
-			temp.InitBlock();
+			this.InitBlock();
 			configureObject(id, findText, replaceText, false, false, false, false);
 		}
 
@@ -59,7 +58,6 @@ namespace com.minonex.dim.impl
 		[JavaFlags(0x4)]
 		public override void parse(com.minonex.dim.factory.IDimXmlNode node)
 		{
-			DimSQLScriptReplaceTextOperationImpl enclosingInstance = this;
 			System.String id = null;
 			System.String findText = null;
 			System.String replaceText = null;
@@ -129,43 +127,23 @@ namespace com.minonex.dim.impl
 
 			if (id == null || StringImpl.length(StringImpl.trim(id)) == 0)
 			{
-				System.String resBundle = "com.minonex.dim.i18n.DimResources";
-				System.String resId = "parseError.missingAttribute";
-				System.String[] args = new System.String[2];
-				args[0] = node.getLocalName();
-				args[1] = "ID";
-				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[] { node.getLocalName(), "ID" }));
 			}
 			else if (findText == null)
 			{
-				System.String resBundle = "com.minonex.dim.i18n.DimResources";
-				System.String resId = "parseError.missingAttribute";
-				System.String[] args = new System.String[2];
-				args[0] = node.getLocalName();
-				args[1] = "findText";
-				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[] { node.getLocalName(), "findText" }));
 			}
 			else if (findText != null && StringImpl.length(findText) == 0)
 			{
-				System.String resBundle = "com.minonex.dim.i18n.DimResources";
-				System.String resId = "parseError.emptyAttribute";
-				System.String[] args = new System.String[2];
-				args[0] = node.getLocalName();
-				args[1] = "findText";
-				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.emptyAttribute", new string[] { node.getLocalName(), "findText" }));
 			}
 			else if (replaceText == null)
 			{
-				System.String resBundle = "com.minonex.dim.i18n.DimResources";
-				System.String resId = "parseError.missingAttribute";
-				System.String[] args = new System.String[2];
-				args[0] = node.getLocalName();
-				args[1] = "replaceText";
-				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[] { node.getLocalName(), "replaceText" }));
 			}
 			else
 			{
-				enclosingInstance.configureObject(id, findText, replaceText, matchCase, matchWholeWordOnly, preserveCase, replaceOnceOnly);
+				this.configureObject(id, findText, replaceText, matchCase, matchWholeWordOnly, preserveCase, replaceOnceOnly);
 			}
 		}
 

@@ -15,15 +15,13 @@ namespace com.minonex.dim.impl
 		[JavaFlags(0x4)]
 		public DimStringComparisonConditionImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : base(dim, parent)
 		{
-			DimStringComparisonConditionImpl temp = this;
-			temp.InitBlock();
+			this.InitBlock();
 		}
 
 		[JavaFlags(0x4)]
 		public DimStringComparisonConditionImpl(System.String id, System.String sourceText, System.String compareText, DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : base(id, dim, parent)
 		{
-			DimStringComparisonConditionImpl temp = this;
-			temp.InitBlock();
+			this.InitBlock();
 			this.sourceText = sourceText;
 			this.compareText = compareText;
 		}
@@ -78,12 +76,7 @@ namespace com.minonex.dim.impl
 					}
 					else
 					{
-						System.String resBundle = "com.minonex.dim.i18n.DimResources";
-						System.String resId = "parseError.invalidEnumerationValue";
-						System.String[] args = new System.String[2];
-						args[0] = attribName;
-						args[1] = operatorString;
-						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new string[] { attribName, operatorString }));
 					}
 				}
 			}
@@ -117,21 +110,11 @@ namespace com.minonex.dim.impl
 
 			if (sourceText == null)
 			{
-				System.String resBundle = "com.minonex.dim.i18n.DimResources";
-				System.String resId = "parseError.missingChild";
-				System.String[] args = new System.String[2];
-				args[0] = baseNode.getLocalName();
-				args[1] = "sourceText";
-				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new string[] { baseNode.getLocalName(), "sourceText" }));
 			}
 			else if (compareText == null)
 			{
-				System.String resBundle = "com.minonex.dim.i18n.DimResources";
-				System.String resId = "parseError.missingChild";
-				System.String[] args = new System.String[2];
-				args[0] = baseNode.getLocalName();
-				args[1] = "compareText";
-				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new string[] { baseNode.getLocalName(), "compareText" }));
 			}
 		}
 

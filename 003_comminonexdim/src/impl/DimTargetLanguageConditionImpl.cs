@@ -15,15 +15,13 @@ namespace com.minonex.dim.impl
 		[JavaFlags(0x4)]
 		public DimTargetLanguageConditionImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : base(dim, parent)
 		{
-			DimTargetLanguageConditionImpl temp = this;
-			temp.InitBlock();
+			this.InitBlock();
 		}
 
 		[JavaFlags(0x4)]
 		public DimTargetLanguageConditionImpl(System.String id, IDimLanguage language, DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : base(id, dim, parent)
 		{
-			DimTargetLanguageConditionImpl temp = this;
-			temp.InitBlock();
+			this.InitBlock();
 			getLanguageCache().addReference(language, (IDimTargetLanguageCondition)this);
 		}
 
@@ -57,12 +55,7 @@ namespace com.minonex.dim.impl
 
 				if (languageId == null || StringImpl.length(StringImpl.trim(languageId)) == 0)
 				{
-					System.String resBundle = "com.minonex.dim.i18n.DimResources";
-					System.String resId = "parseError.missingAttribute";
-					System.String[] args = new System.String[2];
-					args[0] = "targetLanguage";
-					args[1] = "language";
-					throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+					throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[] { "targetLanguage", "language" }));
 				}
 
 				getLanguageCache().queueLanguageReference(languageId, (IDimTargetLanguageCondition)this);
@@ -78,12 +71,7 @@ namespace com.minonex.dim.impl
 
 			if (!languageParsed)
 			{
-				System.String resBundle = "com.minonex.dim.i18n.DimResources";
-				System.String resId = "parseError.missingAttribute";
-				System.String[] args = new System.String[2];
-				args[0] = baseNode.getLocalName();
-				args[1] = "language";
-				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[] { baseNode.getLocalName(), "language" }));
 			}
 		}
 
@@ -125,9 +113,8 @@ namespace com.minonex.dim.impl
 		[JavaFlags(0x4)]
 		public override void writeAttributes(com.minonex.dim.factory.IDimXmlTextWriter writer)
 		{
-			DimTargetLanguageConditionImpl enclosingInstance = this;
 			base.writeAttributes(writer);
-			IDimLanguage language = enclosingInstance.getLanguageInternal();
+			IDimLanguage language = this.getLanguageInternal();
 			writer.writeRequiredAttributeString("language", language.getId());
 		}
 

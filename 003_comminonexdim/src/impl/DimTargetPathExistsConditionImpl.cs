@@ -15,15 +15,13 @@ namespace com.minonex.dim.impl
 		[JavaFlags(0x4)]
 		public DimTargetPathExistsConditionImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : base(dim, parent)
 		{
-			DimTargetPathExistsConditionImpl temp = this;
-			temp.InitBlock();
+			this.InitBlock();
 		}
 
 		[JavaFlags(0x4)]
 		public DimTargetPathExistsConditionImpl(System.String id, System.String targetPath, DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : base(id, dim, parent)
 		{
-			DimTargetPathExistsConditionImpl temp = this;
-			temp.InitBlock();
+			this.InitBlock();
 			this.targetPath = targetPath;
 		}
 
@@ -65,12 +63,7 @@ namespace com.minonex.dim.impl
 
 			if (targetPath == null || StringImpl.length(StringImpl.trim(targetPath)) == 0)
 			{
-				System.String resBundle = "com.minonex.dim.i18n.DimResources";
-				System.String resId = "parseError.missingAttribute";
-				System.String[] args = new System.String[2];
-				args[0] = baseNode.getLocalName();
-				args[1] = "targetPath";
-				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(resBundle, resId, args));
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[] { baseNode.getLocalName(), "targetPath" }));
 			}
 		}
 

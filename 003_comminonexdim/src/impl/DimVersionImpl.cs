@@ -50,9 +50,8 @@ namespace com.minonex.dim.impl
 		[JavaFlags( 0x4 )]
 		public override void parse( IDimXmlNode node )
 		{
-			DimVersionImpl @this = this;
-			string major = (string)null;
-			string minor = (string)null;
+			string major = null;
+			string minor = null;
 			string build = (string)DEFAULT_BUILD;
 			string revision = (string)DEFAULT_REVISION;
 			var attrs = node.attributes();
@@ -91,7 +90,7 @@ namespace com.minonex.dim.impl
 			{
 				throw new DimParseException( LocalizedStringResolver.resolve( "com.minonex.dim.i18n.DimResources", "parseError.missingChild", new string[]{ node.getLocalName(), "minor" } ) );
 			}
-			@this.configureObject( major, minor, build, revision );
+			this.configureObject( major, minor, build, revision );
 		}
 
 		public virtual string getMajor()

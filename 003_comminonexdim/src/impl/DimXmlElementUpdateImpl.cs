@@ -101,7 +101,7 @@ namespace com.minonex.dim.impl
 			        dimXmlAttributeUpdateImpl.parse(node1);
 			        try
 			        {
-                        attribUpdateCache.store((System.Object)dimXmlAttributeUpdateImpl);
+                        attribUpdateCache.store(dimXmlAttributeUpdateImpl);
 			        }
 			        catch(DuplicateKeyException ex)
 			        {
@@ -230,14 +230,14 @@ namespace com.minonex.dim.impl
 		{
 			IDimXmlAttributeUpdate[] array;
 
-            int num = attribUpdateCache.size();
-			array = new IDimXmlAttributeUpdate[num];
+            int count = attribUpdateCache.size();
+			array = new IDimXmlAttributeUpdate[count];
 
-            int num1=0;
+            int index=0;
             java.util.Enumeration enumeration = attribUpdateCache.elements();
 	        while(enumeration.hasMoreElements())
             {
-		        array[num1++] = (IDimXmlAttributeUpdate) enumeration.nextElement();
+		        array[index++] = (IDimXmlAttributeUpdate) enumeration.nextElement();
 	        }
 	        return array;
         }
