@@ -15,7 +15,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.ASCIIAddTextOperationType ADD_COMMENT_LINE = new com.minonex.dim.ASCIIAddTextOperationType("addCommentLine");
 
 		private ASCIIAddTextOperationType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

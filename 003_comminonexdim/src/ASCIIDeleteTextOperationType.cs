@@ -11,7 +11,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.ASCIIDeleteTextOperationType DELETE_TOKEN = new com.minonex.dim.ASCIIDeleteTextOperationType("deleteToken");
 
 		private ASCIIDeleteTextOperationType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

@@ -21,7 +21,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.ASCIIFileEncodingType ISO_8859_1 = new com.minonex.dim.ASCIIFileEncodingType("iso88591");
 
 		private ASCIIFileEncodingType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

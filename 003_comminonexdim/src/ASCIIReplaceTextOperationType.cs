@@ -11,7 +11,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.ASCIIReplaceTextOperationType REPLACE_TOKEN = new com.minonex.dim.ASCIIReplaceTextOperationType("replaceToken");
 
 		private ASCIIReplaceTextOperationType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

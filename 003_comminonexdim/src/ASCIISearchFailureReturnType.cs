@@ -13,7 +13,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.ASCIISearchFailureReturnType NO_ACTION = new com.minonex.dim.ASCIISearchFailureReturnType("noAction");
 
 		private ASCIISearchFailureReturnType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

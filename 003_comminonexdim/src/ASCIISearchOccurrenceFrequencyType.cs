@@ -13,7 +13,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.ASCIISearchOccurrenceFrequencyType EVERY = new com.minonex.dim.ASCIISearchOccurrenceFrequencyType("every");
 
 		private ASCIISearchOccurrenceFrequencyType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

@@ -17,7 +17,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.ASCIISearchReturnPositionType END_OF_LAST_TOKEN = new com.minonex.dim.ASCIISearchReturnPositionType("endOfLastToken");
 
 		private ASCIISearchReturnPositionType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

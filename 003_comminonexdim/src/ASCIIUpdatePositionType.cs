@@ -13,7 +13,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.ASCIIUpdatePositionType AT_LAST_SEARCH_POSITION = new com.minonex.dim.ASCIIUpdatePositionType("atLastSearchPosition");
 
 		private ASCIIUpdatePositionType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

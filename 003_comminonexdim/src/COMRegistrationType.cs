@@ -15,7 +15,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.COMRegistrationType REGISTRY_FREE = new com.minonex.dim.COMRegistrationType("registryFree");
 
 		private COMRegistrationType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

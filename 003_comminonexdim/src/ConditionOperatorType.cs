@@ -11,7 +11,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.ConditionOperatorType AND = new com.minonex.dim.ConditionOperatorType("and");
 
 		private ConditionOperatorType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

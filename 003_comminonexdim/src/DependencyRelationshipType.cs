@@ -9,7 +9,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.DependencyRelationshipType REQUIRES = new com.minonex.dim.DependencyRelationshipType("requires");
 
 		private DependencyRelationshipType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

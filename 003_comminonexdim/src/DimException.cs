@@ -10,12 +10,12 @@ namespace com.minonex.dim
 	public class DimException : java.lang.Exception, com.minonex.dim.IDimException
 	{
 		public DimException(System.String msg) :
-			base(((System.String) msg))
+			base(msg)
 		{
 		}
 
 		public DimException(java.lang.Throwable err) :
-			base(((System.String) err.getMessage()))
+			base(err.getMessage())
 		{
 		}
 	}

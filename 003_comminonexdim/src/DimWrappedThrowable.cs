@@ -12,7 +12,7 @@ namespace com.minonex.dim
 		private java.lang.Throwable internalError;
 
 		public DimWrappedThrowable(java.lang.Throwable internalError) :
-			base(((System.String) internalError.getMessage()))
+			base(internalError.getMessage())
 		{
 			this.internalError = internalError;
 		}

@@ -13,7 +13,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.DotNetScanAtBuildType NONE = new com.minonex.dim.DotNetScanAtBuildType("none");
 
 		private DotNetScanAtBuildType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

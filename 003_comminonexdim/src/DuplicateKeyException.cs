@@ -10,12 +10,12 @@ namespace com.minonex.dim
 	public class DuplicateKeyException : com.minonex.dim.DimException, com.minonex.dim.IDuplicateKeyException
 	{
 		public DuplicateKeyException(System.String msg) :
-			base(((System.String) msg))
+			base(msg)
 		{
 		}
 
 		public DuplicateKeyException(java.lang.Exception err) :
-			base(((System.String) err.getMessage()))
+			base(err.getMessage())
 		{
 		}
 	}

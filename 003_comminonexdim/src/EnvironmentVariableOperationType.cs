@@ -15,7 +15,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.EnvironmentVariableOperationType DELETE = new com.minonex.dim.EnvironmentVariableOperationType("delete");
 
 		private EnvironmentVariableOperationType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

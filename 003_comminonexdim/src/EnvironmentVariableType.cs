@@ -11,7 +11,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.EnvironmentVariableType SYSTEM = new com.minonex.dim.EnvironmentVariableType("system");
 
 		private EnvironmentVariableType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

@@ -13,7 +13,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.FileType BINARY = new com.minonex.dim.FileType("binary");
 
 		private FileType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

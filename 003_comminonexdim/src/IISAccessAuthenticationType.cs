@@ -15,7 +15,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.IISAccessAuthenticationType BASIC_AND_INTEGRATED_WINDOWS = new com.minonex.dim.IISAccessAuthenticationType("basicAndIntegratedWindows");
 
 		private IISAccessAuthenticationType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

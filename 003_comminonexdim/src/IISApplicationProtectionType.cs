@@ -13,7 +13,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.IISApplicationProtectionType HIGH = new com.minonex.dim.IISApplicationProtectionType("high");
 
 		private IISApplicationProtectionType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

@@ -13,7 +13,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.IISExecutePermissionsType SCRIPTS_AND_EXECUTABLES = new com.minonex.dim.IISExecutePermissionsType("scriptsAndExecutables");
 
 		private IISExecutePermissionsType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

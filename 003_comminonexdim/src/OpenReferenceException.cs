@@ -10,12 +10,12 @@ namespace com.minonex.dim
 	public class OpenReferenceException : com.minonex.dim.DimException, com.minonex.dim.IOpenReferenceException
 	{
 		public OpenReferenceException(System.String msg) :
-			base(((System.String) msg))
+			base(msg)
 		{
 		}
 
 		public OpenReferenceException(java.lang.Exception err) :
-			base(((System.String) err.getMessage()))
+			base(err.getMessage())
 		{
 		}
 	}

@@ -17,7 +17,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.PlatformArchitectureType PARISC = new com.minonex.dim.PlatformArchitectureType("parisc");
 
 		private PlatformArchitectureType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

@@ -19,7 +19,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.PlatformComparisonOperatorType GREATER_THAN = new com.minonex.dim.PlatformComparisonOperatorType("greaterThan");
 
 		private PlatformComparisonOperatorType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

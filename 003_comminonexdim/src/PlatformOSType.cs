@@ -21,7 +21,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.PlatformOSType OS400 = new com.minonex.dim.PlatformOSType("os400");
 
 		private PlatformOSType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

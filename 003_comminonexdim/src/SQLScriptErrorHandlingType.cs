@@ -13,7 +13,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.SQLScriptErrorHandlingType ABORT = new com.minonex.dim.SQLScriptErrorHandlingType("abort");
 
 		private SQLScriptErrorHandlingType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

@@ -11,7 +11,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.StringComparisonOperatorType NOT_EQUAL = new com.minonex.dim.StringComparisonOperatorType("notEqual");
 
 		private StringComparisonOperatorType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

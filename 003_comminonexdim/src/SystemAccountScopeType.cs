@@ -11,7 +11,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.SystemAccountScopeType DOMAIN = new com.minonex.dim.SystemAccountScopeType("domain");
 
 		private SystemAccountScopeType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

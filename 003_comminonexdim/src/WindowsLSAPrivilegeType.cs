@@ -63,7 +63,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.WindowsLSAPrivilegeType REMOTE_SHUTDOWN_PRIVILEGE = new com.minonex.dim.WindowsLSAPrivilegeType("remoteShutdownPrivilege");
 
 		private WindowsLSAPrivilegeType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

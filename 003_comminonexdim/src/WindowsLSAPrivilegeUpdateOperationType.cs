@@ -11,7 +11,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.WindowsLSAPrivilegeUpdateOperationType REMOVE_PRIVILEGES = new com.minonex.dim.WindowsLSAPrivilegeUpdateOperationType("removePrivileges");
 
 		private WindowsLSAPrivilegeUpdateOperationType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

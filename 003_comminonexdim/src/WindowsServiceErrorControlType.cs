@@ -13,7 +13,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.WindowsServiceErrorControlType LOG_ERROR_AND_CONTINUE = new com.minonex.dim.WindowsServiceErrorControlType("logErrorAndContinue");
 
 		private WindowsServiceErrorControlType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

@@ -17,7 +17,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.WindowsServiceStartType DISABLED = new com.minonex.dim.WindowsServiceStartType("disabled");
 
 		private WindowsServiceStartType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

@@ -11,7 +11,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.WindowsServiceType SHARE_PROCESS = new com.minonex.dim.WindowsServiceType("shareProcess");
 
 		private WindowsServiceType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

@@ -13,7 +13,7 @@ namespace com.minonex.dim
 		public static com.minonex.dim.XmlAttributeUpdateOperationType APPEND = new com.minonex.dim.XmlAttributeUpdateOperationType("append");
 
 		private XmlAttributeUpdateOperationType(System.String type) :
-			base(((System.String) type))
+			base(type)
 		{
 		}
 	}

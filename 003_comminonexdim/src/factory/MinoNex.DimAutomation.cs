@@ -190,7 +190,7 @@ namespace com.minonex.dim.factory
 			{
 				if (severity == com.minonex.dim.factory.AbstractDimFactory.VALIDATION_SEVERITY_ERROR)
 					this.errorOccurred = true;
-				validationMessages.Add(System.Convert.ToString(com.minonex.dim.factory.AbstractDimFactory.formatValidationMessage(lineNumber, linePosition, msg, severity)));
+				validationMessages.Add(com.minonex.dim.factory.AbstractDimFactory.formatValidationMessage(lineNumber, linePosition, msg, severity));
 			}
 			
 			// handles one message of a schema validation
@@ -209,7 +209,7 @@ namespace com.minonex.dim.factory
 				System.String[] temp_stringArray;
 				temp_stringArray = new String[validationMessages.Count];
 				validationMessages.CopyTo(temp_stringArray);
-				return (System.String[]) temp_stringArray;
+				return temp_stringArray;
 			}
 			
 			[JavaFlags(4)]
