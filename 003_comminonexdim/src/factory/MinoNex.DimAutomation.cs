@@ -293,24 +293,21 @@ namespace com.minonex.dim.factory
 		[JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
 		public virtual void  writeAttributeString(string prefix, string localName, string nameSpace, string value, string defaultValue)
 		{
-			com.minonex.dim.factory.AbstractDimXmlTextWriter _this = this;
-			if (_this.shouldWriteAttribute(value, defaultValue))
+			if (shouldWriteAttribute(value, defaultValue))
 				writeAttributeStringInternal(prefix, localName, nameSpace, value);
 		}
 		
 		[JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
 		public virtual void  writeAttributeString(string localName, string nameSpace, string value, string defaultValue)
 		{
-			com.minonex.dim.factory.AbstractDimXmlTextWriter _this = this;
-			if (_this.shouldWriteAttribute(value, defaultValue))
+			if (shouldWriteAttribute(value, defaultValue))
 				writeAttributeStringInternal(localName, nameSpace, value);
 		}
 		
 		[JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
 		public virtual void  writeAttributeString(string localName, string value, string defaultValue)
 		{
-			com.minonex.dim.factory.AbstractDimXmlTextWriter _this = this;
-			if (_this.shouldWriteAttribute(value, defaultValue))
+			if (shouldWriteAttribute(value, defaultValue))
 				writeAttributeStringInternal(localName, value);
 		}
 		
@@ -388,10 +385,9 @@ namespace com.minonex.dim.factory
 		
 		private bool shouldWriteAttribute(string value, string defaultValue)
 		{
-			bool temp_bool = true;
-			bool flag = (value != null)?temp_bool:false;
+			bool flag = value != null;
 			if (flag && defaultValue != null)
-				flag = StringImpl.equals(value, defaultValue)^temp_bool;
+				flag = !StringImpl.equals(value, defaultValue);
 			return flag;
 		}
 		
