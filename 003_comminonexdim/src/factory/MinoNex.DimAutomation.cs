@@ -42,8 +42,8 @@ namespace com.minonex.dim.factory
 			if (inputPath == null || StringImpl.length(StringImpl.trim(inputPath)) == 0)
 				throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new String[]{"inputPath"}));
 			
-			java.io.File f1 = new java.io.File(inputPath);
-			if (!f1.exists())
+			java.io.File inputFile = new java.io.File(inputPath);
+			if (!inputFile.exists())
 				throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "DimFactory.invalidFileName", new String[]{inputPath}));
 		}
 		
@@ -206,10 +206,10 @@ namespace com.minonex.dim.factory
 			[JavaFlags(4)]
 			public virtual System.String[] getValidationMessages()
 			{
-				System.String[] temp_stringArray;
-				temp_stringArray = new String[validationMessages.Count];
-				validationMessages.CopyTo(temp_stringArray);
-				return temp_stringArray;
+				System.String[] messages;
+				messages = new String[validationMessages.Count];
+				validationMessages.CopyTo(messages);
+				return messages;
 			}
 			
 			[JavaFlags(4)]
@@ -385,10 +385,10 @@ namespace com.minonex.dim.factory
 		
 		private bool shouldWriteAttribute(string value, string defaultValue)
 		{
-			bool flag = value != null;
-			if (flag && defaultValue != null)
-				flag = !StringImpl.equals(value, defaultValue);
-			return flag;
+			bool write = value != null;
+			if (write && defaultValue != null)
+				write = !StringImpl.equals(value, defaultValue);
+			return write;
 		}
 		
 		[JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]

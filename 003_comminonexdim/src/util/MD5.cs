@@ -47,7 +47,7 @@ namespace com.minonex.dim.util
 			}
 
 			// the enclosing stream, one 64-byte input block, the bit count and the four hash words
-			private MD5 an;
+			private MD5 _enclosing;
 			private sbyte[] buffer;
 			private int[] count;
 			private int[] state;
@@ -62,7 +62,7 @@ namespace com.minonex.dim.util
 			  : base()
 			{
 				// Keeps the enclosing MD5 instance that owns this state.
-				an = _outer;
+				_enclosing = _outer;
 				ObjectImpl.getClass(_outer);
 				// One 64-byte input block, a two-int bit counter that starts at zero, and four
 				// 32-bit hash words.
