@@ -42,8 +42,8 @@ namespace com.minonex.dim.factory
 			if (inputPath == null || StringImpl.length(StringImpl.trim(inputPath)) == 0)
 				throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new String[]{"inputPath"}));
 			
-			java.io.File f1 = new java.io.File(inputPath);
-			if (!f1.exists())
+			java.io.File inputFile = new java.io.File(inputPath);
+			if (!inputFile.exists())
 				throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "DimFactory.invalidFileName", new String[]{inputPath}));
 		}
 		
@@ -190,7 +190,7 @@ namespace com.minonex.dim.factory
 			{
 				if (severity == com.minonex.dim.factory.AbstractDimFactory.VALIDATION_SEVERITY_ERROR)
 					this.errorOccurred = true;
-				validationMessages.Add(System.Convert.ToString(com.minonex.dim.factory.AbstractDimFactory.formatValidationMessage(lineNumber, linePosition, msg, severity)));
+				validationMessages.Add(com.minonex.dim.factory.AbstractDimFactory.formatValidationMessage(lineNumber, linePosition, msg, severity));
 			}
 			
 			// handles one message of a schema validation
@@ -206,10 +206,10 @@ namespace com.minonex.dim.factory
 			[JavaFlags(4)]
 			public virtual System.String[] getValidationMessages()
 			{
-				System.String[] temp_stringArray;
-				temp_stringArray = new String[validationMessages.Count];
-				validationMessages.CopyTo(temp_stringArray);
-				return (System.String[]) temp_stringArray;
+				System.String[] messages;
+				messages = new String[validationMessages.Count];
+				validationMessages.CopyTo(messages);
+				return messages;
 			}
 			
 			[JavaFlags(4)]
@@ -293,24 +293,21 @@ namespace com.minonex.dim.factory
 		[JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
 		public virtual void  writeAttributeString(string prefix, string localName, string nameSpace, string value, string defaultValue)
 		{
-			com.minonex.dim.factory.AbstractDimXmlTextWriter _this = this;
-			if (_this.shouldWriteAttribute(value, defaultValue))
+			if (shouldWriteAttribute(value, defaultValue))
 				writeAttributeStringInternal(prefix, localName, nameSpace, value);
 		}
 		
 		[JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
 		public virtual void  writeAttributeString(string localName, string nameSpace, string value, string defaultValue)
 		{
-			com.minonex.dim.factory.AbstractDimXmlTextWriter _this = this;
-			if (_this.shouldWriteAttribute(value, defaultValue))
+			if (shouldWriteAttribute(value, defaultValue))
 				writeAttributeStringInternal(localName, nameSpace, value);
 		}
 		
 		[JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
 		public virtual void  writeAttributeString(string localName, string value, string defaultValue)
 		{
-			com.minonex.dim.factory.AbstractDimXmlTextWriter _this = this;
-			if (_this.shouldWriteAttribute(value, defaultValue))
+			if (shouldWriteAttribute(value, defaultValue))
 				writeAttributeStringInternal(localName, value);
 		}
 		
@@ -388,11 +385,10 @@ namespace com.minonex.dim.factory
 		
 		private bool shouldWriteAttribute(string value, string defaultValue)
 		{
-			bool temp_bool = true;
-			bool flag = (value != null)?temp_bool:false;
-			if (flag && defaultValue != null)
-				flag = StringImpl.equals(value, defaultValue)^temp_bool;
-			return flag;
+			bool write = value != null;
+			if (write && defaultValue != null)
+				write = !StringImpl.equals(value, defaultValue);
+			return write;
 		}
 		
 		[JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
