@@ -215,13 +215,13 @@ namespace com.minonex.dim.impl {
         
         private DeveloperInstallationManifestImpl() : 
                 base() {
-            this.f();
+            this.initDeveloperInstallationManifestImpl();
             this.initialize();
         }
         
         public DeveloperInstallationManifestImpl(String uuid, String name) : 
                 base() {
-            this.f();
+            this.initDeveloperInstallationManifestImpl();
             this.initialize();
             this.uuid = uuid;
             this.schemaVersion = "1.0.0";
@@ -862,7 +862,7 @@ namespace com.minonex.dim.impl {
         
         [EditorBrowsable(EditorBrowsableState.Never)]
         [JavaFlags(32770)]
-        private void f() {
+        private void initDeveloperInstallationManifestImpl() {
             this.info = null;
             this.fileName = null;
             this.buildVariables = new BuildVariableCache(this);

@@ -15,14 +15,14 @@ namespace com.minonex.dim.impl{
 		[JavaFlags(4)]
 		public DimDotNetAssemblyImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent):base(dim, parent)
 			{
-				this.ds();
+				this.initDimDotNetAssemblyImpl();
 				installerClassInfo=new DimDotNetAssemblyInstallerClassInfoImpl(dim, this);
 			}
 
 		[JavaFlags(4)]
 		public DimDotNetAssemblyImpl(string uuid, DeveloperInstallationManifestImpl dim, AbstractDimObject parent):base(uuid, dim, parent)
 			{
-				this.ds();
+				this.initDimDotNetAssemblyImpl();
 				this.configureObject(new DimDotNetAssemblyInfoImpl(dim, (AbstractDimObject)this), new DimDotNetAssemblyInstallerClassInfoImpl(dim, (AbstractDimObject)this));
 			}
 
@@ -188,7 +188,7 @@ namespace com.minonex.dim.impl{
 			}
 
 		[EditorBrowsable(EditorBrowsableState.Never), JavaFlags(32770)]
-		private void ds()
+		private void initDimDotNetAssemblyImpl()
 			{
 				parsedAssemblyFile=false;
 				containsInstallerClass=false;

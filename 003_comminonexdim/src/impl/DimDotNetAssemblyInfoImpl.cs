@@ -22,7 +22,7 @@ namespace com.minonex.dim.impl{
 		[JavaFlags(4)]
 		public DimDotNetAssemblyInfoImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent):base(dim, parent)
 			{
-				this.g();
+				this.initDimDotNetAssemblyInfoImpl();
 				this.configureObject(scanAtBuildType, DEFAULT_NAME_VALUE, DEFAULT_PUBLIC_KEY_TOKEN_VALUE, null, false, false);
 			}
 
@@ -206,7 +206,7 @@ namespace com.minonex.dim.impl{
 			}
 
 		[EditorBrowsable(EditorBrowsableState.Never), JavaFlags(32770)]
-		private void g()
+		private void initDimDotNetAssemblyInfoImpl()
 			{
 				scanAtBuildType=DEFAULT_SCAN_AT_BUILD_TYPE_VALUE;
 				name=DEFAULT_NAME_VALUE;

@@ -24,7 +24,7 @@ namespace com.minonex.dim.impl{
 		[JavaFlags(4)]
 		public DimDynamicFileSourceImpl(string uuid, DeveloperInstallationManifestImpl dim, AbstractDimObject parent):base(dim, parent)
 			{
-				this.bm();
+				this.initDimDynamicFileSourceImpl();
 				this.configureObject(uuid, new DimFileAttributesImpl(dim, (AbstractDimObject)this), "", true, false);
 			}
 
@@ -267,7 +267,7 @@ namespace com.minonex.dim.impl{
 			}
 
 		[EditorBrowsable(EditorBrowsableState.Never), JavaFlags(32770)]
-		private void bm()
+		private void initDimDynamicFileSourceImpl()
 			{
 				inclusionFilterExpressions=new java.util.Hashtable();
 				exclusionFilterExpressions=new java.util.Hashtable();
