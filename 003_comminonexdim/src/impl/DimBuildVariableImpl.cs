@@ -22,7 +22,7 @@ namespace com.minonex.dim.impl
 		[JavaFlags(4)]
 		public override string getElementName()
 		{
-			return "runtimeVariable";
+			return "buildVariable";
 		}
 
 		[JavaFlags(4)]

@@ -12,7 +12,7 @@ namespace com.minonex.dim.impl {
     [JavaFlags(32)]
     public class DimDatabaseServersImpl :AbstractDimConfigurableEntity, IDimDatabaseServers{
         [JavaFlags(25)]
-        public static String ELEMENT_NAME;
+        public static String ELEMENT_NAME = "databaseServers";
         private DimConfigurationSetCache scriptSetCache;
         [JavaFlags(4)]
         public DimDatabaseServersImpl(DeveloperInstallationManifestImpl dim):base(dim){

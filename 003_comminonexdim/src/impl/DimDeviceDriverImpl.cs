@@ -11,7 +11,7 @@ namespace com.minonex.dim.impl {
     [JavaInterfaces("1;com/minonex/dim/IDimDeviceDriver;")]
     public class DimDeviceDriverImpl :AbstractDimFileSet, IDimDeviceDriver{
         [JavaFlags(25)]
-        public static String ELEMENT_NAME;
+        public static String ELEMENT_NAME = "deviceDriver";
         private const bool DEFAULT_ALWAYS_OVERWRITE_EXISTING_VALUE=false;
         private const bool DEFAULT_REINSTALL_IF_INSTALLED_VALUE=false;
         private bool alwaysOverwriteExisting;

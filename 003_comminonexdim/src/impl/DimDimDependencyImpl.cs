@@ -5,7 +5,7 @@ namespace com.minonex.dim.impl{
 	[ComVisible(false), JavaFlags(32), JavaInterfaces("1;com/minonex/dim/IDimDimDependency;")]
 	public class DimDimDependencyImpl:AbstractDimDependency,IDimDimDependency
 		{[JavaFlags(25)]
-		public static string ELEMENT_NAME;
+		public static string ELEMENT_NAME = "DIMDependency";
 		private string dimUuid;
 		private DimVersionImpl minDimVersion;
 		[JavaFlags(4)]

@@ -6,7 +6,7 @@ namespace com.minonex.dim.impl{
 	[ComVisible(false), JavaFlags(32), JavaInterfaces("1;com/minonex/dim/IDimDotNetAssembly;")]
 	public class DimDotNetAssemblyImpl:AbstractDimFileSet,IDimDotNetAssembly
 		{[JavaFlags(25)]
-		public static string ELEMENT_NAME;
+		public static string ELEMENT_NAME = "dotNetAssembly";
 		private const bool DEFAULT_CONTAINS_INSTALLER_CLASS_VALUE=false;
 		private bool parsedAssemblyFile;
 		private DimDotNetAssemblyInfoImpl assemblyInfo;

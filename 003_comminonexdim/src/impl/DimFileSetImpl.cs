@@ -17,7 +17,7 @@ namespace com.minonex.dim.impl
 	public class DimFileSetImpl : AbstractDimFileSet, IDimFileSet
 	{
 		[JavaFlags(25)]
-		public static String ELEMENT_NAME;
+		public static String ELEMENT_NAME = "fileSet";
 
 		private UnixSymbolicLinkCache linkCache;
 

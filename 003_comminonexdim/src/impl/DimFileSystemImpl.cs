@@ -9,7 +9,7 @@ namespace com.minonex.dim.impl
 {
 [System.Runtime.InteropServices.ComVisible(false)]
 public class DimFileSystemImpl : AbstractDimConfigurableEntity, IDimFileSystem {
-    public static String ELEMENT_NAME;
+    public static String ELEMENT_NAME = "fileSystem";
 
     private DimConfigurationSetCache fileSetCache;
     private DimConfigurationSetCache deviceDriverCache;

@@ -10,7 +10,7 @@ namespace com.minonex.dim.impl
 [System.Runtime.InteropServices.ComVisible(false)]
 public class DimFileTypeAssociationSetImpl : AbstractDimConfigurationSet, IDimFileTypeAssociationSet
 {
-    public static String ELEMENT_NAME;
+    public static String ELEMENT_NAME = "fileTypeAssociationSet";
 
     private String associatedFileRefId;
     private IDimFile associatedFile;

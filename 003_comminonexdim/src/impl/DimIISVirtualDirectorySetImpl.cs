@@ -10,7 +10,7 @@ namespace com.minonex.dim.impl
 {
 	public class DimIISVirtualDirectorySetImpl : AbstractDimConfigurationSet, IDimIISVirtualDirectorySet
 	{
-		public static readonly string ELEMENT_NAME;
+		public static readonly string ELEMENT_NAME = "IISVirtualDirectorySet";
 
 		private DimIISVirtualDirectorySetImpl.VirtualDirectoryCache virtualDirectoryCache;
 

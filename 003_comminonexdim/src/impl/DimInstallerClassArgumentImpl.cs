@@ -34,7 +34,7 @@ namespace com.minonex.dim.impl
 		/// </summary>
 		public override string getElementName()
 		{
-			return "runtimeVariable";
+			return "argument";
 		}
 		/// <summary>
 		/// Returns the name of the element which should be used to write

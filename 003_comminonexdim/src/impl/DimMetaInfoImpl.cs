@@ -34,7 +34,7 @@ namespace com.minonex.dim.impl
 		/// </summary>
 		public override String getElementName()
 		{
-			return "runtimeVariable";
+			return "metaTag";
 		}
 		/// <summary>
 		/// Returns the name of the element which should be used to write

@@ -14,7 +14,7 @@ namespace com.minonex.dim.impl
 	public class DimTargetPlatformComparisonConditionImpl : AbstractDimCondition, IDimTargetPlatformComparisonCondition
     {
         [JavaFlags(25)]
-		public static System.String ELEMENT_NAME;
+		public static System.String ELEMENT_NAME = "targetPlatformComparison";
         [JavaFlags(26)]
 		private static PlatformComparisonOperatorType DEFAULT_OPERATOR_VALUE = PlatformComparisonOperatorType.EQUAL;
 		

@@ -341,7 +341,7 @@ namespace com.minonex.dim.impl
         // ==============================
 
 		[com.ms.vjsharp.cor.JavaFlags(0x19)]
-		public static System.String ELEMENT_NAME;
+		public static System.String ELEMENT_NAME = "XMLFileUpdateSet";
 		
 		private const bool DEFAULT_CREATE_ON_INSTALL_VALUE = true;
 		
